@@ -1,0 +1,917 @@
+using I2.Loc;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class AchievementSystem
+{
+    public GameController gc;
+    private static Achievement[] defs;
+    /// <summary>
+    /// dp holds the panel currently shown in the reboot message chain. Each step replaces it with
+    /// the next panel.
+    /// </summary>
+    private UIDecisionPanel dp;
+    /// <summary>
+    /// view holds the reboot offer panel opened by complete_achievement_singularity.
+    /// </summary>
+    private UIDecisionPanel view;
+
+    public static void InitAchievementDefs()
+    {
+        // Each string id here must match the id that setup() passes to
+        // Achievement.findAchievement; the lookup is by exact string, so renaming one side alone
+        // breaks the subscription. The Ach_* tier classes take no id argument and set their type
+        // in their own constructor.
+        defs = new Achievement[] { 
+        new Achievement_First_Life("achievement_first_life"),
+        new Achievement_building_blocks_of_life("achievement_building_blocks_of_life"),
+        new Achievement_road_to_humen("achievement_road_to_humen"),
+        new Achievement_on_dry_land("achievement_on_dry_land"),
+        new Achievement_marching_land("achievement_marching_land"),
+        new Achievement_first_human("achievement_first_human"),
+        new Achievement_first_tech("achievement_first_tech"),
+        new Achievement_leave_ocean_floor("achievement_leave_ocean_floor"),
+        new Achievement_multicellular("achievement_first_multicellular"),
+        new Achievement_first_money("achievement_first_money"),
+        new Achievement_survival("achievement_survival"),
+        new Achievement_moon("achievement_moon"),
+        new AchievementEarth("achievement_earth"),
+        new Achievement_thinking("achievement_thinking"),
+        new Achievement_philosophy("achievement_philosophy"),
+        new Achievement_empire("achievement_empire"),
+        new Achievement_singularity("achievement_singularity"),
+        new Achievement_tut_life("achievement_tut_life"),
+        new Achievement_tut_save("achievement_tut_saves"),
+        new Achievement_tut_store("achievement_tut_store"),
+        new Achievement_photo_booth("achievement_photo_booth"),
+        new Achievement_reward("achievement_reward"),        
+        new Achievement_tut_photo("ach_tut_photo"),
+        new Achievement_hello_mars("achievement_hello_mars"),
+        new Achievement_soup("achievement_soup"),
+        new Ach_writing("ach_writing"),
+        new Ach_atom_bomb("ach_atom_bomb"),
+        new Ach_coins("ach_coins"),
+        new Ach_iron_age("ach_iron_age"),
+        new Ach_science("ach_science"),
+        new Ach_farming("ach_farming"),
+        new Ach_steam_engine("ach_"),
+        new Ach_mass_prod("ach_mass_prod"),
+        new Ach_speech("ach_speech"),        
+        new Achievement_ai("achievement_ai"),
+        new Achievement_mind_upload("achievement_mind_upload"),
+        new Achievement_self_assembly("achievement_self_assembly"),
+        new Achievement_reality_michine("achievement_reality_machine"),
+        new Ach_Acid_1(),
+        new Ach_Acid_2(),
+        new Ach_Acid_3(),
+        new Ach_Acid_4(),
+        new Ach_Acid_5(),
+
+        new Ach_DNA_1(),
+        new Ach_DNA_2(),
+        new Ach_DNA_3(),
+        new Ach_DNA_4(),
+        new Ach_DNA_5(),
+
+        new Ach_Prok_1(),
+        new Ach_Prok_2(),
+        new Ach_Prok_3(),
+        new Ach_Prok_4(),
+        new Ach_Prok_5(),
+
+        new Ach_Euk_1(),
+        new Ach_Euk_2(),
+        new Ach_Euk_3(),
+        new Ach_Euk_4(),
+        new Ach_Euk_5(),
+        new Ach_Sponge_1(),
+        new Ach_Sponge_2(),
+        new Ach_Sponge_3(),
+        new Ach_Sponge_4(),
+        new Ach_Sponge_5(),
+        new Ach_Jelly_1(),
+        new Ach_Jelly_2(),
+        new Ach_Jelly_3(),
+        new Ach_Jelly_4(),
+        new Ach_Jelly_5(),
+        new Ach_Flatworm_1(),
+        new Ach_Flatworm_2(),
+        new Ach_Flatworm_3(),
+        new Ach_Flatworm_4(),
+        new Ach_Flatworm_5(),
+        new Ach_Fish_1(),
+        new Ach_Fish_2(),
+        new Ach_Fish_3(),
+        new Ach_Fish_4(),
+        new Ach_Fish_5(),
+        new Ach_Reptile_1(),
+        new Ach_Reptile_2(),
+        new Ach_Reptile_3(),
+        new Ach_Reptile_4(),
+        new Ach_Reptile_5(),
+        new Ach_Mammal_1(),
+        new Ach_Mammal_2(),
+        new Ach_Mammal_3(),
+        new Ach_Mammal_4(),
+        new Ach_Mammal_5(),
+        new Ach_Ape_1(),
+        new Ach_Ape_2(),
+        new Ach_Ape_3(),
+        new Ach_Ape_4(),
+        new Ach_Ape_5(),
+        new Ach_Human_1(),
+        new Ach_Human_2(),
+        new Ach_Human_3(),
+        new Ach_Human_4(),
+        new Ach_Human_5(),
+        new Ach_Cyborg_1(),
+        new Ach_Cyborg_2(),
+        new Ach_Cyborg_3(),
+        new Ach_Cyborg_4(),
+        new Ach_Cyborg_5(),
+        new Ach_Super_1(),
+        new Ach_Super_2(),
+        new Ach_Super_3(),
+        new Ach_Super_4(),
+        new Ach_Super_5(),
+
+        new Ach_Colonist_1(),
+        new Ach_Colonist_2(),
+        new Ach_Colonist_3(),
+        new Ach_Colonist_4(),
+        new Ach_Colonist_5(),
+        new Ach_Stone_1(),
+        new Ach_Stone_2(),
+        new Ach_Stone_3(),
+        new Ach_Stone_4(),
+        new Ach_Stone_5(),
+        new Ach_Neo_1(),
+        new Ach_Neo_2(),
+        new Ach_Neo_3(),
+        new Ach_Neo_4(),
+        new Ach_Neo_5(),
+        new Ach_Bronze_1(),
+        new Ach_Bronze_2(),
+        new Ach_Bronze_3(),
+        new Ach_Bronze_4(),
+        new Ach_Bronze_5(),
+        new Ach_Iron_1(),
+        new Ach_Iron_2(),
+        new Ach_Iron_3(),
+        new Ach_Iron_4(),
+        new Ach_Iron_5(),
+        new Ach_Middle_1(),
+        new Ach_Middle_2(),
+        new Ach_Middle_3(),
+        new Ach_Middle_4(),
+        new Ach_Middle_5(),
+        new Ach_Discovery_1(),
+        new Ach_Discovery_2(),
+        new Ach_Discovery_3(),
+        new Ach_Discovery_4(),
+        new Ach_Discovery_5(),
+        new Ach_Sci_Rev_1(),
+        new Ach_Sci_Rev_2(),
+        new Ach_Sci_Rev_3(),
+        new Ach_Sci_Rev_4(),
+        new Ach_Sci_Rev_5(),
+        new Ach_Industrial_1(),
+        new Ach_Industrial_2(),
+        new Ach_Industrial_3(),
+        new Ach_Industrial_4(),
+        new Ach_Industrial_5(),
+        new Ach_Atomic_1(),
+        new Ach_Atomic_2(),
+        new Ach_Atomic_3(),
+        new Ach_Atomic_4(),
+        new Ach_Atomic_5(),
+        new Ach_Info_1(),
+        new Ach_Info_2(),
+        new Ach_Info_3(),
+        new Ach_Info_4(),
+        new Ach_Info_5(),
+        new Ach_Emergent_1(),
+        new Ach_Emergent_2(),
+        new Ach_Emergent_3(),
+        new Ach_Emergent_4(),
+        new Ach_Emergent_5(),
+        new Ach_Sing_1(),
+        new Ach_Sing_2(),
+        new Ach_Sing_3(),
+        new Ach_Sing_4(),
+        new Ach_Sing_5(),
+        new Ach_Android_1(),
+        new Ach_Android_2(),
+        new Ach_Android_3(),
+        new Ach_Android_4(),
+        new Ach_Android_5(),
+        new Ach_Sentient_Android_1(),
+        new Ach_Sentient_Android_2(),
+        new Ach_Sentient_Android_3(),
+        new Ach_Sentient_Android_4(),
+        new Ach_Sentient_Android_5(),
+        new Ach_Rover_1(),
+        new Ach_Rover_2(),
+        new Ach_Rover_3(),
+        new Ach_Rover_4(),
+        new Ach_Rover_5(),
+        new Ach_Expedition_1(),
+        new Ach_Expedition_2(),
+        new Ach_Expedition_3(),
+        new Ach_Expedition_4(),
+        new Ach_Expedition_5(),
+        new Ach_Settlement_1(),
+        new Ach_Settlement_2(),
+        new Ach_Settlement_3(),
+        new Ach_Settlement_4(),
+        new Ach_Settlement_5(),
+        new Ach_M_Factory_1(),
+        new Ach_M_Factory_2(),
+        new Ach_M_Factory_3(),
+        new Ach_M_Factory_4(),
+        new Ach_M_Factory_5(),
+        new Ach_M_City_1(),
+        new Ach_M_City_2(),
+        new Ach_M_City_3(),
+        new Ach_M_City_4(),
+        new Ach_M_City_5(),
+        new Ach_open_mars(),
+        new Ach_ter_comp(),
+        new Ach_Dry_Land_BG(),
+        new Ach_first_human_gs(),
+        new Ach_terraform()
+        };
+    }
+
+    /// <summary>
+    /// setup() attaches handlers with +=, so running setup() again without clearing first would
+    /// make every completion fire its handler twice. This loop drops all handlers on every
+    /// registered achievement.
+    /// </summary>
+    public static void RemoveOnAchievementComplete()
+    {
+        foreach (KeyValuePair<string, Achievement> kvp in Achievement.achievements)
+        {
+            kvp.Value.OnAchievementComplete = null;
+        }
+    }
+
+    public void setup()
+    {
+        // The definitions must exist before any findAchievement call below, so this has to stay
+        // first.
+        InitAchievementDefs();
+        Achievement.findAchievement("achievement_first_life").OnAchievementComplete += complete_achievement_first_life;
+        Achievement.findAchievement("achievement_building_blocks_of_life").OnAchievementComplete += complete_achievement_building_blocks_of_life;
+        Achievement.findAchievement("achievement_road_to_humen").OnAchievementComplete += complete_achievement_road_to_humen;
+        Achievement.findAchievement("achievement_on_dry_land").OnAchievementComplete += complete_achievement_on_dry_land;
+        Achievement.findAchievement("achievement_marching_land").OnAchievementComplete += complete_marching_land;
+        Achievement.findAchievement("achievement_first_human").OnAchievementComplete += complete_achievement_first_human;
+        Achievement.findAchievement("achievement_leave_ocean_floor").OnAchievementComplete += complete_achievement_leave_ocean_floor;
+        Achievement.findAchievement("achievement_first_tech").OnAchievementComplete += complete_achievement_first_tech;
+        Achievement.findAchievement("achievement_first_money").OnAchievementComplete += complete_achievement_first_money;
+        Achievement.findAchievement("achievement_survival").OnAchievementComplete += complete_achievement_survival;
+        Achievement.findAchievement("achievement_moon").OnAchievementComplete += complete_achievement_moon;
+        Achievement.findAchievement("achievement_first_multicellular").OnAchievementComplete += complete_achievement_first_multicellular;
+        Achievement.findAchievement("achievement_thinking").OnAchievementComplete += complete_achievement_thinking;
+        Achievement.findAchievement("achievement_empire").OnAchievementComplete += complete_achievement_empire;
+        Achievement.findAchievement("achievement_philosophy").OnAchievementComplete += complete_achievement_philosophy;
+        Achievement.findAchievement("achievement_tut_saves").OnAchievementComplete += complete_achievement_tut_save;
+        Achievement.findAchievement("achievement_tut_life").OnAchievementComplete += complete_achievement_tut_life;
+        Achievement.findAchievement("achievement_tut_store").OnAchievementComplete += complete_achievement_tut_store;
+        Achievement.findAchievement("ach_tut_photo").OnAchievementComplete += complete_achievement_tut_photo;
+        Achievement.findAchievement("achievement_photo_booth").OnAchievementComplete += complete_achievement_photo_booth;
+        Achievement.findAchievement("achievement_reward").OnAchievementComplete += complete_achievement_reward;
+        Achievement.findAchievement("achievement_soup").OnAchievementComplete += complete_achievement_soup;
+        Achievement.findAchievement("ach_writing").OnAchievementComplete += complete_ach_writing;
+        Achievement.findAchievement("ach_coins").OnAchievementComplete += complete_ach_coins;
+        Achievement.findAchievement("ach_iron_age").OnAchievementComplete += complete_ach_iron_age;
+        Achievement.findAchievement("ach_science").OnAchievementComplete += complete_ach_science;
+        Achievement.findAchievement("ach_farming").OnAchievementComplete += complete_ach_farming;
+        Achievement.findAchievement("ach_").OnAchievementComplete += complete_ach_steam_engine;
+        Achievement.findAchievement("ach_mass_prod").OnAchievementComplete += complete_ach_mass_prod;
+        Achievement.findAchievement("ach_speech").OnAchievementComplete += complete_ach_speech;
+        Achievement.findAchievement("ach_atom_bomb").OnAchievementComplete += complete_ach_atom_bomb;        
+        Achievement.findAchievement("achievement_singularity").OnAchievementComplete += complete_achievement_singularity;
+        Achievement.findAchievement("achievement_ai").OnAchievementComplete += complete_achievement_ai;
+        Achievement.findAchievement("achievement_mind_upload").OnAchievementComplete += complete_achievement_mind_upload;
+        Achievement.findAchievement("achievement_self_assembly").OnAchievementComplete += complete_achievement_self_assembly;
+        Achievement.findAchievement("achievement_reality_machine").OnAchievementComplete += complete_achievement_reality_machine;
+        Achievement.findAchievement("achievement_hello_mars").OnAchievementComplete += complete_achievement_hello_mars;
+        Achievement.findAchievement("achievement_terraform").OnAchievementComplete += complete_achievement_terraform;
+    }
+
+    /// <summary>
+    /// This asks every registered achievement to run its own status() check.
+    /// </summary>
+    public void Status()
+    {
+        foreach (KeyValuePair<string, Achievement> kvp in Achievement.achievements)
+        {
+            kvp.Value.status();
+        }
+    }
+
+    /// <summary>
+    /// The music interlude starts at once, while the message appears 1 second later, so the two do
+    /// not open in the same frame.
+    /// </summary>
+    private void complete_achievement_first_life()
+    {
+        LeanTween.delayedCall(1f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_primordial_soup") + "\n", LocalizationManager.GetTranslation("w_ok"), "sprites/ach/ach_soup");
+        });
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CLEVER);
+        UIManager.ShowNote();
+    }
+
+    private void complete_achievement_first_money()
+    {
+        // <sprite=0> is a TextMeshPro inline sprite tag that draws the first sprite of the text's
+        // sprite asset beside the title. The whole text is scaled to 110%.
+        UIManager.ShowMessage("<size=110%><b>" + LocalizationManager.GetTranslation("ach_collect_entropy") + "(<sprite=0>)</b>\n\n" + LocalizationManager.GetTranslation("ach_use_entropy") + "\n\n</size>", LocalizationManager.GetTranslation("w_ok"), "sprites/entorpy");
+    }
+
+    /// <summary>
+    /// This message is delayed 0.5 seconds; the fanfare plays immediately.
+    /// </summary>
+    private void complete_achievement_building_blocks_of_life()
+    {
+        LeanTween.delayedCall(0.5f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_amino"), TextDef.W_OK, "sprites/ach/ach_acid");
+        });        
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_FANFAIR);
+    }
+
+    private void complete_achievement_road_to_humen()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_monkey"), TextDef.W_OK, "sprites/ach/ach_monkey");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_WELCOME);
+    }
+
+    private void complete_achievement_on_dry_land()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_tetrapod"), TextDef.W_OK, "sprites/ach/ach_reptial");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CONAN);
+    }
+
+    /// <summary>
+    /// This milestone changes the music only and shows no message.
+    /// </summary>
+    private void complete_marching_land()
+    {
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_BACKGROUND_5);
+    }
+
+    private void complete_achievement_first_human()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_first_human"), TextDef.W_OK, "sprites/ach/ach_mind");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_VOX);
+    }
+
+    private void complete_achievement_leave_ocean_floor()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_jelly"), TextDef.W_OK, "sprites/ach/ach_jelly");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_FANFAIR);
+    }
+
+    private void complete_achievement_first_tech()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_first_tech"), TextDef.W_OK, "sprites/ach/ach_rock");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CLEVER);
+    }
+
+    /// <summary>
+    /// This milestone changes the music only and shows no message.
+    /// </summary>
+    private void complete_achievement_survival()
+    {
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CONAN);
+    }
+
+    private void complete_achievement_moon()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_moon"), TextDef.W_OK, "sprites/ach/ach_moon");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CONAN);
+    }
+
+    private void complete_ach_writing()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_writing_desc"), TextDef.W_OK, "sprites/ach/ach_writing");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_VOX);
+    }
+
+    private void complete_ach_atom_bomb()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_bomb_desc"), TextDef.W_OK, "sprites/ach/ach_bomb");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_MARCH);
+    }
+    private void complete_ach_speech()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_speech_desc"), TextDef.W_OK, "sprites/ach/ach_speech");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_VOX);
+    }
+    private void complete_ach_coins()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_coin_desc"), TextDef.W_OK, "sprites/ach/ach_coin");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CONAN);
+    }
+
+    private void complete_ach_iron_age()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_iron_age_desc"), TextDef.W_OK, "sprites/ach/ach_iron");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_MARCH);
+    }
+
+    private void complete_ach_science()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_science_desc"), TextDef.W_OK, "sprites/ach/ach_sci");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CLEVER);
+    }
+
+    private void complete_ach_steam_engine()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_steam_desc"), TextDef.W_OK, "sprites/ach/ach_steam");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CONAN);
+    }
+
+    private void complete_ach_mass_prod()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_mass_desc"), TextDef.W_OK, "sprites/ach/ach_mass");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_MARCH);
+    }
+
+    private void complete_ach_farming()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_farm_desc"), TextDef.W_OK, "sprites/ach/ach_farm");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CLEVER);
+    }
+
+    /// <summary>
+    /// Terraform reuses the iron sprite with the clever interlude.
+    /// </summary>
+    private void complete_achievement_terraform()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_terraform"), TextDef.W_OK, "sprites/ach/ach_iron");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CLEVER);
+    }
+
+    private void complete_achievement_hello_mars()
+    {
+    }
+
+    /// <summary>
+    /// The reboot message chain starts 3 seconds after completion. Each panel's dismissal opens the
+    /// next one: part1, then part2, then part3.
+    /// </summary>
+    private void complete_achievement_reality_machine()
+    {
+        LeanTween.delayedCall(3f, () =>
+        {
+            dp = UIManager.ShowDecision(TextDef.PRESTIGE_1,
+            "sprites/ach/ach_reboot", "uh...", "#999999",
+            null, null, null, null);
+            // The handler is attached after ShowDecision returns, so this panel's dismissal drives
+            // the next step.
+            dp.OnDismiss += msgPrestige1_part1;
+            dp.SetCleanStyle();
+        });
+    }
+
+    /// <summary>
+    /// Each step first unhooks itself from the panel that just closed, then shows the next panel
+    /// and hooks the following step. A step therefore runs at most once per panel. If dp is already
+    /// cleared, nothing happens.
+    /// </summary>
+    private void msgPrestige1_part1()
+    {
+        if (dp)
+        {
+            dp.OnDismiss -= msgPrestige1_part1;
+            dp = null;
+            dp = UIManager.ShowDecision(TextDef.PRESTIGE_1_MSG2,
+                   "sprites/ach/ach_reboot", "continue...", "#999999",
+                   null, null, null, null);
+            dp.OnDismiss += msgPrestige1_part2;
+            dp.SetCleanStyle();
+        }
+    }
+
+    /// <summary>
+    /// This step is the same as part1 but shows the third message and an OK button.
+    /// </summary>
+    private void msgPrestige1_part2()
+    {
+        if (dp)
+        {
+            dp.OnDismiss -= msgPrestige1_part2;
+            dp = null;
+            dp = UIManager.ShowDecision(TextDef.PRESTIGE_1_MSG3,
+            "sprites/ach/ach_reboot", TextDef.W_OK, "#999999",
+            null, null, null, null);
+            dp.OnDismiss += msgPrestige1_part3;
+            dp.SetCleanStyle();
+        }
+    }
+
+    /// <summary>
+    /// The last step brings the HUD back: a 1.5 second pause, then a 2 second fade-in.
+    /// </summary>
+    private void msgPrestige1_part3()
+    {
+        dp.OnDismiss -= msgPrestige1_part3;
+        LeanTween.delayedCall(1.5f, () =>
+        {
+            GameController.UI.hudCanvasGroup.FadeIn(2f);
+        });
+    }
+
+    /// <summary>
+    /// The message is delayed 0.5 seconds while the background interlude starts immediately.
+    /// </summary>
+    private void complete_achievement_first_multicellular()
+    {
+        LeanTween.delayedCall(0.5f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_sponge"), TextDef.W_OK, "sprites/ach/ach_sponge");
+        });
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_BACKGROUND_4);
+    }
+
+    /// <summary>
+    /// The tutorial note waits 10 seconds so it does not appear during the moment of creation.
+    /// </summary>
+    private void complete_achievement_tut_life()
+    {
+        LeanTween.delayedCall(10f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("tut_you_created"), TextDef.W_OK, "sprites/ach/ach_life");
+        });
+    }
+
+    /// <summary>
+    /// The save tutorial note appears 2 seconds after completion and has no music.
+    /// </summary>
+    private void complete_achievement_tut_save()
+    {
+        LeanTween.delayedCall(2f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("tut_saving"), TextDef.W_OK, "sprites/save-icon-silhouette");
+        });
+    }
+
+    private void complete_achievement_tut_store()
+    {
+    }
+    private void complete_achievement_tut_photo()
+    {
+
+    }
+
+    private void complete_achievement_reward()
+    {
+
+    }
+
+    private void complete_achievement_photo_booth()
+    {
+        LeanTween.delayedCall(0.5f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("") + "\n\n", TextDef.W_OK, "sprites/photo");
+        });
+    }
+
+    private void complete_achievement_soup()
+    {
+
+    }
+
+
+    private void complete_achievement_thinking()
+    {
+        UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_first_idea"), TextDef.W_OK, "sprites/ach/ach_light");
+        AudioController.getSingleton().PlayBGInterlude(SoundClipId.MUS_CONAN);
+    }
+
+    private void complete_achievement_empire()
+    {
+    }
+
+    private void complete_achievement_philosophy()
+    {
+    }
+    /// <summary>
+    /// The minor cinema effect plays at once. The message follows 1.5 seconds later, with no sprite
+    /// argument, so it shows text only.
+    /// </summary>
+    private void complete_achievement_ai()
+    {
+        GameController.cinema.MinorEffect();
+        LeanTween.delayedCall(1.5f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_sing_ai"), TextDef.W_OK);
+        });
+    }
+    /// <summary>
+    /// This follows the same pattern as the AI milestone: effect first, then the text 1.5 seconds
+    /// later.
+    /// </summary>
+    private void complete_achievement_mind_upload()
+    {
+        GameController.cinema.MinorEffect();
+        LeanTween.delayedCall(1.5f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_sing_mind"), TextDef.W_OK);
+        });
+    }
+    /// <summary>
+    /// This follows the same pattern as the AI milestone: effect first, then the text 1.5 seconds
+    /// later.
+    /// </summary>
+    private void complete_achievement_self_assembly()
+    {
+        GameController.cinema.MinorEffect();
+        LeanTween.delayedCall(1.5f, () =>
+        {
+            UIManager.ShowMessage(LocalizationManager.GetTranslation("ach_sing_nano"), TextDef.W_OK);
+        });
+    }
+    /// <summary>
+    /// This opens the reboot offer. Before the player answers, it resets both the singularity tech
+    /// item and this achievement's item to zero owned, refunds the tech's base cost and saves. If
+    /// the player declines, they keep the refund and the achievement stays at zero.
+    /// </summary>
+    private void complete_achievement_singularity()
+    {
+        // The offer text stacks a bold title at 150% size, a yellow warning at 100%, and then the
+        // body text. The No button is grey and the Yes button is blue.
+        view = UIManager.ShowOffer("<b><size=150%>" +
+            LocalizationManager.GetTranslation("w_first_reboot_title") +
+            "</size>\n\n<size=100%><color=yellow>" +
+            LocalizationManager.GetTranslation("w_first_reboot_warn") +
+            "</color></size>\n\n" +
+            LocalizationManager.GetTranslation("w_first_reboot") + "</b>\n\n",
+            "sprites/recycling",
+               LocalizationManager.GetTranslation("w_no"), "#999999",
+               LocalizationManager.GetTranslation("w_yes"), "#36b5d0",
+               null,
+               null, UIEvoAdButton.ADTYPE.REWARD
+               );
+        // Confirming runs the ending. Dismissing only unhooks DoNot, so a refusal changes nothing
+        // beyond the reset and refund already applied below.
+        view.onConfirm += DoTheEnding;
+        view.OnDismiss += DoNot;
+        ItemInfo singularityLabItem = ItemInfo.FindItem("tech_singularity");
+        ItemInfo myself = ItemInfo.FindItem("achievement_singularity");
+        // Both owned counts are cleared before the save, so the saved game already reflects the
+        // reset whatever the player picks.
+        singularityLabItem.owned = 0d;
+        myself.owned = 0d;
+        // The refund adds the tech's baseCost to the bank, which returns what was paid for it at
+        // base price.
+        Calculator.instance.bank += singularityLabItem.baseCost; // refund          
+        // Saving here persists the reset and refund even if the offer is never answered.
+        GameController.saveSystem.SaveGame();
+    }
+
+    private void DoNot()
+    {
+        if (view)
+            view.OnDismiss -= DoNot;
+    }
+
+    /// <summary>
+    /// The ending hides the offer, adds bonus currency, marks the achievement owned as 1 and saves
+    /// before the visual effects run.
+    /// </summary>
+    private void DoTheEnding()
+    {
+        if (view)
+            view.OnDismiss -= DoTheEnding;
+        // The offer panel is hidden here directly rather than waiting for its own dismissal.
+        view.gameObject.SetActive(false);
+        // The bonus is a Cry value with only its fourth component set, to 2, and it is added on
+        // top of the earlier refund.
+        Calculator.instance.bank += new Cry(0.0d, 0.0d, 0.0d, 2d);
+        ItemInfo self = ItemInfo.FindItem("achievement_singularity");
+        // Setting owned to 1 after it was zeroed in the offer records that the player took the
+        // reboot.
+        self.owned = 1;
+        GameController.saveSystem.SaveGame();
+        // The glitch effect and unmuting of music and sound run only when a GameController
+        // instance exists. The currency and save steps above run regardless.
+        if (GameController.instance)
+        {
+            GameController.cinema.GlitchEffect();
+            AudioController.getSingleton().muteBGM(false);
+            AudioController.getSingleton().muteSFX(false);
+        }
+    }
+}
+
+/// <summary>
+/// Each creature or tech has five tiers. A tier completes when owned is strictly greater than
+/// statLevel, so the thresholds 24, 49, 99, 149 and 249 mean 25, 50, 100, 150 and 250 owned.
+/// </summary>
+public class Ach_Acid_1 : AchievementFactory
+{
+    public Ach_Acid_1() {
+        setAchievementType("ac_acid_1");
+        statLevel = 24;
+    }
+
+    /// <summary>
+    /// The strict comparison means that reaching exactly statLevel owned is not enough. For
+    /// example, with 24 amino acids, tier 1 is still not met; with 25 it is.
+    /// </summary>
+    public override bool requermentMeet()
+    {
+        // owned is compared as a number, so fractional counts also count. With a statLevel of 24,
+        // an owned value of 24.5 passes.
+        return (ItemInfo.FindItem("item_amino_acid").owned > statLevel);
+    }
+}
+
+public class Ach_Acid_2 : AchievementFactory
+{
+    public Ach_Acid_2() {
+        setAchievementType("ac_acid_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_amino_acid").owned > statLevel);
+    }
+}
+
+public class Ach_Acid_3 : AchievementFactory
+{
+    public Ach_Acid_3() {
+        setAchievementType("ac_acid_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_amino_acid").owned > statLevel);
+    }
+}
+
+public class Ach_Acid_4 : AchievementFactory
+{
+    public Ach_Acid_4() {
+        setAchievementType("ac_acid_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_amino_acid").owned > statLevel);
+    }
+}
+
+public class Ach_Acid_5 : AchievementFactory
+{
+    public Ach_Acid_5() {
+        setAchievementType("ac_acid_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_amino_acid").owned > statLevel);
+    }
+}
+/// <summary>
+/// Android tiers use the same thresholds as the other families, read from the t_android item.
+/// </summary>
+public class Ach_Android_1 : AchievementFactory
+{
+    public Ach_Android_1()
+    {
+        setAchievementType("ac_android_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("t_android").owned > statLevel);
+    }
+}
+
+public class Ach_Android_2 : AchievementFactory
+{
+    public Ach_Android_2()
+    {
+        setAchievementType("ac_android_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("t_android").owned > statLevel);
+    }
+}
+
+public class Ach_Android_3 : AchievementFactory
+{
+    public Ach_Android_3()
+    {
+        setAchievementType("ac_android_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("t_android").owned > statLevel);
+    }
+}
+
+public class Ach_Android_4 : AchievementFactory
+{
+    public Ach_Android_4()
+    {
+        setAchievementType("ac_android_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("t_android").owned > statLevel);
+    }
+}
+
+public class Ach_Android_5 : AchievementFactory
+{
+    public Ach_Android_5()
+    {
+        setAchievementType("ac_android_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("t_android").owned > statLevel);
+    }
+}
+/// <summary>
+/// Ape tiers read item_monkey with the same thresholds: 25, 50, 100, 150 and 250.
+/// </summary>
+public class Ach_Ape_1 : AchievementFactory
+{
+    public Ach_Ape_1()
+    {
+        setAchievementType("ac_ape_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_monkey").owned > statLevel);
+    }
+}
+
+public class Ach_Ape_2 : AchievementFactory
+{
+    public Ach_Ape_2()
+    {
+        setAchievementType("ac_ape_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_monkey").owned > statLevel);
+    }
+}
+
+public class Ach_Ape_3 : AchievementFactory
+{
+    public Ach_Ape_3()
+    {
+        setAchievementType("ac_ape_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_monkey").owned > statLevel);
+    }
+}
+
+public class Ach_Ape_4 : AchievementFactory
+{
+    public Ach_Ape_4()
+    {
+        setAchievementType("ac_ape_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_monkey").owned > statLevel);
+    }
+}

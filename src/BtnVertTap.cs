@@ -1,0 +1,16 @@
+using UnityEngine;
+using TapticPlugin;
+
+/// <summary>
+/// Both methods are empty.
+/// </summary>
+public class BtnVertTap : MonoBehaviour
+{
+    void Start( )
+    {
+    }
+
+    void Update()
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Builds one row per Mars upgrade; each row places one model per owned unit.
+/// </summary>
+public class GardenLandscape: MonoBehaviour
+{
+	public List<GardenRow> rows = new List<GardenRow>();
+    void Awake() 
+    {
+		// Arguments are item id, Resources path, local x offset and spacing between models.
+		rows.Add(InitRow("m_rover", "model/mars/rover", 0, 20));
+		rows.Add(InitRow("m_human_expedition", "model/mars/rocket", 15, 20));
+		rows.Add(InitRow("m_settlement", "model/mars/hab", 30, 20));
+		rows.Add(InitRow("m_martian_factory", "model/mars/factory", 45, 20));
+		rows.Add(InitRow("m_first_city", "model/mars/city", 75, 38));
+    }
+
+	GardenRow InitRow(string setType, string setGameObjectToLoad, float setOffSet = 0f, float SetSpacing= 20f)
+	{
+		GameObject newGo = new GameObject();
+		newGo.transform.parent = this.gameObject.transform;
+		newGo.transform.localPosition = Vector3.zero;
+		newGo.transform.localPosition = new Vector3(setOffSet, 0f, 0f);
+		newGo.transform.localScale = Vector3.one;
+		GardenRow gardenRow = newGo.AddComponent<GardenRow>();
+		gardenRow.Init(ItemInfo.FindItem(setType), (GameObject)Resources.Load(setGameObjectToLoad), SetSpacing);
+		return gardenRow;
+	}
+
+	public void RefreshView()
+	{
+		foreach(GardenRow row in rows)
+		{
+			row.CheckStateOfSystem();
+		}
+	}
+
+	/// <summary>
+	/// Refreshes first so the first model exists if the item is owned; returns the first model of
+	/// the last matching row, or null when none matches.
+	/// </summary>
+	public GameObject GetGoFromType(ItemInfo type)
+	{
+		RefreshView();
+		GameObject gameObj = null;
+		GardenRow gardenRow = null;
+		foreach(GardenRow row in rows)
+		{
+			if (row.item == type)
+			{
+				gardenRow = row;
+				gameObj = gardenRow.objs[0];
+			}
+		}
+		return gameObj;
+	}
+}

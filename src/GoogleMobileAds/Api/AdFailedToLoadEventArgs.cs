@@ -1,0 +1,12 @@
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Event data for a failed ad load, carrying only a message.
+    /// </summary>
+    public class AdFailedToLoadEventArgs : EventArgs {
+        public AdFailedToLoadEventArgs() { }
+        public string Message { get; set; }
+    }
+}

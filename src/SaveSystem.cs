@@ -1,0 +1,311 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using UnityEngine;
+
+/**
+ * @class SaveSystem
+ * @brief General class that contain all methods for save and load
+ */
+public class SaveSystem : MonoBehaviour
+{
+    public static SaveFile save;
+    const string kSaveSlot = "ksaveslot";
+    private static int saveIndex = 0; // lets switch between save one and two and have a main save
+    private float deepbackupTimer;
+    private float timeBetweenAutoSave = 30f; // check if we should do auto save every 'NC' seconds
+
+    private float timeBetweenIdleStatus = 2f;
+    private static string[] slots = new string[] { "/savedGames.gd", "/savedGames2.gd", "/savedGamesDeepBackup.gd" };
+    private static int saveDeepBackupIndex = 2;
+    public TimeManager timeManager;
+    public static event SaveAction OnUpdateIndicator;
+
+    static int saveIndexBackup()
+    {
+        int result;
+        if (saveIndex == 0)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result;
+    }
+
+    void SwapMainSaveSlot()
+    {
+        if (saveIndex == 0)
+        {
+            saveIndex = 1;
+        }
+        else
+        {
+            saveIndex = 0;
+        }
+        PlayerPrefs.SetInt(kSaveSlot, saveIndex);
+    }
+
+    public void InitSave()
+    {
+        saveIndex = PlayerPrefs.GetInt(kSaveSlot, 0);
+        SetupNewSaveIfNeeded();
+        GameController.saveSystem.LoadGame();
+        GameController.saveSystem.SaveGame();
+        StartCoroutine(AutoSave());
+        StartCoroutine(IdleCheck());
+    }
+
+    static void SetupNewSaveIfNeeded()
+    {
+        save = new SaveFile();
+        Environment.SetEnvironmentVariable("MONO_REFLECTION_SERIALIZER", "yes");
+        if (Load(saveIndex))
+        {
+            print("File Current loaded");
+        }
+        else if (Load(saveIndexBackup()))
+        {
+            print("File Backup loaded");
+        }
+        else if (Load(saveDeepBackupIndex))
+        {
+            UIManager.ShowMessage("Hello. Your save file got messed up. We have used a back up to recover your progress.", "OK", "sprites/save-icon-silhouette");
+            print("FAR Backup loaded You lost both main saves");
+        }
+        else
+        {
+            print("New file created");
+            Save();
+        }
+    }
+
+    public static void Save()
+    {
+        WriteSave(saveIndex);
+    }
+
+    public static void SaveDeepBackup()
+    {
+        WriteSave(saveDeepBackupIndex);
+    }
+
+    private static void WriteSave(int slot)
+    {
+        try
+        {
+            BinaryFormatter binaryFormatter = new BinaryFormatter();
+            string path = Application.persistentDataPath + slots[slot];
+            Stream stream = File.Create(path);
+            binaryFormatter.Serialize(stream, save);
+            stream.Close();
+        }
+        catch(Exception e)
+        {
+            PlatformSafeMessage("Failed to Save: " + e.Message);
+        }
+        
+    }
+
+    static void PlatformSafeMessage(string message)
+    {
+        
+    }
+
+    public static void DeleteSave()
+    {
+        Time.timeScale = 0f;
+        if (File.Exists(Application.persistentDataPath + "/savedGames.gd"))
+        {
+            File.Delete(Application.persistentDataPath + "/savedGames.gd");
+            save = new SaveFile();
+            Save();
+            Debug.Log("SAVE DELETED, GOOD BYE");
+        }
+        else
+        {
+            Debug.Log("NO SAVE FOUND");
+        }
+    }
+
+    public void UnlockAllGame()
+    {
+        Save();
+    }
+
+    public static bool Load(int _saveSlot)
+    {
+        bool loaded = true;
+
+        if (File.Exists(Application.persistentDataPath + slots[_saveSlot]))
+        {
+            BinaryFormatter binaryFormatter = new BinaryFormatter();
+            var path = Application.persistentDataPath + slots[_saveSlot];
+            FileStream fileStream = File.Open(path, FileMode.Open);
+            try
+            {
+                save = (SaveFile)binaryFormatter.Deserialize(fileStream);
+            }
+            catch (Exception e)
+            {
+                fileStream.Close();
+                Debug.Log("ERROR:Could not deserialize file use backup");
+                PlatformSafeMessage("Failed to Load: " + e.Message);
+                return false;
+            }
+
+            fileStream.Close();
+            return true;
+        }
+        else
+            return false;
+    }
+
+    static void UpdateSaveData()
+    {
+        if (save == null)
+        {
+            save = new SaveFile();
+            Save();
+        }
+    }
+
+    public string PrintSaveStatus()
+    {
+        string output = "PRINT OUT \n";
+        foreach (KeyValuePair<string, string> item in save.customVars)
+        {
+            output += item.Key + " " + item.Value + "\n";
+        }
+        Debug.Log(output);
+        return output;
+    }
+    public void LoadGame()
+    {
+       
+        double bankLoad = 0;
+        double levelLoad = 0;
+        double idealoadLoad = 0;
+        double WallLoad = 0;
+
+        if (save.customVars.ContainsKey("bank")) { bankLoad = Convert.ToDouble(save.customVars["bank"]); }
+        if (save.customVars.ContainsKey("bank_b")) { levelLoad = Convert.ToDouble(save.customVars["bank_b"]); } 
+        if (save.customVars.ContainsKey("bank_c")) { idealoadLoad = Convert.ToDouble(save.customVars["bank_c"]); }
+        if (save.customVars.ContainsKey("bank_d")) { WallLoad = Convert.ToDouble(save.customVars["bank_d"]); }
+        PerfectSingleton<Calculator>.instance.bank = new Cry(bankLoad, levelLoad, idealoadLoad, WallLoad);
+
+        if (save.customVars.ContainsKey("prestigeCurGame"))
+        { double prestige_cur_game = Convert.ToDouble(save.customVars["prestigeCurGame"]);
+            Calculator.prestigeCurGame = prestige_cur_game;
+        }
+
+        if (save.customVars.ContainsKey("prestige"))
+        { double prestige = Convert.ToDouble(save.customVars["prestige"]);
+            Calculator.prestige = prestige;
+        }
+        if (save.customVars.ContainsKey("statTotal"))
+        {
+            double stat_total = Convert.ToDouble(save.customVars["statTotal"]);
+            Calculator.statTotal = stat_total;
+        }
+
+        foreach (KeyValuePair<string, string> item in save.customVars)
+        {
+            ItemInfo itemInfo = ItemInfo.FindItem(item.Key);
+            if (itemInfo.type != "item_error")
+            {
+                int number = Convert.ToInt32(item.Value.ToString());
+                itemInfo.owned = number;
+            }
+        }
+
+
+
+    }
+
+    public void SaveGame()
+    {
+        if (save.customVars.ContainsKey("bank"))
+        { save.customVars["bank"] = "" + PerfectSingleton<Calculator>.instance.bank.a; }
+        else
+        { save.customVars.Add("bank", "" + PerfectSingleton<Calculator>.instance.bank.a); }
+
+        if (save.customVars.ContainsKey("bank_b"))
+        { save.customVars["bank_b"] = "" + PerfectSingleton<Calculator>.instance.bank.b; }
+        else
+        { save.customVars.Add("bank_b", "" + PerfectSingleton<Calculator>.instance.bank.b); }
+
+        if (save.customVars.ContainsKey("bank_c"))
+        { save.customVars["bank_c"] = "" + PerfectSingleton<Calculator>.instance.bank.c; }
+        else
+        { save.customVars.Add("bank_c", "" + PerfectSingleton<Calculator>.instance.bank.c); }
+
+        if (save.customVars.ContainsKey("bank_d"))
+        { save.customVars["bank_d"] = "" + PerfectSingleton<Calculator>.instance.bank.d; }
+        else
+        { save.customVars.Add("bank_d", "" + PerfectSingleton<Calculator>.instance.bank.d); }
+        if (save.customVars.ContainsKey("prestige"))
+        { save.customVars["prestige"] = "" + Calculator.prestige; }
+        else
+        { save.customVars.Add("prestige", "" + Calculator.prestige); }
+
+        if (save.customVars.ContainsKey("prestigeCurGame"))
+        {    save.customVars["prestigeCurGame"] = "" + Calculator.prestigeCurGame;}
+        else
+        {    save.customVars.Add("prestigeCurGame", "" + Calculator.prestigeCurGame); }
+
+        if (save.customVars.ContainsKey("statTotal"))
+        { save.customVars["statTotal"] = "" + Calculator.statTotal; }
+        else
+        { save.customVars.Add("statTotal", "" + Calculator.statTotal);}
+
+        foreach (KeyValuePair<string, ItemInfo> item in ItemInfo.items) //quick fix add items to the save file
+        {
+            if (save.customVars.ContainsKey(item.Key))
+            { save.customVars[item.Key] = "" + item.Value.owned; }
+            else
+            { save.customVars.Add(item.Key, "" + item.Value.owned); }
+               
+        }
+
+        Save();
+    }
+
+    IEnumerator AutoSave()
+    {
+        while (true)
+        {
+            yield return new WaitForSeconds(timeBetweenAutoSave);
+            deepbackupTimer = deepbackupTimer + timeBetweenAutoSave;
+            if (deepbackupTimer >= 90f)
+            {
+                SaveDeepBackup();
+                
+                deepbackupTimer = -6 * 100f;
+
+            }
+            else
+            {
+                SwapMainSaveSlot();
+                
+                SaveGame();
+            }
+        }
+    }
+    IEnumerator IdleCheck()
+    {
+
+        while (true)
+        {
+            yield return new WaitForSeconds(timeBetweenIdleStatus);
+            timeManager.UpdateIdleStatus();
+        }
+    }
+
+
+    public delegate void SaveAction();
+}

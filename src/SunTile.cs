@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+
+/**
+ * @class SunTile 
+ * @brief click tile on the main screen when clicked it calls the right clicker method depening on type
+ */
+public class SunTile : MonoBehaviour, IPointerClickHandler {
+
+    public enum ClickerType 
+    { 
+        Evolution,
+        Idea
+    };
+
+    public ClickerType type;
+
+    // Event listener 
+    void IPointerClickHandler.OnPointerClick(PointerEventData eventData) 
+    {
+        Vector3 position = eventData.position;
+        Cry _popupValue = new Cry();
+        CurrencyType _currencyType;
+        if(type == ClickerType.Idea)
+        {
+            _popupValue.b = GameController.CalTapIdeaValue();
+            _currencyType = CurrencyType.IDEA;
+        }
+        else
+        {
+            _popupValue.a              = GameController.CalTapEvolutionValue();
+            _currencyType = CurrencyType.EVO;
+        }
+        AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POP, 1f, 1f, 0f);
+        
+        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(_popupValue, true, false, false, false), position, _currencyType, false);
+    }
+}
