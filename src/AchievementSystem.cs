@@ -915,3 +915,2281 @@ public class Ach_Ape_4 : AchievementFactory
         return (ItemInfo.FindItem("item_monkey").owned > statLevel);
     }
 }
+
+public class Ach_Ape_5 : AchievementFactory
+{
+    public Ach_Ape_5()
+    {
+        setAchievementType("ac_ape_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_monkey").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// DNA tiers read item_dna.
+/// </summary>
+public class Ach_DNA_1 : AchievementFactory
+{
+    public Ach_DNA_1()
+    {
+        setAchievementType("ac_dna_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_dna").owned > statLevel);
+    }
+}
+
+public class Ach_DNA_2 : AchievementFactory
+{
+    public Ach_DNA_2()
+    {
+        setAchievementType("ac_dna_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_dna").owned > statLevel);
+    }
+}
+
+public class Ach_DNA_3 : AchievementFactory
+{
+    public Ach_DNA_3()
+    {
+        setAchievementType("ac_dna_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_dna").owned > statLevel);
+    }
+}
+
+public class Ach_DNA_4 : AchievementFactory
+{
+    public Ach_DNA_4()
+    {
+        setAchievementType("ac_dna_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_dna").owned > statLevel);
+    }
+}
+
+public class Ach_DNA_5 : AchievementFactory
+{
+    public Ach_DNA_5()
+    {
+        setAchievementType("ac_dna_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_dna").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Prokaryotic cell tiers read item_prokaryotic_cell.
+/// </summary>
+public class Ach_Prok_1 : AchievementFactory
+{
+    public Ach_Prok_1()
+    {
+        setAchievementType("ac_prok_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_prokaryotic_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Prok_2 : AchievementFactory
+{
+    public Ach_Prok_2()
+    {
+        setAchievementType("ac_prok_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_prokaryotic_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Prok_3 : AchievementFactory
+{
+    public Ach_Prok_3()
+    {
+        setAchievementType("ac_prok_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_prokaryotic_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Prok_4 : AchievementFactory
+{
+    public Ach_Prok_4()
+    {
+        setAchievementType("ac_prok_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_prokaryotic_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Prok_5 : AchievementFactory
+{
+    public Ach_Prok_5()
+    {
+        setAchievementType("ac_prok_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_prokaryotic_cell").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Eukaryotic cell tiers read item_eukayoitc_cell.
+/// </summary>
+public class Ach_Euk_1 : AchievementFactory
+{
+    public Ach_Euk_1()
+    {
+        setAchievementType("ac_euk_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_eukayoitc_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Euk_2 : AchievementFactory
+{
+    public Ach_Euk_2()
+    {
+        setAchievementType("ac_euk_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_eukayoitc_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Euk_3 : AchievementFactory
+{
+    public Ach_Euk_3()
+    {
+        setAchievementType("ac_euk_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_eukayoitc_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Euk_4 : AchievementFactory
+{
+    public Ach_Euk_4()
+    {
+        setAchievementType("ac_euk_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_eukayoitc_cell").owned > statLevel);
+    }
+}
+
+public class Ach_Euk_5 : AchievementFactory
+{
+    public Ach_Euk_5()
+    {
+        setAchievementType("ac_euk_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_eukayoitc_cell").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Sponge tiers read item_sponge.
+/// </summary>
+public class Ach_Sponge_1 : AchievementFactory
+{
+    public Ach_Sponge_1()
+    {
+        setAchievementType("ac_sponge_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_sponge").owned > statLevel);
+    }
+}
+
+public class Ach_Sponge_2 : AchievementFactory
+{
+    public Ach_Sponge_2()
+    {
+        setAchievementType("ac_sponge_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_sponge").owned > statLevel);
+    }
+}
+
+public class Ach_Sponge_3 : AchievementFactory
+{
+    public Ach_Sponge_3()
+    {
+        setAchievementType("ac_sponge_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_sponge").owned > statLevel);
+    }
+}
+
+public class Ach_Sponge_4 : AchievementFactory
+{
+    public Ach_Sponge_4()
+    {
+        setAchievementType("ac_sponge_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_sponge").owned > statLevel);
+    }
+}
+
+public class Ach_Sponge_5 : AchievementFactory
+{
+    public Ach_Sponge_5()
+    {
+        setAchievementType("ac_sponge_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_sponge").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Jellyfish tiers read item_jelly_fish.
+/// </summary>
+public class Ach_Jelly_1 : AchievementFactory
+{
+    public Ach_Jelly_1()
+    {
+        setAchievementType("ac_jelly_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_jelly_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Jelly_2 : AchievementFactory
+{
+    public Ach_Jelly_2()
+    {
+        setAchievementType("ac_jelly_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_jelly_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Jelly_3 : AchievementFactory
+{
+    public Ach_Jelly_3()
+    {
+        setAchievementType("ac_jelly_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_jelly_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Jelly_4 : AchievementFactory
+{
+    public Ach_Jelly_4()
+    {
+        setAchievementType("ac_jelly_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_jelly_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Jelly_5 : AchievementFactory
+{
+    public Ach_Jelly_5()
+    {
+        setAchievementType("ac_jelly_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_jelly_fish").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Flatworm tiers read item_flat_worm.
+/// </summary>
+public class Ach_Flatworm_1 : AchievementFactory
+{
+    public Ach_Flatworm_1()
+    {
+        setAchievementType("ac_flat_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_flat_worm").owned > statLevel);
+    }
+}
+
+public class Ach_Flatworm_2 : AchievementFactory
+{
+    public Ach_Flatworm_2()
+    {
+        setAchievementType("ac_flat_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_flat_worm").owned > statLevel);
+    }
+}
+
+public class Ach_Flatworm_3 : AchievementFactory
+{
+    public Ach_Flatworm_3()
+    {
+        setAchievementType("ac_flat_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_flat_worm").owned > statLevel);
+    }
+}
+
+public class Ach_Flatworm_4 : AchievementFactory
+{
+    public Ach_Flatworm_4()
+    {
+        setAchievementType("ac_flat_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_flat_worm").owned > statLevel);
+    }
+}
+
+public class Ach_Flatworm_5 : AchievementFactory
+{
+    public Ach_Flatworm_5()
+    {
+        setAchievementType("ac_flat_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_flat_worm").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Fish tiers read item_fish.
+/// </summary>
+public class Ach_Fish_1 : AchievementFactory
+{
+    public Ach_Fish_1()
+    {
+        setAchievementType("ac_fish_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Fish_2 : AchievementFactory
+{
+    public Ach_Fish_2()
+    {
+        setAchievementType("ac_fish_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Fish_3 : AchievementFactory
+{
+    public Ach_Fish_3()
+    {
+        setAchievementType("ac_fish_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Fish_4 : AchievementFactory
+{
+    public Ach_Fish_4()
+    {
+        setAchievementType("ac_fish_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_fish").owned > statLevel);
+    }
+}
+
+public class Ach_Fish_5 : AchievementFactory
+{
+    public Ach_Fish_5()
+    {
+        setAchievementType("ac_fish_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_fish").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Reptile tiers read item_lizard.
+/// </summary>
+public class Ach_Reptile_1 : AchievementFactory
+{
+    public Ach_Reptile_1()
+    {
+        setAchievementType("ac_reptile_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_lizard").owned > statLevel);
+    }
+}
+
+public class Ach_Reptile_2 : AchievementFactory
+{
+    public Ach_Reptile_2()
+    {
+        setAchievementType("ac_reptile_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_lizard").owned > statLevel);
+    }
+}
+
+public class Ach_Reptile_3 : AchievementFactory
+{
+    public Ach_Reptile_3()
+    {
+        setAchievementType("ac_reptile_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_lizard").owned > statLevel);
+    }
+}
+
+public class Ach_Reptile_4 : AchievementFactory
+{
+    public Ach_Reptile_4()
+    {
+        setAchievementType("ac_reptile_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_lizard").owned > statLevel);
+    }
+}
+
+public class Ach_Reptile_5 : AchievementFactory
+{
+    public Ach_Reptile_5()
+    {
+        setAchievementType("ac_reptile_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_lizard").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Mammal tiers read item_mammal.
+/// </summary>
+public class Ach_Mammal_1 : AchievementFactory
+{
+    public Ach_Mammal_1()
+    {
+        setAchievementType("ac_mammal_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_mammal").owned > statLevel);
+    }
+}
+
+public class Ach_Mammal_2 : AchievementFactory
+{
+    public Ach_Mammal_2()
+    {
+        setAchievementType("ac_mammal_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_mammal").owned > statLevel);
+    }
+}
+
+public class Ach_Mammal_3 : AchievementFactory
+{
+    public Ach_Mammal_3()
+    {
+        setAchievementType("ac_mammal_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_mammal").owned > statLevel);
+    }
+}
+
+public class Ach_Mammal_4 : AchievementFactory
+{
+    public Ach_Mammal_4()
+    {
+        setAchievementType("ac_mammal_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_mammal").owned > statLevel);
+    }
+}
+
+public class Ach_Mammal_5 : AchievementFactory
+{
+    public Ach_Mammal_5()
+    {
+        setAchievementType("ac_mammal_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_mammal").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Human tiers read item_humen.
+/// </summary>
+public class Ach_Human_1 : AchievementFactory
+{
+    public Ach_Human_1()
+    {
+        setAchievementType("ac_human_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_humen").owned > statLevel);
+    }
+}
+
+public class Ach_Human_2 : AchievementFactory
+{
+    public Ach_Human_2()
+    {
+        setAchievementType("ac_human_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_humen").owned > statLevel);
+    }
+}
+
+public class Ach_Human_3 : AchievementFactory
+{
+    public Ach_Human_3()
+    {
+        setAchievementType("ac_human_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_humen").owned > statLevel);
+    }
+}
+
+public class Ach_Human_4 : AchievementFactory
+{
+    public Ach_Human_4()
+    {
+        setAchievementType("ac_human_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_humen").owned > statLevel);
+    }
+}
+
+public class Ach_Human_5 : AchievementFactory
+{
+    public Ach_Human_5()
+    {
+        setAchievementType("ac_human_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("item_humen").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Cyborg tiers read i_cyborg.
+/// </summary>
+public class Ach_Cyborg_1 : AchievementFactory
+{
+    public Ach_Cyborg_1()
+    {
+        setAchievementType("ac_cyborg_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_cyborg").owned > statLevel);
+    }
+}
+
+public class Ach_Cyborg_2 : AchievementFactory
+{
+    public Ach_Cyborg_2()
+    {
+        setAchievementType("ac_cyborg_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_cyborg").owned > statLevel);
+    }
+}
+
+public class Ach_Cyborg_3 : AchievementFactory
+{
+    public Ach_Cyborg_3()
+    {
+        setAchievementType("ac_cyborg_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_cyborg").owned > statLevel);
+    }
+}
+
+public class Ach_Cyborg_4 : AchievementFactory
+{
+    public Ach_Cyborg_4()
+    {
+        setAchievementType("ac_cyborg_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_cyborg").owned > statLevel);
+    }
+}
+
+public class Ach_Cyborg_5 : AchievementFactory
+{
+    public Ach_Cyborg_5()
+    {
+        setAchievementType("ac_cyborg_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_cyborg").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Superhuman tiers read i_super_human.
+/// </summary>
+public class Ach_Super_1 : AchievementFactory
+{
+    public Ach_Super_1()
+    {
+        setAchievementType("ac_superhuman_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_super_human").owned > statLevel);
+    }
+}
+
+public class Ach_Super_2 : AchievementFactory
+{
+    public Ach_Super_2()
+    {
+        setAchievementType("ac_superhuman_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_super_human").owned > statLevel);
+    }
+}
+
+public class Ach_Super_3 : AchievementFactory
+{
+    public Ach_Super_3()
+    {
+        setAchievementType("ac_superhuman_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_super_human").owned > statLevel);
+    }
+}
+
+public class Ach_Super_4 : AchievementFactory
+{
+    public Ach_Super_4()
+    {
+        setAchievementType("ac_superhuman_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_super_human").owned > statLevel);
+    }
+}
+
+public class Ach_Super_5 : AchievementFactory
+{
+    public Ach_Super_5()
+    {
+        setAchievementType("ac_superhuman_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_super_human").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Colonist tiers read i_extraterrest_human.
+/// </summary>
+public class Ach_Colonist_1 : AchievementFactory
+{
+    public Ach_Colonist_1()
+    {
+        setAchievementType("ac_colonist_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_extraterrest_human").owned > statLevel);
+    }
+}
+
+public class Ach_Colonist_2 : AchievementFactory
+{
+    public Ach_Colonist_2()
+    {
+        setAchievementType("ac_colonist_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_extraterrest_human").owned > statLevel);
+    }
+}
+
+public class Ach_Colonist_3 : AchievementFactory
+{
+    public Ach_Colonist_3()
+    {
+        setAchievementType("ac_colonist_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_extraterrest_human").owned > statLevel);
+    }
+}
+
+public class Ach_Colonist_4 : AchievementFactory
+{
+    public Ach_Colonist_4()
+    {
+        setAchievementType("ac_colonist_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_extraterrest_human").owned > statLevel);
+    }
+}
+
+public class Ach_Colonist_5 : AchievementFactory
+{
+    public Ach_Colonist_5()
+    {
+        setAchievementType("ac_colonist_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_extraterrest_human").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Stone Age tiers read tech_survival.
+/// </summary>
+public class Ach_Stone_1 : AchievementFactory
+{
+    public Ach_Stone_1()
+    {
+        setAchievementType("ac_stone_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_survival").owned > statLevel);
+    }
+}
+
+public class Ach_Stone_2 : AchievementFactory
+{
+    public Ach_Stone_2()
+    {
+        setAchievementType("ac_stone_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_survival").owned > statLevel);
+    }
+}
+
+public class Ach_Stone_3 : AchievementFactory
+{
+    public Ach_Stone_3()
+    {
+        setAchievementType("ac_stone_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_survival").owned > statLevel);
+    }
+}
+
+public class Ach_Stone_4 : AchievementFactory
+{
+    public Ach_Stone_4()
+    {
+        setAchievementType("ac_stone_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_survival").owned > statLevel);
+    }
+}
+
+public class Ach_Stone_5 : AchievementFactory
+{
+    public Ach_Stone_5()
+    {
+        setAchievementType("ac_stone_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_survival").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Neolithic tiers read tech_production.
+/// </summary>
+public class Ach_Neo_1 : AchievementFactory
+{
+    public Ach_Neo_1()
+    {
+        setAchievementType("ac_neo_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_production").owned > statLevel);
+    }
+}
+
+public class Ach_Neo_2 : AchievementFactory
+{
+    public Ach_Neo_2()
+    {
+        setAchievementType("ac_neo_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_production").owned > statLevel);
+    }
+}
+
+public class Ach_Neo_3 : AchievementFactory
+{
+    public Ach_Neo_3()
+    {
+        setAchievementType("ac_neo_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_production").owned > statLevel);
+    }
+}
+
+public class Ach_Neo_4 : AchievementFactory
+{
+    public Ach_Neo_4()
+    {
+        setAchievementType("ac_neo_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_production").owned > statLevel);
+    }
+}
+
+public class Ach_Neo_5 : AchievementFactory
+{
+    public Ach_Neo_5()
+    {
+        setAchievementType("ac_neo_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_production").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Bronze Age tiers read tech_culture.
+/// </summary>
+public class Ach_Bronze_1 : AchievementFactory
+{
+    public Ach_Bronze_1()
+    {
+        setAchievementType("ac_bronze_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_culture").owned > statLevel);
+    }
+}
+
+public class Ach_Bronze_2 : AchievementFactory
+{
+    public Ach_Bronze_2()
+    {
+        setAchievementType("ac_bronze_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_culture").owned > statLevel);
+    }
+}
+
+public class Ach_Bronze_3 : AchievementFactory
+{
+    public Ach_Bronze_3()
+    {
+        setAchievementType("ac_bronze_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_culture").owned > statLevel);
+    }
+}
+
+public class Ach_Bronze_4 : AchievementFactory
+{
+    public Ach_Bronze_4()
+    {
+        setAchievementType("ac_bronze_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_culture").owned > statLevel);
+    }
+}
+
+public class Ach_Bronze_5 : AchievementFactory
+{
+    public Ach_Bronze_5()
+    {
+        setAchievementType("ac_bronze_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_culture").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Iron Age tiers read tech_warfare.
+/// </summary>
+public class Ach_Iron_1 : AchievementFactory
+{
+    public Ach_Iron_1()
+    {
+        setAchievementType("ac_iron_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_warfare").owned > statLevel);
+    }
+}
+
+public class Ach_Iron_2 : AchievementFactory
+{
+    public Ach_Iron_2()
+    {
+        setAchievementType("ac_iron_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_warfare").owned > statLevel);
+    }
+}
+
+public class Ach_Iron_3 : AchievementFactory
+{
+    public Ach_Iron_3()
+    {
+        setAchievementType("ac_iron_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_warfare").owned > statLevel);
+    }
+}
+
+public class Ach_Iron_4 : AchievementFactory
+{
+    public Ach_Iron_4()
+    {
+        setAchievementType("ac_iron_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_warfare").owned > statLevel);
+    }
+}
+
+public class Ach_Iron_5 : AchievementFactory
+{
+    public Ach_Iron_5()
+    {
+        setAchievementType("ac_iron_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_warfare").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Middle Ages tiers read tech_economy.
+/// </summary>
+public class Ach_Middle_1 : AchievementFactory
+{
+    public Ach_Middle_1()
+    {
+        setAchievementType("ac_middle_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_economy").owned > statLevel);
+    }
+}
+
+public class Ach_Middle_2 : AchievementFactory
+{
+    public Ach_Middle_2()
+    {
+        setAchievementType("ac_middle_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_economy").owned > statLevel);
+    }
+}
+
+public class Ach_Middle_3 : AchievementFactory
+{
+    public Ach_Middle_3()
+    {
+        setAchievementType("ac_middle_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_economy").owned > statLevel);
+    }
+}
+
+public class Ach_Middle_4 : AchievementFactory
+{
+    public Ach_Middle_4()
+    {
+        setAchievementType("ac_middle_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_economy").owned > statLevel);
+    }
+}
+
+public class Ach_Middle_5 : AchievementFactory
+{
+    public Ach_Middle_5()
+    {
+        setAchievementType("ac_middle_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_economy").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Age of Discovery tiers read tech_empire.
+/// </summary>
+public class Ach_Discovery_1 : AchievementFactory
+{
+    public Ach_Discovery_1()
+    {
+        setAchievementType("ac_discovery_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_empire").owned > statLevel);
+    }
+}
+
+public class Ach_Discovery_2 : AchievementFactory
+{
+    public Ach_Discovery_2()
+    {
+        setAchievementType("ac_discovery_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_empire").owned > statLevel);
+    }
+}
+
+public class Ach_Discovery_3 : AchievementFactory
+{
+    public Ach_Discovery_3()
+    {
+        setAchievementType("ac_discovery_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_empire").owned > statLevel);
+    }
+}
+
+public class Ach_Discovery_4 : AchievementFactory
+{
+    public Ach_Discovery_4()
+    {
+        setAchievementType("ac_discovery_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_empire").owned > statLevel);
+    }
+}
+
+public class Ach_Discovery_5 : AchievementFactory
+{
+    public Ach_Discovery_5()
+    {
+        setAchievementType("ac_discovery_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_empire").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Scientific Revolution tiers read tech_scientific_rev.
+/// </summary>
+public class Ach_Sci_Rev_1 : AchievementFactory
+{
+    public Ach_Sci_Rev_1()
+    {
+        setAchievementType("ac_sci_rev_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_scientific_rev").owned > statLevel);
+    }
+}
+
+public class Ach_Sci_Rev_2 : AchievementFactory
+{
+    public Ach_Sci_Rev_2()
+    {
+        setAchievementType("ac_sci_rev_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_scientific_rev").owned > statLevel);
+    }
+}
+
+public class Ach_Sci_Rev_3 : AchievementFactory
+{
+    public Ach_Sci_Rev_3()
+    {
+        setAchievementType("ac_sci_rev_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_scientific_rev").owned > statLevel);
+    }
+}
+
+public class Ach_Sci_Rev_4 : AchievementFactory
+{
+    public Ach_Sci_Rev_4()
+    {
+        setAchievementType("ac_sci_rev_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_scientific_rev").owned > statLevel);
+    }
+}
+
+public class Ach_Sci_Rev_5 : AchievementFactory
+{
+    public Ach_Sci_Rev_5()
+    {
+        setAchievementType("ac_sci_rev_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_scientific_rev").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Industrial Revolution tiers read tech_mass_production.
+/// </summary>
+public class Ach_Industrial_1 : AchievementFactory
+{
+    public Ach_Industrial_1()
+    {
+        setAchievementType("ac_industrial_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_production").owned > statLevel);
+    }
+}
+
+public class Ach_Industrial_2 : AchievementFactory
+{
+    public Ach_Industrial_2()
+    {
+        setAchievementType("ac_industrial_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_production").owned > statLevel);
+    }
+}
+
+public class Ach_Industrial_3 : AchievementFactory
+{
+    public Ach_Industrial_3()
+    {
+        setAchievementType("ac_industrial_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_production").owned > statLevel);
+    }
+}
+
+public class Ach_Industrial_4 : AchievementFactory
+{
+    public Ach_Industrial_4()
+    {
+        setAchievementType("ac_industrial_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_production").owned > statLevel);
+    }
+}
+
+public class Ach_Industrial_5 : AchievementFactory
+{
+    public Ach_Industrial_5()
+    {
+        setAchievementType("ac_industrial_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_production").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Atomic Age tiers read tech_mass_media.
+/// </summary>
+public class Ach_Atomic_1 : AchievementFactory
+{
+    public Ach_Atomic_1()
+    {
+        setAchievementType("ac_atomic_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_media").owned > statLevel);
+    }
+}
+
+public class Ach_Atomic_2 : AchievementFactory
+{
+    public Ach_Atomic_2()
+    {
+        setAchievementType("ac_atomic_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_media").owned > statLevel);
+    }
+}
+
+public class Ach_Atomic_3 : AchievementFactory
+{
+    public Ach_Atomic_3()
+    {
+        setAchievementType("ac_atomic_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_media").owned > statLevel);
+    }
+}
+
+public class Ach_Atomic_4 : AchievementFactory
+{
+    public Ach_Atomic_4()
+    {
+        setAchievementType("ac_atomic_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_media").owned > statLevel);
+    }
+}
+
+public class Ach_Atomic_5 : AchievementFactory
+{
+    public Ach_Atomic_5()
+    {
+        setAchievementType("ac_atomic_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_mass_media").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Information Age tiers read tech_information_technoligy.
+/// </summary>
+public class Ach_Info_1 : AchievementFactory
+{
+    public Ach_Info_1()
+    {
+        setAchievementType("ac_info_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_information_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Info_2 : AchievementFactory
+{
+    public Ach_Info_2()
+    {
+        setAchievementType("ac_info_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_information_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Info_3 : AchievementFactory
+{
+    public Ach_Info_3()
+    {
+        setAchievementType("ac_info_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_information_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Info_4 : AchievementFactory
+{
+    public Ach_Info_4()
+    {
+        setAchievementType("ac_info_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_information_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Info_5 : AchievementFactory
+{
+    public Ach_Info_5()
+    {
+        setAchievementType("ac_info_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_information_technoligy").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Emergent Age tiers read tech_emergent_technoligy.
+/// </summary>
+public class Ach_Emergent_1 : AchievementFactory
+{
+    public Ach_Emergent_1()
+    {
+        setAchievementType("ac_emergent_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_emergent_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Emergent_2 : AchievementFactory
+{
+    public Ach_Emergent_2()
+    {
+        setAchievementType("ac_emergent_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_emergent_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Emergent_3 : AchievementFactory
+{
+    public Ach_Emergent_3()
+    {
+        setAchievementType("ac_emergent_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_emergent_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Emergent_4 : AchievementFactory
+{
+    public Ach_Emergent_4()
+    {
+        setAchievementType("ac_emergent_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_emergent_technoligy").owned > statLevel);
+    }
+}
+
+public class Ach_Emergent_5 : AchievementFactory
+{
+    public Ach_Emergent_5()
+    {
+        setAchievementType("ac_emergent_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_emergent_technoligy").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Singularity tiers read tech_singularity. ItemDefs has no ac_sing_* entries; Achievement adds
+/// them.
+/// </summary>
+public class Ach_Sing_1 : AchievementFactory
+{
+    public Ach_Sing_1()
+    {
+        setAchievementType("ac_sing_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_singularity").owned > statLevel);
+    }
+}
+
+public class Ach_Sing_2 : AchievementFactory
+{
+    public Ach_Sing_2()
+    {
+        setAchievementType("ac_sing_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_singularity").owned > statLevel);
+    }
+}
+
+public class Ach_Sing_3 : AchievementFactory
+{
+    public Ach_Sing_3()
+    {
+        setAchievementType("ac_sing_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_singularity").owned > statLevel);
+    }
+}
+
+public class Ach_Sing_4 : AchievementFactory
+{
+    public Ach_Sing_4()
+    {
+        setAchievementType("ac_sing_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_singularity").owned > statLevel);
+    }
+}
+
+public class Ach_Sing_5 : AchievementFactory
+{
+    public Ach_Sing_5()
+    {
+        setAchievementType("ac_sing_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("tech_singularity").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Sentient android tiers read i_sentient_android.
+/// </summary>
+public class Ach_Sentient_Android_1 : AchievementFactory
+{
+    public Ach_Sentient_Android_1()
+    {
+        setAchievementType("ac_sentient_android_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_sentient_android").owned > statLevel);
+    }
+}
+
+public class Ach_Sentient_Android_2 : AchievementFactory
+{
+    public Ach_Sentient_Android_2()
+    {
+        setAchievementType("ac_sentient_android_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_sentient_android").owned > statLevel);
+    }
+}
+
+public class Ach_Sentient_Android_3 : AchievementFactory
+{
+    public Ach_Sentient_Android_3()
+    {
+        setAchievementType("ac_sentient_android_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_sentient_android").owned > statLevel);
+    }
+}
+
+public class Ach_Sentient_Android_4 : AchievementFactory
+{
+    public Ach_Sentient_Android_4()
+    {
+        setAchievementType("ac_sentient_android_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_sentient_android").owned > statLevel);
+    }
+}
+
+public class Ach_Sentient_Android_5 : AchievementFactory
+{
+    public Ach_Sentient_Android_5()
+    {
+        setAchievementType("ac_sentient_android_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("i_sentient_android").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Mars rover tiers read m_rover.
+/// </summary>
+public class Ach_Rover_1 : AchievementFactory
+{
+    public Ach_Rover_1()
+    {
+        setAchievementType("ac_rover_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_rover").owned > statLevel);
+    }
+}
+
+public class Ach_Rover_2 : AchievementFactory
+{
+    public Ach_Rover_2()
+    {
+        setAchievementType("ac_rover_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_rover").owned > statLevel);
+    }
+}
+
+public class Ach_Rover_3 : AchievementFactory
+{
+    public Ach_Rover_3()
+    {
+        setAchievementType("ac_rover_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_rover").owned > statLevel);
+    }
+}
+
+public class Ach_Rover_4 : AchievementFactory
+{
+    public Ach_Rover_4()
+    {
+        setAchievementType("ac_rover_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_rover").owned > statLevel);
+    }
+}
+
+public class Ach_Rover_5 : AchievementFactory
+{
+    public Ach_Rover_5()
+    {
+        setAchievementType("ac_rover_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_rover").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Mars expedition tiers read m_human_expedition.
+/// </summary>
+public class Ach_Expedition_1 : AchievementFactory
+{
+    public Ach_Expedition_1()
+    {
+        setAchievementType("ac_expedition_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_human_expedition").owned > statLevel);
+    }
+}
+
+public class Ach_Expedition_2 : AchievementFactory
+{
+    public Ach_Expedition_2()
+    {
+        setAchievementType("ac_expedition_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_human_expedition").owned > statLevel);
+    }
+}
+
+public class Ach_Expedition_3 : AchievementFactory
+{
+    public Ach_Expedition_3()
+    {
+        setAchievementType("ac_expedition_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_human_expedition").owned > statLevel);
+    }
+}
+
+public class Ach_Expedition_4 : AchievementFactory
+{
+    public Ach_Expedition_4()
+    {
+        setAchievementType("ac_expedition_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_human_expedition").owned > statLevel);
+    }
+}
+
+public class Ach_Expedition_5 : AchievementFactory
+{
+    public Ach_Expedition_5()
+    {
+        setAchievementType("ac_expedition_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_human_expedition").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Mars settlement tiers read m_settlement.
+/// </summary>
+public class Ach_Settlement_1 : AchievementFactory
+{
+    public Ach_Settlement_1()
+    {
+        setAchievementType("ac_settlement_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_settlement").owned > statLevel);
+    }
+}
+
+public class Ach_Settlement_2 : AchievementFactory
+{
+    public Ach_Settlement_2()
+    {
+        setAchievementType("ac_settlement_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_settlement").owned > statLevel);
+    }
+}
+
+public class Ach_Settlement_3 : AchievementFactory
+{
+    public Ach_Settlement_3()
+    {
+        setAchievementType("ac_settlement_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_settlement").owned > statLevel);
+    }
+}
+
+public class Ach_Settlement_4 : AchievementFactory
+{
+    public Ach_Settlement_4()
+    {
+        setAchievementType("ac_settlement_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_settlement").owned > statLevel);
+    }
+}
+
+public class Ach_Settlement_5 : AchievementFactory
+{
+    public Ach_Settlement_5()
+    {
+        setAchievementType("ac_settlement_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_settlement").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Martian factory tiers read m_martian_factory.
+/// </summary>
+public class Ach_M_Factory_1 : AchievementFactory
+{
+    public Ach_M_Factory_1()
+    {
+        setAchievementType("ac_factory_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_martian_factory").owned > statLevel);
+    }
+}
+
+public class Ach_M_Factory_2 : AchievementFactory
+{
+    public Ach_M_Factory_2()
+    {
+        setAchievementType("ac_factory_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_martian_factory").owned > statLevel);
+    }
+}
+
+public class Ach_M_Factory_3 : AchievementFactory
+{
+    public Ach_M_Factory_3()
+    {
+        setAchievementType("ac_factory_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_martian_factory").owned > statLevel);
+    }
+}
+
+public class Ach_M_Factory_4 : AchievementFactory
+{
+    public Ach_M_Factory_4()
+    {
+        setAchievementType("ac_factory_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_martian_factory").owned > statLevel);
+    }
+}
+
+public class Ach_M_Factory_5 : AchievementFactory
+{
+    public Ach_M_Factory_5()
+    {
+        setAchievementType("ac_factory_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_martian_factory").owned > statLevel);
+    }
+}
+
+/// <summary>
+/// Martian city tiers read m_first_city.
+/// </summary>
+public class Ach_M_City_1 : AchievementFactory
+{
+    public Ach_M_City_1()
+    {
+        setAchievementType("ac_city_1");
+        statLevel = 24;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_first_city").owned > statLevel);
+    }
+}
+
+public class Ach_M_City_2 : AchievementFactory
+{
+    public Ach_M_City_2()
+    {
+        setAchievementType("ac_city_2");
+        statLevel = 49;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_first_city").owned > statLevel);
+    }
+}
+
+public class Ach_M_City_3 : AchievementFactory
+{
+    public Ach_M_City_3()
+    {
+        setAchievementType("ac_city_3");
+        statLevel = 99;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_first_city").owned > statLevel);
+    }
+}
+
+public class Ach_M_City_4 : AchievementFactory
+{
+    public Ach_M_City_4()
+    {
+        setAchievementType("ac_city_4");
+        statLevel = 149;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_first_city").owned > statLevel);
+    }
+}
+
+public class Ach_M_City_5 : AchievementFactory
+{
+    public Ach_M_City_5()
+    {
+        setAchievementType("ac_city_5");
+        statLevel = 249;
+    }
+
+    public override bool requermentMeet()
+    {
+        return (ItemInfo.FindItem("m_first_city").owned > statLevel);
+    }
+}

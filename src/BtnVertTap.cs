@@ -1,5 +1,4 @@
 using UnityEngine;
-using TapticPlugin;
 
 /// <summary>
 /// Both methods are empty.

@@ -1,6 +1,3 @@
-using DeveloperConsole;
-using DG.Tweening;
-using MaterialUI;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using MaterialUI;
-using DG.Tweening;
 
 /// <summary>
 /// Side menu that switches scenes and slides out of view when the HUD is maximised.

@@ -2469,6 +2469,7 @@ public partial class ItemDefs : MonoBehaviour {
 				0, 0, 0d, "",
 				"",
 				0, CategoryType.NONE),
+			new ItemInfo (ACHIEVEMENT_HELLO_MARS, new Req[]{ }, 0, 0, 0d, "", "", 0, CategoryType.NONE),
 			new ItemInfo (ACHIEVEMENT_SOUP,
 				new Req[]{
 
@@ -2963,6 +2964,16 @@ public partial class ItemDefs : MonoBehaviour {
 			new ItemInfo (ACH_EMERGENT_LVL_4, new Req[]{ }, 0, 0, 0d, "", "", 0,
 				CategoryType.ACHIEVEMENT),
 			new ItemInfo (ACH_EMERGENT_LVL_5, new Req[]{ }, 0, 0, 0d, "", "", 0,
+				CategoryType.ACHIEVEMENT),
+			new ItemInfo (ACH_SING_LVL_1, new Req[]{ }, 0, 0, 0d, "", "", 0,
+				CategoryType.ACHIEVEMENT),
+			new ItemInfo (ACH_SING_LVL_2, new Req[]{ }, 0, 0, 0d, "", "", 0,
+				CategoryType.ACHIEVEMENT),
+			new ItemInfo (ACH_SING_LVL_3, new Req[]{ }, 0, 0, 0d, "", "", 0,
+				CategoryType.ACHIEVEMENT),
+			new ItemInfo (ACH_SING_LVL_4, new Req[]{ }, 0, 0, 0d, "", "", 0,
+				CategoryType.ACHIEVEMENT),
+			new ItemInfo (ACH_SING_LVL_5, new Req[]{ }, 0, 0, 0d, "", "", 0,
 				CategoryType.ACHIEVEMENT),
 
 			new ItemInfo (ACH_ANDROID_LVL_1, new Req[]{ }, 0, 0, 0d, "", "", 0,

@@ -324,10 +324,9 @@ public class ItemInfo
 	}
 
 	/// <summary>
-	/// This overload puts the cost and income only in component a, and ignores setEffects, so
-	/// effects stays null.
+	/// This overload puts the cost and income only in component a.
 	/// </summary>
-	public ItemInfo(string setType, Req[] setRequired, int setOwned, double setBaseCost, double setBaseIncomeRate, string setDisplayName, string setDescription, int setSpriteIndex, CategoryType setCategory, string setExplanation = "", Effect[] setEffects = null)
+	public ItemInfo(string setType, Req[] setRequired, int setOwned, double setBaseCost, double setBaseIncomeRate, string setDisplayName, string setDescription = "", int setSpriteIndex = 99, CategoryType setCategory = CategoryType.UPGRADE, string setExplanation = "", params Effect[] setEffects)
 	{
 		this.type = setType;
 		this.required = setRequired;
@@ -339,6 +338,7 @@ public class ItemInfo
 		this._spriteIndex = setSpriteIndex;
 		this.category = setCategory;
 		this.Explanation = setExplanation;
+		this.effects = setEffects;
 		// A duplicate type is only logged. The later instance replaces the earlier one in the
 		// registry.
 		if (ItemInfo.items.ContainsKey(setType))
@@ -348,7 +348,7 @@ public class ItemInfo
 		ItemInfo.items[this.type] = this;
 	}
 
-	public ItemInfo(string setType, Req[] setRequired, int setOwned, Cry setBaseCost, Cry setBaseIncomeRate, string setDisplayName, string setDescription = "", int setSpriteIndex = 99, CategoryType setCategory = CategoryType.UPGRADE, string setExplanation = "", Effect[] setEffects = null)
+	public ItemInfo(string setType, Req[] setRequired, int setOwned, Cry setBaseCost, Cry setBaseIncomeRate, string setDisplayName, string setDescription = "", int setSpriteIndex = 99, CategoryType setCategory = CategoryType.UPGRADE, string setExplanation = "", params Effect[] setEffects)
 	{
 		this.type = setType;
 		this.required = setRequired;
@@ -852,6 +852,20 @@ public class ItemInfo
 		return ItemInfo.sb.ToString();
 	}
 	public const int LOCKED = 0;
+
+	/// <summary>
+	/// Achievement entries: LOCKED and SEEN are owned values (earned but not yet looked at, then
+	/// looked at); the others are sprite indices in the achievement sheet (2000 and above).
+	/// </summary>
+	public enum ACHIEVEMENT
+	{
+		LOCKED = 1,
+		SEEN = 2,
+		QUESTIONMARK = 2000,
+		SEEN_CUSTOM = 2001,
+		SEEN_CORP = 2002,
+		LOCKED_EVO = 2003
+	}
 
 	private static Dictionary<string, ItemInfo> _items = new Dictionary<string, ItemInfo>();
 

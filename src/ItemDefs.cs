@@ -1,4 +1,3 @@
-using Fyber;
 using UnityEngine;
 
 public partial class ItemDefs : MonoBehaviour

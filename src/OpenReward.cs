@@ -1,4 +1,3 @@
-using Coffee.UIExtensions;
 using LorrotixStudios;
 using UnityEngine;
 using UnityEngine.UI;

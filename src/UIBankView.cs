@@ -13,7 +13,7 @@ public class UIBankView : MonoBehaviour {
     string msgMoney;
     string msgPerSec;
 
-    public void UpdateDisplay(double bank, double incomePerSec, string currencyString, int spriteID)
+    public void UpdateDisplay(double bank, double incomePerSec, string currencyString, int spriteID = 0)
     {
         if (bank > 0)
         {

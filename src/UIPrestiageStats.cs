@@ -1,6 +1,5 @@
 using TMPro;
 using UnityEngine;
-using UnityEngine.UI.Extensions;
 
 /// <summary>
 /// Shows prestige statistics, refreshed about every 0.17 s.

@@ -1,3 +1,4 @@
+// The ads package's own file (GoogleMobileAds.Api), kept here with its stand-in.
 using System;
 
 namespace GoogleMobileAds.Api

@@ -1,0 +1,4 @@
+public enum APPLICATION_MODE
+{
+    PRODUCTION
+}

@@ -1,0 +1,6 @@
+public enum GameOrientation
+{
+    Unset,
+    Landscape,
+    Portrait
+}
