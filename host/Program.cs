@@ -46,6 +46,17 @@ public static class Program
                     EventSystem.Drag(target, new Vector2(float.Parse(d[1]), float.Parse(d[2])), 5);
                     PlayerLoop.Run(0.5f);
                     break;
+                case "type":
+                    string[] t = arg.Split(new[] { ' ' }, 2);
+                    GameObject field = Find(t[0]);
+                    if (field == null) { Console.WriteLine("not found: " + t[0]); break; }
+                    field.GetComponent<TMPro.TMP_InputField>().text = t.Length > 1 ? t[1] : "";
+                    break;
+                case "screen":
+                    string[] size = arg.Split(' ');
+                    Screen.SetResolution(int.Parse(size[0]), int.Parse(size[1]), false);
+                    PlayerLoop.Run(0.5f);
+                    break;
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
                     PlayerLoop.Run(0.1f);
@@ -59,7 +70,7 @@ public static class Program
                 case "quit":
                     return;
                 default:
-                    Console.WriteLine("commands: click PATH, drag PATH DX DY, key NAME, wait SECONDS, show, quit");
+                    Console.WriteLine("commands: click PATH, drag PATH DX DY, type PATH TEXT, screen W H, key NAME, wait SECONDS, show, quit");
                     break;
             }
         }

@@ -62,7 +62,17 @@ public static partial class Scenes
         GameObject events = Obj("EventSystem");
         events.AddComponent<EventSystem>();
         events.AddComponent<StandaloneInputModuleV2>();
+
+        AddPlay(root);
+        AddProgress(root);
+        AddMenus(root);
     }
+
+    // What the scene holds for each group of jobs, in a file of its own: tapping, boosts and
+    // gardens; saving, achievements and ascension; menus, camera, debug panel and moving parts.
+    static partial void AddPlay(Transform game);
+    static partial void AddProgress(Transform game);
+    static partial void AddMenus(Transform game);
 
     static void BuildUI(Transform root, CinemaController cinema)
     {
