@@ -57,6 +57,15 @@ public static class Program
                     Screen.SetResolution(int.Parse(size[0]), int.Parse(size[1]), false);
                     PlayerLoop.Run(0.5f);
                     break;
+                case "scroll":
+                    string[] wheel = arg.Split(' ');
+                    Input.SetAxis("Mouse ScrollWheel X", float.Parse(wheel[0]));
+                    Input.SetAxis("Mouse ScrollWheel", float.Parse(wheel[1]));
+                    PlayerLoop.Step();
+                    Input.SetAxis("Mouse ScrollWheel X", 0);
+                    Input.SetAxis("Mouse ScrollWheel", 0);
+                    PlayerLoop.Run(0.1f);
+                    break;
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
                     PlayerLoop.Run(0.1f);
@@ -70,7 +79,7 @@ public static class Program
                 case "quit":
                     return;
                 default:
-                    Console.WriteLine("commands: click PATH, drag PATH DX DY, type PATH TEXT, screen W H, key NAME, wait SECONDS, show, quit");
+                    Console.WriteLine("commands: click PATH, drag PATH DX DY, type PATH TEXT, screen W H, scroll DX DY, key NAME, wait SECONDS, show, quit");
                     break;
             }
         }
@@ -113,9 +122,9 @@ public static class Program
     /// </summary>
     static void Show()
     {
-        Calculator calc = Calculator.instance;
-        Console.WriteLine("view: " + GameController.currentViewID);
-        Console.WriteLine("bank: " + Money(calc.bank) + "   income/sec: " + Money(calc.IncomePerSecond()));
+        Calculator calc = UnityEngine.Object.FindObjectOfType<Calculator>();
+        Console.WriteLine("scene: " + SceneManager.GetActiveScene().name + "   view: " + GameController.currentViewID);
+        if (calc) Console.WriteLine("bank: " + Money(calc.bank) + "   income/sec: " + Money(calc.IncomePerSecond()));
         foreach (GameObject root in SceneManager.GetActiveScene().GetRootGameObjects())
         {
             foreach (Component text in root.GetComponentsInChildren<Component>())

@@ -30,9 +30,13 @@ public static partial class Scenes
         SceneManager.RegisterScene("DeleteSave", () => new GameObject("DeleteSave").AddComponent<DeleteSaveController>());
     }
 
+    /// <summary>
+    /// The items of those categories that have a price (the free shark is a pet, not a tile).
+    /// </summary>
     static string[] ItemsOf(params CategoryType[] categories)
     {
-        return ItemInfo.items.Values.Where(i => categories.Contains(i.category)).Select(i => i.type).ToArray();
+        return ItemInfo.items.Values.Where(i => categories.Contains(i.category) && !(i.baseCost <= new Cry()))
+            .Select(i => i.type).ToArray();
     }
 
     static void BuildMain()
@@ -241,6 +245,8 @@ public static partial class Scenes
         row.textCost = Label(row.btnBuy.transform, "Cost", null);
         row.textIncomeIncreaseFromPurchase = Label(row.btnBuy.transform, "Gain", null);
         row.btnCenterMap = Btn<UIButtonBase>(t, "BtnTree", "Tree");
+        // The info button calls the row's showInfo, as a persistent call names it.
+        Btn<Button>(t, "BtnInfo", "Info").onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), row, "showInfo"));
         return row.gameObject;
     }
 

@@ -8,6 +8,8 @@ public class BaseTile : BtnTile
 {
     public ItemInfo itemInfo;
 
+    private UIEvolutionItem card;
+
     /// <summary>
     /// type is the item id; an unknown id gives the error item. A UIEvolutionItem card among the
     /// children, if the tile has one, shows that item.
@@ -19,11 +21,27 @@ public class BaseTile : BtnTile
         itemInfo.lifeTile = this;
         gameObject.name = type;
 
-        UIEvolutionItem card = GetComponentInChildren<UIEvolutionItem>(true);
+        card = GetComponentInChildren<UIEvolutionItem>(true);
         if (card)
         {
             card.Init(type);
         }
+        // A card hides itself while its item is locked and, hidden, no longer hears
+        // Calculator.OnUpdate; like the store rows, it is shown again after each purchase.
+        Calculator.OnNeedRefresh += Refresh;
+    }
+
+    void Refresh(ItemInfo bought)
+    {
+        if (card)
+        {
+            card.UpdateView();
+        }
+    }
+
+    void OnDestroy()
+    {
+        Calculator.OnNeedRefresh -= Refresh;
     }
 
     public virtual void OnBuySuccess()

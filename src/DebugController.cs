@@ -49,7 +49,7 @@ public class DebugController : MonoBehaviour
 
     void ShowHideView()
     {
-      
+        view.SetActive(!view.activeSelf);
     }
     
 

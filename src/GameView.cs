@@ -295,6 +295,7 @@ public class GameView : MonoBehaviour {
 
         if (Input.GetKeyDown(KeyCode.Z))
         {
+            scrollToZoom = !scrollToZoom;
         }
     }
 

@@ -38,6 +38,18 @@ public class GridToolTip : MonoBehaviour
     }
 
     /// <summary>
+    /// A grid that no owner has filled (the achievement panel's; DashboardUI fills its own tab)
+    /// fills itself.
+    /// </summary>
+    void Start()
+    {
+        if (allItems.Count == 0)
+        {
+            Init();
+        }
+    }
+
+    /// <summary>
     /// Achievements unlock while the tab is closed, so the tiles are redrawn when it opens.
     /// </summary>
     void OnEnable()

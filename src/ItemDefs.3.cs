@@ -2085,8 +2085,8 @@ public partial class ItemDefs : MonoBehaviour {
 					new Req(TECH_MAN_SPACE, 0),
 					new Req(TECH_INFROMATION_TECHNOLIGY, 99, ConnectionType.NONE),
 				},
-				1106, BASECOST_24 * PRODUCTION_MULTIPLIER_125, CRY, "",
-				"", 1002, CategoryType.RESEARCH_TECH, "", new EffectProduction(TECH_INFROMATION_TECHNOLIGY, 1)),
+				0, BASECOST_24 * PRODUCTION_MULTIPLIER_125, CRY, "",
+				"", 1106, CategoryType.RESEARCH_TECH, "", new EffectProduction(TECH_INFROMATION_TECHNOLIGY, 1)),
 			new ItemInfo (TECH_SELF_LANDING_ROCKET,
 				new[] {
 					new Req(TECH_MAN_SPACE, 0),

@@ -55,6 +55,7 @@ public class SaveSystem : MonoBehaviour
         saveIndex = PlayerPrefs.GetInt(kSaveSlot, 0);
         SetupNewSaveIfNeeded();
         GameController.saveSystem.LoadGame();
+        GameController.UI.hud.Dashboard.RefreshStore();
         GameController.saveSystem.SaveGame();
         StartCoroutine(AutoSave());
         StartCoroutine(IdleCheck());

@@ -18,7 +18,7 @@ public class UIDetailView : MonoBehaviour {
     public void Init(ItemInfo item)
     {
         textTitle.text = item.DisplayName;
-        textIncomePerSecond.text = item.incomeRate + " per/sec";
+        textIncomePerSecond.text = Calculator.MakeReadableCry(item.incomeRate) + " per/sec";
         textOwned.text = item.owned + " owned";
         // Concatenating with an empty string turns a null description into empty text.
         textDisc.text = item.Description + "";

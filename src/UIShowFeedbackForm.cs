@@ -24,6 +24,7 @@ public class UIShowFeedbackForm : MonoBehaviour, IPointerClickHandler
 
 	void SendEmail()
 	{
+        UIManager.ShowFeedbackForm();
         string os="unknown";
 
         #if UNITY_EDITOR

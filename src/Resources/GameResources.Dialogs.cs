@@ -1,5 +1,6 @@
 using TMPro;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -68,7 +69,7 @@ public static partial class GameResources
 
     /// <summary>
     /// "LifeTile": the item tree's tile (LifeTile, a BtnTile) with the item's card: icon, name,
-    /// effect, income, owned count, and the buy and centre buttons.
+    /// effect, income, owned count, the buy, centre and info buttons; the tech badge and life link.
     /// </summary>
     static Object LifeTileView()
     {
@@ -88,6 +89,11 @@ public static partial class GameResources
         item.textCost = Label<TextMeshProUGUI>(item.btnBuy.transform, "Cost");
         item.textIncomeIncreaseFromPurchase = Label<TextMeshProUGUI>(item.btnBuy.transform, "IncomeIncrease");
         item.btnCenterMap = Btn<UIButtonBase>(t, "BtnCenterMap");
+        // The info button calls the card's private showInfo, as a persistent call names it.
+        Btn<Button>(t, "BtnInfo").onClick.AddListener((UnityAction)System.Delegate.CreateDelegate(typeof(UnityAction), item, "showInfo"));
+        // Shown once the first tech is researched, and once Planet Earth is.
+        Add<Image>(root.transform, "TechBadge").gameObject.AddComponent<UITechUnlock>().itemdef = "achievement_first_tech";
+        Add<Image>(root.transform, "LifeLink").gameObject.AddComponent<UILifeFromUpgradeButton>();
         return root;
     }
 }

@@ -89,10 +89,24 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 
+        // An axis not set by SetAxis follows Unity's default input axes: arrows and WASD.
         public static float GetAxis(string axisName)
         {
             float v;
-            return axes.TryGetValue(axisName, out v) ? v : 0f;
+            if (axes.TryGetValue(axisName, out v))
+            {
+                return v;
+            }
+            if (axisName == "Horizontal")
+            {
+                return Held(KeyCode.RightArrow, KeyCode.D) - Held(KeyCode.LeftArrow, KeyCode.A);
+            }
+            return axisName == "Vertical" ? Held(KeyCode.UpArrow, KeyCode.W) - Held(KeyCode.DownArrow, KeyCode.S) : 0f;
+        }
+
+        static float Held(KeyCode a, KeyCode b)
+        {
+            return down.Contains(a) || down.Contains(b) ? 1f : 0f;
         }
 
         public static float GetAxisRaw(string axisName)

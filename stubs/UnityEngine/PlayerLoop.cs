@@ -447,6 +447,9 @@ namespace UnityEngine
                     roots.Remove(go.m_Transform);
                 }
                 MarkDestroyed(go);
+                // Once for the whole tree: removing each behaviour on its own is quadratic.
+                behaviours.RemoveAll(b => b.destroyed);
+                receivers = null;
             }
             else if (obj is Transform)
             {
@@ -505,11 +508,6 @@ namespace UnityEngine
             foreach (Component c in go.components)
             {
                 c.destroyed = true;
-                if (c is MonoBehaviour)
-                {
-                    behaviours.Remove((MonoBehaviour)c);
-                    receivers = null;
-                }
             }
             foreach (Transform child in go.m_Transform.children)
             {

@@ -117,11 +117,13 @@ namespace UnityEngine.EventSystems
             steps.Enqueue(() => Release(target));
         }
 
-        /// <summary>Stand-in only: press on target, then steps frames of dragging by delta each,
-        /// then end drag and release (no click).</summary>
+        /// <summary>Stand-in only: press on target (a UI object at its place, any other at the
+        /// screen centre), then steps frames of dragging by delta each, then end drag and release
+        /// (no click).</summary>
         public static void Drag(GameObject target, Vector2 delta, int steps)
         {
-            Vector2 start = target != null ? (Vector2)target.transform.position : Vector2.zero;
+            Vector2 start = target == null ? Vector2.zero : target.transform is RectTransform
+                ? (Vector2)target.transform.position : new Vector2(Screen.width / 2f, Screen.height / 2f);
             EventSystem.steps.Enqueue(() => Press(target, start));
             for (int i = 0; i < steps; i++)
             {

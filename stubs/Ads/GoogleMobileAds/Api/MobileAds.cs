@@ -4,10 +4,11 @@ using System;
 
 namespace GoogleMobileAds.Api
 {
-    // Stand-in only: whether the pretend network has an ad to give.
+    // Stand-in only: whether the pretend network has an ad to give; the setting ADS_FILL=0 (an
+    // environment variable) starts it with none.
     public static class AdNetwork
     {
-        public static bool fill = true;
+        public static bool fill = Environment.GetEnvironmentVariable("ADS_FILL") != "0";
 
         internal static bool Load(object sender, EventHandler<EventArgs> loaded, EventHandler<AdFailedToLoadEventArgs> failed)
         {

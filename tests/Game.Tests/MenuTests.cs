@@ -1,0 +1,258 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>
+/// The menus, outside services, camera, debug panel and moving parts, through the host.
+/// </summary>
+public class MenuTests
+{
+    const string Start = "click Game/Views/Intro/BtnStart";
+    const string Pause = "Game/UI/CanvasPause(Clone)/Panel/";
+    const string Debug = "Game/UI/Debug/View/";
+
+    [Fact]
+    public void OptionsOpenPanelsSwitchQualityAndOpenLinks()
+    {
+        string dir = HostRun.NewDataDir();
+        string output = HostRun.Run(dir, Start, "wait 10", "click Game/UI/Hud/BtnOptions", "wait 1",
+            "click " + Pause + "BtnLanguage", "wait 1", "click Game/UI/UILanguage(Clone)/Panel/BtnEnglish",
+            "click " + Pause + "BtnCredits", "click " + Pause + "BtnTerms", "click " + Pause + "BtnStats",
+            "click " + Pause + "BtnQuality", "wait 1", "show",
+            "click " + Pause + "BtnDiscord", "wait 1", "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirm",
+            "click " + Pause + "BtnFeedback", "wait 1", "click Game/UI/UIMessagePanel(Clone)#1/Panel/BtnConfirmSecond");
+        Assert.Contains(Pause + "Title: Options", output);
+        Assert.Contains("UILanguage(Clone)/Panel/BtnEnglish/Text: English", output);
+        Assert.Contains("CanvasCredits(Clone)/Panel/Text: Thank you for playing!", output);
+        Assert.Contains("CanvasPublicPolicyOptions(Clone)/Panel/Text: Video ads are optional", output);
+        Assert.Contains("UIStatPanel(Clone)/Panel/w_stat_offline_base/Value: 20%", output);
+        Assert.Contains("Application.OpenURL: https://discord.gg/", output);
+        Assert.Contains("Application.OpenURL: https://play.google.com/store/apps/details?id=", output);
+        Assert.Contains("i\tquality\t0", File.ReadAllText(Path.Combine(dir, "playerprefs.txt")));
+        Assert.DoesNotContain("Exception", output);
+    }
+
+    [Fact]
+    public void FeedbackMailsTheTextOverStartTlsOrShowsTheError()
+    {
+        string dir = HostRun.NewDataDir();
+        int port = FreePort();
+        Assert.Equal(0, Exec("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=localhost -addext subjectAltName=DNS:localhost -keyout "
+            + Path.Combine(dir, "key.pem") + " -out " + Path.Combine(dir, "cert.pem")));
+        string[] send = { Start, "wait 10", "click Game/UI/Hud/BtnOptions", "wait 1", "click " + Pause + "BtnFeedback", "wait 1",
+            "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirm", "wait 1",
+            "type Game/UI/UIFeedback(Clone)/Panel/Form/Input Hello from the feedback test",
+            "click Game/UI/UIFeedback(Clone)/Panel/Form/BtnSubmit", "wait 1", "show" };
+        string[] names = { "FEEDBACK_SMTP_HOST", "FEEDBACK_SMTP_PORT", "SSL_CERT_FILE" };
+        string[] saved = names.Select(Environment.GetEnvironmentVariable).ToArray();
+        Environment.SetEnvironmentVariable(names[0], "localhost");
+        Environment.SetEnvironmentVariable(names[1], port.ToString());
+        Environment.SetEnvironmentVariable(names[2], Path.Combine(dir, "cert.pem"));
+        Process server = null;
+        try
+        {
+            string refused = HostRun.Run(HostRun.NewDataDir(), send);
+            Assert.Contains("UIFeedback(Clone)/Panel/Thanks/Text: Connection refused", refused);
+
+            server = Process.Start(new ProcessStartInfo("aiosmtpd", string.Format("-n -l 127.0.0.1:{0} --tlscert {1}/cert.pem --tlskey {1}/key.pem -c aiosmtpd.handlers.Mailbox {1}/mail", port, dir)));
+            WaitForPort(port);
+            // The form stays open on its thanks; a second form sends what it holds: nothing.
+            string sent = HostRun.Run(dir, send.Concat(new[] { "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirm", "wait 1",
+                "click Game/UI/UIFeedback(Clone)#1/Panel/Form/BtnSubmit", "wait 1", "show" }).ToArray());
+            Assert.Contains("UIFeedback(Clone)/Panel/Thanks/Text: Thanks for the feedback.", sent);
+            Assert.Contains("UIFeedback(Clone)#1/Panel/Thanks/Text: Thanks for the feedback.", sent);
+            string[] mails = Directory.GetFiles(Path.Combine(dir, "mail", "new")).Select(File.ReadAllText).ToArray();
+            Assert.Equal(2, mails.Length);
+            Assert.Single(mails, m => m.Contains("Hello from the feedback test"));
+            Assert.All(mails, m => Assert.Contains("Subject: TechTree Feedback from WebGL", m));
+        }
+        finally
+        {
+            if (server != null)
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+            for (int i = 0; i < names.Length; i++)
+            {
+                Environment.SetEnvironmentVariable(names[i], saved[i]);
+            }
+        }
+    }
+
+    [Fact]
+    public void EscapeThenNoClosesTheExitDecision()
+    {
+        string output = HostRun.Run(HostRun.NewDataDir(), Start, "wait 10", "key Escape", "wait 1",
+            "click Game/UI/UIMessagePanel(Clone)/Panel/BtnExit", "wait 1", "show", "key Escape", "wait 1", "show");
+        string[] shows = output.Split("> show");
+        Assert.DoesNotContain("Exit Game", shows[1]);
+        Assert.Contains("UIMessagePanel(Clone)/Panel/Message: Exit Game", shows[2]);
+        Assert.DoesNotContain("Application.Quit()", output);
+    }
+
+    [Fact]
+    public void PurchasesAreRefusedAsUnpaidAndGrantNothing()
+    {
+        string output = HostRun.Run(HostRun.NewDataDir(), Start, "wait 10", "click Game/UI/Debug/BtnShowHide",
+            "click " + Debug + "BtnBuy300", "click Game/UI/Shop/BtnGems", "wait 1",
+            "click Game/UI/CanvasBuyGems(Clone)/Panel/BtnBuy600", "wait 2", "show",
+            "click " + Debug + "BtnReward", "click Game/UI/Rewards/BtnCalendar");
+        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'consumable300', PurchaseFailureReason: PaymentDeclined", output);
+        Assert.Contains("Purchase of consumable600 failed: unpaid (PaymentDeclined)", output);
+        Assert.DoesNotContain("ProcessPurchase", output);
+        Assert.Contains("bank: evolution 0 | ideas 0 | gems 0 |", output);
+        Assert.Contains("DailyRewards: the rewards calendar opens", output);
+    }
+
+    [Fact]
+    public void RewardedAdsGrantOnFillAndRefuseOnNoFill()
+    {
+        // A save with income, then an hour away: the welcome back offers double for an ad.
+        string first = HostRun.NewDataDir();
+        HostRun.Run(first, Start, "wait 10", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnUnlockAll", "wait 31");
+        string[] fills = { "1", "0" };
+        string[] outputs = new string[2];
+        string saved = Environment.GetEnvironmentVariable("ADS_FILL");
+        try
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                string dir = HostRun.NewDataDir();
+                string prefs = File.ReadAllText(Path.Combine(first, "playerprefs.txt"));
+                prefs = Regex.Replace(prefs, "PlayDate\t.*", "PlayDate\t" + Convert.ToString(DateTime.Now.AddHours(-1)));
+                File.WriteAllText(Path.Combine(dir, "playerprefs.txt"), prefs);
+                foreach (string save in Directory.GetFiles(first, "*.gd"))
+                {
+                    File.Copy(save, Path.Combine(dir, Path.GetFileName(save)));
+                }
+                Environment.SetEnvironmentVariable("ADS_FILL", fills[i]);
+                outputs[i] = HostRun.Run(dir, "wait 12", "show", "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirmSecond",
+                    "wait 1", "show", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnRewardVideo", "wait 1");
+            }
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("ADS_FILL", saved);
+        }
+        Assert.All(outputs, o => Assert.Contains("Message: Welcome back!", o));
+        Assert.Contains("UIPopup(Clone)/Text: 2XCollect", outputs[0]);
+        Assert.Equal(2, Regex.Matches(outputs[0], "Ads: showing a rewarded video").Count);
+        Assert.Contains("UIPopup(Clone)/Text: Collect", outputs[1]);
+        Assert.Contains("Reward video failed to load: No fill", outputs[1]);
+        Assert.DoesNotContain("Ads: showing", outputs[1]);
+        Match doubled = LastBank(outputs[0]), collected = LastBank(outputs[1]);
+        Assert.Equal(doubled.Groups[2].Value, collected.Groups[2].Value);
+        Assert.InRange(double.Parse(doubled.Groups[1].Value, CultureInfo.InvariantCulture) / double.Parse(collected.Groups[1].Value, CultureInfo.InvariantCulture), 1.9, 2);
+    }
+
+    [Fact]
+    public void CameraPansInBoundsAndLayoutFollowsTheScreen()
+    {
+        string output = HostRun.Run(HostRun.NewDataDir(), Start, "wait 10", "key T", "wait 1", "show", "key RightArrow", "show",
+            "drag Game/Views/Tree -100 0", "drag Game/Views/Tree -100 0", "drag Game/Views/Tree -100 0", "show",
+            "drag Game/Views/Tree -100 0", "show",
+            "screen 800 450", "show", "click Game/UI/Hud/Landscape/Slide/Handle", "wait 1", "show",
+            "screen 450 800", "click Game/UI/Hud/Portrait/Slide/Handle", "wait 1", "show",
+            "drag Game/UI/Hud/Portrait/Slide/Handle 0 20", "wait 1", "show", "drag Game/UI/Hud/Portrait/Slide/Handle 0 -100", "wait 1", "show",
+            "click Game/UI/Photo/BtnPhoto", "show", "click Game/UI/Photo/PhotoGroup/BtnClose", "show");
+        string[] shows = output.Split("> show");
+        float[] x = shows.Skip(1).Take(4).Select(s => float.Parse(Regex.Match(s, @"camera (\S+) ").Groups[1].Value, CultureInfo.InvariantCulture)).ToArray();
+        Assert.Equal(x[0] + 1f, x[1], 2);
+        // The tree view sits at x 2000 with bounds -20..220: the drags stop at its edge.
+        Assert.InRange(x[2], 2219.5f, 2221f);
+        Assert.Equal(x[2], x[3]);
+        Assert.Contains("| Landscape Split", shows[5]);
+        Assert.Contains("Game/UI/Hud/Landscape/Slide/Dashboard/BtnLife/Text: Life", shows[5]);
+        Assert.Contains("| Landscape Hidden", shows[6]);
+        Assert.Contains("| Portrait Split", shows[7]);
+        // From Split a drag up opens the panel fully; from there, ending below half the HUD hides it.
+        Assert.Contains("| Portrait Maximize", shows[8]);
+        Assert.Contains("| Portrait Hidden", shows[9]);
+        Assert.Contains("Game/UI/Photo/PhotoGroup/BtnClose/Text: Close", shows[10]);
+        Assert.DoesNotContain("Game/UI/Photo/BtnPhoto/Text", shows[10]);
+        Assert.Contains("Game/UI/Photo/BtnPhoto/Text: Photo", shows[11]);
+    }
+
+    [Fact]
+    public void DebugPanelButtonsChangeTheGame()
+    {
+        string output = HostRun.Run(HostRun.NewDataDir(), Start, "wait 10", "show", "click Game/UI/Debug/BtnShowHide", "show",
+            "click " + Debug + "BtnTime60", "click Game/Views/Earth/Planet", "wait 1", "show",
+            "click " + Debug + "BtnTime600", "click " + Debug + "BtnTime1", "click " + Debug + "BtnMoney",
+            "click " + Debug + "BtnCulture", "click " + Debug + "BtnEnding", "click " + Debug + "BtnMars", "click " + Debug + "BtnUnlockAll",
+            "wait 1", "click Game/UI/Debug/BtnShowHide", "show");
+        string[] shows = output.Split("> show");
+        Assert.DoesNotContain("Debug/View", shows[1]);
+        Assert.DoesNotContain("Debug/FPS/Counter", shows[1]);
+        Assert.Contains("Game/UI/Debug/View/Speed: SPEED: 1", shows[2]);
+        Assert.Contains("Game/UI/Debug/FPS/Counter: 60 FPS", shows[2]);
+        Assert.Contains("Game/UI/Debug/View/Speed: SPEED: 60", shows[3]);
+        Assert.Contains("bank: evolution 60 |", shows[3]);
+        // Money 1e33, culture 1e13, ending 1e13 + 1e13 more and culture again; gems and metabits once.
+        Assert.Contains("bank: evolution 1.00Dc | ideas 1.00Dc | gems 100 | metabits 100,000", shows[4]);
+        Assert.DoesNotContain("Debug/View", shows[4]);
+        Assert.DoesNotContain("Exception", output);
+    }
+
+    [Fact]
+    public void MovingPartsRunInTheFrameLoop()
+    {
+        string output = HostRun.Run(HostRun.NewDataDir(), Start, "wait 10", "click Game/Views/Earth/Planet", "key Alpha1",
+            "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnDeaths", "click " + Debug + "BtnMars", "wait 1",
+            "click Game/UI/Hud/Garden/BtnMars", "wait 5", "show");
+        Assert.Contains("view: GARDEN_MARS", output);
+        Assert.Equal(3, Regex.Matches(output, "Deaths/BtnDeath\\(Clone\\)").Count);
+        Assert.DoesNotContain("Exception", output);
+        Assert.DoesNotContain("Error:", output);
+    }
+
+    static Match LastBank(string output)
+    {
+        return Regex.Matches(output, @"bank: evolution ([\d.]+)(\S*) ").Last();
+    }
+
+    static int FreePort()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    static void WaitForPort(int port)
+    {
+        for (int i = 0; i < 100; i++)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                {
+                    return;
+                }
+            }
+            catch (SocketException)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+        throw new TimeoutException("no SMTP server on port " + port);
+    }
+
+    static int Exec(string file, string args)
+    {
+        using (Process p = Process.Start(new ProcessStartInfo(file, args) { RedirectStandardError = true, UseShellExecute = false }))
+        {
+            p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            return p.ExitCode;
+        }
+    }
+}
