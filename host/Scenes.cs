@@ -162,7 +162,7 @@ public static partial class Scenes
 
     static void BuildViews(Transform views, CinemaController cinema)
     {
-        GameViewIntro intro = View<GameViewIntro>(views, "Intro", GameViewID.INTRO, 0);
+        GameViewIntro intro = View<GameViewIntro>(views, "Intro", GameViewID.INTRO, 2);
         intro.words = Obj("Words", intro.transform).AddComponent<CharTween.Examples.CharTweenExampleFull>();
         Btn<Button>(intro.transform, "BtnStart", "Start").onClick.AddListener(cinema.WelcomeBoot);
 
@@ -171,7 +171,7 @@ public static partial class Scenes
         planet.tag = "Earth";
         planet.AddComponent<TapForEvolution>();
 
-        GameViewTechTree tree = View<GameViewTechTree>(views, "Tree", GameViewID.TREE, 2);
+        GameViewTechTree tree = View<GameViewTechTree>(views, "Tree", GameViewID.TREE, 0);
         tree.allowPan = true;
         Tiles(tree.transform, treeItems);
         GameViewAscension ascension = View<GameViewAscension>(views, "Ascension", GameViewID.ASCENSION, 3);

@@ -48,8 +48,7 @@ public class UIButtonBase : Button
 
     public void SetActiveMenuItem(bool active = false)
     {
-        // Inverted: passing false applies activeIconColor and true applies inactiveIconColor.
-        if (!active)
+        if (active)
         {
 
             if (icon)

@@ -2,70 +2,18 @@ using System;
 using System.Reflection;
 using DebugStuff;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 
 /// <summary>
-/// The rules the camera and debug jobs rest on, in process: the mouse wheel's scroll and zoom
-/// limits, and the log that ConsoleToGUI keeps.
+/// The rules the scene's moving parts and the debug job rest on, in process: BallTalk's pulse and
+/// the log that ConsoleToGUI keeps.
 /// </summary>
 public class MenuRuleTests : IDisposable
 {
     public void Dispose()
     {
         GameController.isAscending = false;
-        Input.SetAxis("Mouse ScrollWheel", 0);
-        GameController.camHandler = null;
         PlayerLoop.Reset();
-    }
-
-    [Fact]
-    public void WheelScrollsWithinBoundsAndAfterZZoomsWithinLimits()
-    {
-        GameObject events = new GameObject("EventSystem");
-        events.AddComponent<EventSystem>();
-        events.AddComponent<StandaloneInputModuleV2>();
-        CameraHandler rig = new GameObject("Rig").AddComponent<CameraHandler>();
-        rig.enabled = false;
-        rig.offsetTransform = new GameObject("Offset").transform;
-        rig.offsetTransform.SetParent(rig.transform, false);
-        rig.FocalDist = 60;
-        GameController.camHandler = rig;
-        GameView view = new GameObject("View").AddComponent<GameView>();
-        view.allowPan = true;
-        view.allowMouseScroll = true;
-        view.BoundsZ = new float[] { -5, 10 };
-
-        // The wheel scrolls up by 4 a frame, to the upper bound.
-        Input.SetAxis("Mouse ScrollWheel", 1);
-        PlayerLoop.Step();
-        Assert.Equal(4, rig.transform.position.y, 3);
-        PlayerLoop.Run(0.2f);
-        Assert.Equal(10, rig.transform.position.y, 3);
-        Assert.Equal(60, rig.FocalDist, 3);
-
-        // Z turns the wheel to zoom: 4.6 closer a frame, down to minZoom, and out to maxZoom.
-        Input.SetAxis("Mouse ScrollWheel", 0);
-        Input.PressKey(KeyCode.Z);
-        PlayerLoop.Step();
-        Input.SetAxis("Mouse ScrollWheel", 1);
-        PlayerLoop.Step();
-        Assert.Equal(55.4f, rig.FocalDist, 3);
-        PlayerLoop.Run(0.2f);
-        Assert.Equal(view.minZoom, rig.FocalDist);
-        Input.SetAxis("Mouse ScrollWheel", -1);
-        PlayerLoop.Run(1f);
-        Assert.Equal(view.maxZoom, rig.FocalDist);
-        Assert.Equal(10, rig.transform.position.y, 3);
-
-        // Z again: back to scrolling (the setting is shared by every view).
-        Input.SetAxis("Mouse ScrollWheel", 0);
-        Input.PressKey(KeyCode.Z);
-        PlayerLoop.Step();
-        Input.SetAxis("Mouse ScrollWheel", -1);
-        PlayerLoop.Step();
-        Assert.Equal(6, rig.transform.position.y, 3);
-        Assert.Equal(view.maxZoom, rig.FocalDist);
     }
 
     [Fact]

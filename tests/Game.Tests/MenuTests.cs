@@ -158,6 +158,7 @@ public class MenuTests
         string output = HostRun.Run(HostRun.NewDataDir(), Start, "wait 10", "key T", "wait 1", "show", "key RightArrow", "show",
             "drag Game/Views/Tree -100 0", "drag Game/Views/Tree -100 0", "drag Game/Views/Tree -100 0", "show",
             "drag Game/Views/Tree -100 0", "show",
+            "click Game/Views/Tree/Space", "scroll 0 1", "show", "key Z", "scroll 0 -1", "show", "scroll 0 -50", "show", "scroll 0 50", "show",
             "screen 800 450", "show", "click Game/UI/Hud/Landscape/Slide/Handle", "wait 1", "show",
             "screen 450 800", "click Game/UI/Hud/Portrait/Slide/Handle", "wait 1", "show",
             "drag Game/UI/Hud/Portrait/Slide/Handle 0 20", "wait 1", "show", "drag Game/UI/Hud/Portrait/Slide/Handle 0 -100", "wait 1", "show",
@@ -165,9 +166,16 @@ public class MenuTests
         string[] shows = output.Split("> show");
         float[] x = shows.Skip(1).Take(4).Select(s => float.Parse(Regex.Match(s, @"camera (\S+) ").Groups[1].Value, CultureInfo.InvariantCulture)).ToArray();
         Assert.Equal(x[0] + 1f, x[1], 2);
-        // The tree view sits at x 2000 with bounds -20..220: the drags stop at its edge.
-        Assert.InRange(x[2], 2219.5f, 2221f);
+        // The tree's bounds are -20..220: the drags stop at its edge.
+        Assert.InRange(x[2], 219.5f, 221f);
         Assert.Equal(x[2], x[3]);
+        // The wheel scrolls by 4 a turn; after Z it zooms by 4.6 a turn, within 50..80.
+        float[] y = shows.Skip(4).Take(2).Select(s => float.Parse(Regex.Match(s, @"camera \S+ (\S+) zoom 50\.0").Groups[1].Value, CultureInfo.InvariantCulture)).ToArray();
+        Assert.Equal(y[0] + 4f, y[1], 2);
+        Assert.Contains(" zoom 54.6 |", shows[6]);
+        Assert.Contains(" zoom 80.0 |", shows[7]);
+        Assert.Contains(" zoom 50.0 |", shows[8]);
+        shows = shows.Take(5).Concat(shows.Skip(9)).ToArray();
         Assert.Contains("| Landscape Split", shows[5]);
         Assert.Contains("Game/UI/Hud/Landscape/Slide/Dashboard/BtnLife/Text: Life", shows[5]);
         Assert.Contains("| Landscape Hidden", shows[6]);

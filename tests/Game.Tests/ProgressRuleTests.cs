@@ -33,6 +33,39 @@ public class ProgressRuleTests : IDisposable
     }
 
     [Fact]
+    public void AchievementsCompleteOnceWhenTheirItemPassesTheLevelAndNotAgainOnceOwned()
+    {
+        AchievementSystem.InitAchievementDefs();
+        Achievement tier = Achievement.findAchievement("ac_acid_1");
+        Achievement life = Achievement.findAchievement("achievement_first_life");
+        int fired = 0;
+        double error = ItemInfo.FindItem(ItemDefs.ITEM_ERROR).owned;
+        tier.OnAchievementComplete += () => fired++;
+        life.OnAchievementComplete += () => fired += 10;
+
+        ItemInfo.FindItem("item_amino_acid").owned = 25;
+        ItemInfo.FindItem("ac_acid_1").owned = 1;
+        tier.status();
+        Assert.Equal(0, fired);
+
+        ItemInfo.FindItem("ac_acid_1").owned = 0;
+        ItemInfo.FindItem("item_amino_acid").owned = 24;
+        tier.status();
+        Assert.False(tier.isAchievementUnlocked());
+        ItemInfo.FindItem("item_amino_acid").owned = 25;
+        ItemInfo.FindItem("item_primordial_soup").owned = 1;
+        for (int i = 0; i < 3; i++)
+        {
+            tier.status();
+            life.status();
+        }
+        Assert.Equal(11, fired);
+        Assert.Equal(1, ItemInfo.FindItem("ac_acid_1").owned);
+        Assert.True(life.isAchievementUnlocked());
+        Assert.Equal(error, ItemInfo.FindItem(ItemDefs.ITEM_ERROR).owned);
+    }
+
+    [Fact]
     public void PrestigeRankIsTheCubeRootOfAllResourcesAndTheRoundEarnsTheNewRanks()
     {
         Calculator calc = Calculator.instance;

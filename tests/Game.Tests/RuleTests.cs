@@ -174,4 +174,16 @@ public class RuleTests : IDisposable
 
         Assert.Equal(0, GameController.TapCount);
     }
+
+    [Fact]
+    public void TheChosenTabAndAnAffordableRowShowTheActiveColour()
+    {
+        GameObject go = new GameObject("Tab", typeof(RectTransform));
+        UIButtonNew tab = go.AddComponent<UIButtonNew>();
+        tab.icon = go.AddComponent<UnityEngine.UI.Image>();
+        tab.SetActiveMenuItem(true);
+        Assert.Equal(tab.activeIconColor, tab.icon.color);
+        tab.SetActiveMenuItem(false);
+        Assert.Equal(tab.inactiveIconColor, tab.icon.color);
+    }
 }

@@ -30,7 +30,14 @@ namespace UnityEngine.EventSystems
 
         protected PointerEventData GetLastPointerEventData(int id)
         {
-            return id == kMouseLeftId ? EventSystem.pointer : null;
+            PointerEventData p = id == kMouseLeftId ? EventSystem.pointer : null;
+            // A raycast never hits an object that has gone inactive since it was under the pointer.
+            if (p != null && p.pointerEnter != null && !p.pointerEnter.activeInHierarchy)
+            {
+                p.pointerEnter = null;
+                p.pointerCurrentRaycast = new RaycastResult();
+            }
+            return p;
         }
     }
 
