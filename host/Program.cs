@@ -90,7 +90,7 @@ public static class Program
     /// </summary>
     static GameObject Find(string path)
     {
-        Transform[] level = SceneManager.GetActiveScene().GetRootGameObjects().Select(g => g.transform).ToArray();
+        Transform[] level = Children(null);
         Transform found = null;
         foreach (string part in path.Split('/'))
         {
@@ -98,9 +98,18 @@ public static class Program
             int index = p.Length > 1 ? int.Parse(p[1]) : 0;
             found = level.Where(t => t.gameObject.activeInHierarchy && t.name == p[0]).Skip(index).FirstOrDefault();
             if (found == null) return null;
-            level = Enumerable.Range(0, found.childCount).Select(found.GetChild).ToArray();
+            level = Children(found);
         }
         return found.gameObject;
+    }
+
+    /// <summary>
+    /// The children of t, or the scene's roots for null.
+    /// </summary>
+    static Transform[] Children(Transform t)
+    {
+        return t != null ? Enumerable.Range(0, t.childCount).Select(t.GetChild).ToArray()
+            : SceneManager.GetActiveScene().GetRootGameObjects().Select(g => g.transform).ToArray();
     }
 
     static string PathOf(Transform t)
@@ -108,10 +117,7 @@ public static class Program
         string path = "";
         for (; t != null; t = t.parent)
         {
-            Transform[] siblings = t.parent != null
-                ? Enumerable.Range(0, t.parent.childCount).Select(t.parent.GetChild).ToArray()
-                : SceneManager.GetActiveScene().GetRootGameObjects().Select(g => g.transform).ToArray();
-            int index = siblings.Where(s => s.gameObject.activeInHierarchy && s.name == t.name).ToList().IndexOf(t);
+            int index = Children(t.parent).Where(s => s.gameObject.activeInHierarchy && s.name == t.name).ToList().IndexOf(t);
             path = "/" + t.name + (index > 0 ? "#" + index : "") + path;
         }
         return path.Substring(1);
