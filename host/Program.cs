@@ -73,13 +73,17 @@ public static class Program
                 case "wait":
                     PlayerLoop.Run(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
                     break;
+                case "scene":
+                    SceneManager.LoadScene(arg);
+                    PlayerLoop.Run(0.1f);
+                    break;
                 case "show":
                     Show();
                     break;
                 case "quit":
                     return;
                 default:
-                    Console.WriteLine("commands: click PATH, drag PATH DX DY, type PATH TEXT, screen W H, scroll DX DY, key NAME, wait SECONDS, show, quit");
+                    Console.WriteLine("commands: click PATH, drag PATH DX DY, type PATH TEXT, screen W H, scroll DX DY, key NAME, scene NAME, wait SECONDS, show, quit");
                     break;
             }
         }

@@ -1,6 +1,8 @@
 // What the scene holds for the menus, the outside services (ads, store, rewards), the camera, the
 // debug panel and the scene's moving parts, each on an object as Unity's scene would have it.
 using System.Globalization;
+using System.Linq;
+using ProBuilder2.Common;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -114,9 +116,7 @@ public static partial class Scenes
     {
         Transform rig = game.Find("CameraRig");
         rig.gameObject.AddComponent<PeriodicShake>();
-        GameObject camera = rig.Find("Offset/Main Camera").gameObject;
-        camera.AddComponent<CameraDragMove>();
-        camera.AddComponent<CameraResolution>();
+        rig.Find("Offset/Main Camera").gameObject.AddComponent<CameraResolution>();
 
         GameView tree = game.Find("Views/Tree").GetComponent<GameView>();
         tree.BoundsX = new float[] { -20, 220 };
@@ -125,6 +125,22 @@ public static partial class Scenes
         // The tree's backdrop follows vertical drags (within its own -10..10).
         Obj("Backdrop", tree.transform).AddComponent<DragCamera>();
 
+        Readout readout = Obj("Readout").AddComponent<Readout>();
+        readout.text = Label(readout.transform, "Camera", null);
+    }
+
+    /// <summary>
+    /// "Demo": the two scripts that drive Camera.main by themselves, in a scene of their own: an
+    /// orthographic camera that the mouse drags and the object that HighlightNearestFace moves over
+    /// its plane, with the camera readout.
+    /// </summary>
+    static void BuildDemo()
+    {
+        Obj("Highlight").AddComponent<HighlightNearestFace>();
+        GameObject camera = Obj("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>().orthographic = true;
+        camera.AddComponent<CameraDragMove>();
         Readout readout = Obj("Readout").AddComponent<Readout>();
         readout.text = Label(readout.transform, "Camera", null);
     }
@@ -155,7 +171,6 @@ public static partial class Scenes
         drone.blade2 = Obj("Blade2", drone.transform);
         drone.blade3 = Obj("Blade3", drone.transform);
         drone.blade4 = Obj("Blade4", drone.transform);
-        Obj("Highlight", mars).AddComponent<HighlightNearestFace>();
 
         BallTalk ball = Obj("BallTalk", game.Find("Views/Ascension")).AddComponent<BallTalk>();
         ball.ball = Obj("Ball", ball.transform);
@@ -182,8 +197,9 @@ public static partial class Scenes
 }
 
 /// <summary>
-/// Host readout, not the game's: the camera's place and zoom and the HUD's orientation and layout
-/// mode, as a text that `show` prints.
+/// Host readout, not the game's: the camera rig's place and zoom, Camera.main's own place and the
+/// HUD's orientation and layout mode, as a text that `show` prints; in "Demo", Camera.main and the
+/// plane's blue faces.
 /// </summary>
 public class Readout : MonoBehaviour
 {
@@ -191,9 +207,17 @@ public class Readout : MonoBehaviour
 
     void LateUpdate()
     {
+        Vector3 m = Camera.main.transform.position;
+        string main = string.Format(CultureInfo.InvariantCulture, "Camera.main {0:0.00} {1:0.00} {2:0.00}", m.x, m.y, m.z);
+        pb_Object plane = FindObjectOfType<pb_Object>();
+        if (plane)
+        {
+            text.text = main + " | blue faces " + plane.faces.Count(f => f.color == Color.blue);
+            return;
+        }
         CameraHandler cam = GameController.camHandler;
         Vector3 p = cam.transform.position;
-        text.text = string.Format(CultureInfo.InvariantCulture, "camera {0:0.0} {1:0.0} zoom {2:0.0} | {3} {4}",
-            p.x, p.y, cam.FocalDist, UIManager.Orientation, Hud.layoutMode);
+        text.text = string.Format(CultureInfo.InvariantCulture, "camera {0:0.0} {1:0.0} zoom {2:0.0}, {3} | {4} {5}",
+            p.x, p.y, cam.FocalDist, main, UIManager.Orientation, Hud.layoutMode);
     }
 }

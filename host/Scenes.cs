@@ -28,6 +28,7 @@ public static partial class Scenes
         SceneManager.RegisterScene("reboot", () => new GameObject("Reboot").AddComponent<RebootControler>());
         SceneManager.RegisterScene("Ascension", () => new GameObject("Ascension").AddComponent<RebootControler>());
         SceneManager.RegisterScene("DeleteSave", () => new GameObject("DeleteSave").AddComponent<DeleteSaveController>());
+        SceneManager.RegisterScene("Demo", BuildDemo);
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UnityEngine.Analytics;
 using UnityEngine.UI;
 
 /* This class manages the current view and toggling the HUD. */

@@ -50,16 +50,6 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath
-        {
-            get { return Path.Combine(persistentDataPath, "Data"); }
-        }
-
-        public static string streamingAssetsPath
-        {
-            get { return Path.Combine(dataPath, "StreamingAssets"); }
-        }
-
         public static RuntimePlatform platform
         {
             get { return RuntimePlatform.LinuxPlayer; }
@@ -70,19 +60,9 @@ namespace UnityEngine
             get { return false; }
         }
 
-        public static bool isMobilePlatform
-        {
-            get { return false; }
-        }
-
         public static string version
         {
             get { return "1.0"; }
-        }
-
-        public static string identifier
-        {
-            get { return "com.standin.game"; }
         }
 
         public static void Quit()
@@ -145,11 +125,6 @@ namespace UnityEngine
         public static int height
         {
             get { return s_Height; }
-        }
-
-        public static float dpi
-        {
-            get { return 160f; }
         }
 
         public static bool fullScreen = true;

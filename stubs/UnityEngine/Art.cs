@@ -1,6 +1,6 @@
 // Stand-in for Unity's art and device components as plain holders (no rendering or sound):
 // Sprite, Texture/Texture2D, Material, Shader, Renderer, MeshRenderer, SpriteRenderer, Light,
-// Animator, AudioClip, AudioSource (records what it would play).
+// Animator, AudioClip, AudioSource.
 using System;
 using System.Collections.Generic;
 
@@ -126,7 +126,6 @@ namespace UnityEngine
     public sealed class Light : Behaviour
     {
         public Color color = Color.white;
-        public float intensity = 1f;
     }
 
     public sealed class Animator : Behaviour
@@ -135,23 +134,10 @@ namespace UnityEngine
 
         public void SetBool(string name, bool value) { parameters[name] = value; }
         public void SetInteger(string name, int value) { parameters[name] = value; }
-        public void SetFloat(string name, float value) { parameters[name] = value; }
-        public void SetTrigger(string name) { parameters[name] = true; }
-        public void ResetTrigger(string name) { parameters.Remove(name); }
-        public bool GetBool(string name) { return Get(name, false); }
-        public int GetInteger(string name) { return Get(name, 0); }
-        public float GetFloat(string name) { return Get(name, 0f); }
-
-        T Get<T>(string name, T fallback)
-        {
-            object v;
-            return parameters.TryGetValue(name, out v) && v is T ? (T)v : fallback;
-        }
     }
 
     public sealed class AudioClip : Object
     {
-        public float length;
     }
 
     public sealed class AudioSource : Behaviour
@@ -161,30 +147,9 @@ namespace UnityEngine
         public float pitch = 1f;
         public bool loop;
         public bool mute;
-        public bool playOnAwake = true;
-        bool playing;
-
-        /// <summary>Stand-in only: the last 100 clips this source was asked to play, in order.</summary>
-        public readonly List<AudioClip> played = new List<AudioClip>();
-
-        public bool isPlaying
-        {
-            get { return playing; }
-        }
 
         public void Play()
         {
-            playing = clip != null;
-            Record(clip);
-        }
-
-        void Record(AudioClip c)
-        {
-            if (played.Count >= 100)
-            {
-                played.RemoveAt(0);
-            }
-            played.Add(c);
         }
 
         public void PlayDelayed(float delay)
@@ -192,24 +157,12 @@ namespace UnityEngine
             Play();
         }
 
-        public void PlayOneShot(AudioClip clip)
-        {
-            Record(clip);
-        }
-
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
-            Record(clip);
         }
 
         public void Stop()
         {
-            playing = false;
-        }
-
-        public void Pause()
-        {
-            playing = false;
         }
     }
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         public RenderMode renderMode = RenderMode.ScreenSpaceOverlay;
         public Camera worldCamera;
-        public int sortingOrder;
         public float scaleFactor = 1f;
 
         public bool isRootCanvas

@@ -134,8 +134,6 @@ namespace UnityEngine
 
         public bool allowSceneActivation = true;
 
-        public int priority;
-
         public event Action<AsyncOperation> completed;
 
         internal void Complete()

@@ -27,11 +27,6 @@ namespace UnityEngine
             Write(LogType.Log, Text(message), "");
         }
 
-        public static void LogFormat(string format, params object[] args)
-        {
-            Log(string.Format(format, args));
-        }
-
         public static void LogWarning(object message)
         {
             Write(LogType.Warning, Text(message), "");

@@ -346,18 +346,5 @@ namespace UnityEngine
             }
             return null;
         }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> list = new List<GameObject>();
-            foreach (GameObject go in Engine.SceneGameObjects(false))
-            {
-                if (go.m_Tag == tag)
-                {
-                    list.Add(go);
-                }
-            }
-            return list.ToArray();
-        }
     }
 }

@@ -25,8 +25,6 @@ namespace UnityEngine
     {
         static HashSet<KeyCode> queued = new HashSet<KeyCode>();
         static HashSet<KeyCode> down = new HashSet<KeyCode>();
-        static HashSet<KeyCode> up = new HashSet<KeyCode>();
-        static HashSet<KeyCode> lastDown = new HashSet<KeyCode>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static readonly bool[] mouseHeld = new bool[3];
         static readonly bool[] mouseDown = new bool[3];
@@ -39,7 +37,7 @@ namespace UnityEngine
             queued.Add(key);
         }
 
-        /// <summary>Stand-in only: GetAxis/GetAxisRaw return this value until it is set again.</summary>
+        /// <summary>Stand-in only: GetAxis returns this value until it is set again.</summary>
         public static void SetAxis(string axisName, float value)
         {
             axes[axisName] = value;
@@ -47,14 +45,12 @@ namespace UnityEngine
 
         internal static void BeginFrame()
         {
-            up = lastDown;
             down = queued;
             queued = new HashSet<KeyCode>();
         }
 
         internal static void EndFrame()
         {
-            lastDown = down;
             Array.Clear(mouseDown, 0, 3);
             Array.Clear(mouseUp, 0, 3);
         }
@@ -63,8 +59,6 @@ namespace UnityEngine
         {
             queued.Clear();
             down.Clear();
-            up.Clear();
-            lastDown.Clear();
             axes.Clear();
             Array.Clear(mouseHeld, 0, 3);
             EndFrame();
@@ -85,9 +79,7 @@ namespace UnityEngine
             }
         }
 
-        public static bool GetKey(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 
         // An axis not set by SetAxis follows Unity's default input axes: arrows and WASD.
         public static float GetAxis(string axisName)
@@ -109,17 +101,13 @@ namespace UnityEngine
             return down.Contains(a) || down.Contains(b) ? 1f : 0f;
         }
 
-        public static float GetAxisRaw(string axisName)
-        {
-            return GetAxis(axisName);
-        }
-
         public static Vector3 mousePosition
         {
             get { return s_MousePosition; }
         }
 
-        public static bool GetMouseButton(int button) { return mouseHeld[button]; }
+        // Also held while the key Mouse0 + button is, as Unity's KeyCode.Mouse0..Mouse6 are.
+        public static bool GetMouseButton(int button) { return mouseHeld[button] || down.Contains(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return mouseDown[button]; }
         public static bool GetMouseButtonUp(int button) { return mouseUp[button]; }
 

@@ -1,5 +1,5 @@
 // Stand-in for Unity's UnityEngine.Mathf (float math helpers, Perlin noise) and
-// UnityEngine.Random (xorshift generator: Range, value, unit circle/sphere).
+// UnityEngine.Random (xorshift generator: Range, value, unit circle).
 using System;
 
 namespace UnityEngine
@@ -172,15 +172,6 @@ namespace UnityEngine
             {
                 float a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(value);
                 return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
-            }
-        }
-
-        public static Vector3 onUnitSphere
-        {
-            get
-            {
-                float z = Range(-1f, 1f), a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(1f - z * z);
-                return new Vector3(Mathf.Cos(a) * r, Mathf.Sin(a) * r, z);
             }
         }
     }

@@ -12,8 +12,6 @@ namespace UnityEngine
         internal bool started;
         internal System.Reflection.MethodInfo[] methods;
 
-        public bool useGUILayout = true;
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return Engine.StartCoroutine(this, routine, null);

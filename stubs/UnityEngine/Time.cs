@@ -1,5 +1,5 @@
 // Stand-in for Unity's UnityEngine.Time: a clock advanced only by PlayerLoop frames
-// (scaled and unscaled time, fixed steps, frame count).
+// (scaled and unscaled time, fixed steps).
 namespace UnityEngine
 {
     public static class Time
@@ -36,11 +36,6 @@ namespace UnityEngine
 
         public static float fixedDeltaTime = 0.02f;
 
-        public static float fixedTime
-        {
-            get { return (float)s_FixedTime; }
-        }
-
         public static float fixedUnscaledDeltaTime
         {
             get { return fixedDeltaTime; }
@@ -49,11 +44,6 @@ namespace UnityEngine
         public static float realtimeSinceStartup
         {
             get { return (float)s_Realtime; }
-        }
-
-        public static int frameCount
-        {
-            get { return s_FrameCount; }
         }
 
         public static float timeScale

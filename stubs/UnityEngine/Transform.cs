@@ -131,11 +131,6 @@ namespace UnityEngine
             get { return m_Parent != null ? m_Parent.children : Engine.roots; }
         }
 
-        public int GetSiblingIndex()
-        {
-            return Math.Max(0, Siblings.IndexOf(this));
-        }
-
         public void SetSiblingIndex(int index)
         {
             List<Transform> s = Siblings;
@@ -224,12 +219,6 @@ namespace UnityEngine
             set { m_LocalScale = value; }
         }
 
-        public Vector3 localEulerAngles
-        {
-            get { return m_LocalRotation.eulerAngles; }
-            set { m_LocalRotation = Quaternion.Euler(value); }
-        }
-
         internal Matrix4x4 localToWorldMatrix
         {
             get
@@ -306,16 +295,6 @@ namespace UnityEngine
         public Vector3 TransformDirection(Vector3 d)
         {
             return rotation * d;
-        }
-
-        public Vector3 InverseTransformDirection(Vector3 d)
-        {
-            return Quaternion.Inverse(rotation) * d;
-        }
-
-        public Vector3 TransformVector(Vector3 v)
-        {
-            return localToWorldMatrix.MultiplyVector(v);
         }
 
         public Vector3 InverseTransformVector(Vector3 v)

@@ -1,12 +1,14 @@
 using System;
+using System.IO;
 using System.Reflection;
 using DebugStuff;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Xunit;
 
 /// <summary>
-/// The rules the scene's moving parts and the debug job rest on, in process: BallTalk's pulse and
-/// the log that ConsoleToGUI keeps.
+/// The rules the scene's moving parts, the debug job and the purchases rest on, in process:
+/// BallTalk's pulse, the log that ConsoleToGUI keeps and the gems a paid purchase grants.
 /// </summary>
 public class MenuRuleTests : IDisposable
 {
@@ -66,5 +68,34 @@ public class MenuRuleTests : IDisposable
         {
             log.SetValue(null, "");
         }
+    }
+
+    [Fact]
+    public void APaidPackGrantsItsGemsOnceAndAnUnpaidOneIsRefused()
+    {
+        string saved = Environment.GetEnvironmentVariable("GAME_DATA_DIR");
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        try
+        {
+            Environment.SetEnvironmentVariable("GAME_DATA_DIR", HostRun.NewDataDir());
+            Console.SetOut(output);
+            StoreStandIn.MarkPaid("consumable300");
+            Program.Run(new StringReader(string.Join("\n", "click Game/Views/Intro/BtnStart", "wait 10", "click Game/UI/Debug/BtnShowHide",
+                "click Game/UI/Debug/View/BtnBuy300", "wait 1", "show", "click Game/UI/Debug/View/BtnBuy300",
+                "click Game/UI/Debug/View/BtnBuy600", "wait 1", "show")));
+        }
+        finally
+        {
+            Console.SetOut(console);
+            Environment.SetEnvironmentVariable("GAME_DATA_DIR", saved);
+        }
+        string[] shows = output.ToString().Split("> show");
+        Assert.Contains("ProcessPurchase: PASS. Product: 'consumable300'", shows[0]);
+        Assert.Contains("| gems 150 |", shows[1]);
+        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'consumable300', PurchaseFailureReason: PaymentDeclined", shows[1]);
+        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'consumable600', PurchaseFailureReason: PaymentDeclined", shows[1]);
+        Assert.DoesNotContain("ProcessPurchase", shows[1]);
+        Assert.Contains("| gems 150 |", shows[2]);
     }
 }

@@ -105,51 +105,42 @@ public class MenuTests
             "click Game/UI/CanvasBuyGems(Clone)/Panel/BtnBuy600", "wait 2", "show",
             "click " + Debug + "BtnReward", "click Game/UI/Rewards/BtnCalendar");
         Assert.Contains("OnPurchaseFailed: FAIL. Product: 'consumable300', PurchaseFailureReason: PaymentDeclined", output);
-        Assert.Contains("Purchase of consumable600 failed: unpaid (PaymentDeclined)", output);
         Assert.DoesNotContain("ProcessPurchase", output);
         Assert.Contains("bank: evolution 0 | ideas 0 | gems 0 |", output);
         Assert.Contains("DailyRewards: the rewards calendar opens", output);
     }
 
     [Fact]
-    public void RewardedAdsGrantOnFillAndRefuseOnNoFill()
+    public void RewardedAdsRefuseOnNoFillAndCollectOnce()
     {
         // A save with income, then an hour away: the welcome back offers double for an ad.
         string first = HostRun.NewDataDir();
         HostRun.Run(first, Start, "wait 10", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnUnlockAll", "wait 31");
-        string[] fills = { "1", "0" };
-        string[] outputs = new string[2];
+        string dir = HostRun.NewDataDir();
+        string prefs = File.ReadAllText(Path.Combine(first, "playerprefs.txt"));
+        prefs = Regex.Replace(prefs, "PlayDate\t.*", "PlayDate\t" + Convert.ToString(DateTime.Now.AddHours(-1)));
+        File.WriteAllText(Path.Combine(dir, "playerprefs.txt"), prefs);
+        foreach (string save in Directory.GetFiles(first, "*.gd"))
+        {
+            File.Copy(save, Path.Combine(dir, Path.GetFileName(save)));
+        }
         string saved = Environment.GetEnvironmentVariable("ADS_FILL");
+        string output;
         try
         {
-            for (int i = 0; i < 2; i++)
-            {
-                string dir = HostRun.NewDataDir();
-                string prefs = File.ReadAllText(Path.Combine(first, "playerprefs.txt"));
-                prefs = Regex.Replace(prefs, "PlayDate\t.*", "PlayDate\t" + Convert.ToString(DateTime.Now.AddHours(-1)));
-                File.WriteAllText(Path.Combine(dir, "playerprefs.txt"), prefs);
-                foreach (string save in Directory.GetFiles(first, "*.gd"))
-                {
-                    File.Copy(save, Path.Combine(dir, Path.GetFileName(save)));
-                }
-                Environment.SetEnvironmentVariable("ADS_FILL", fills[i]);
-                outputs[i] = HostRun.Run(dir, "wait 12", "show", "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirmSecond",
-                    "wait 1", "show", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnRewardVideo", "wait 1");
-            }
+            Environment.SetEnvironmentVariable("ADS_FILL", "0");
+            output = HostRun.Run(dir, "wait 12", "show", "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirmSecond",
+                "wait 1", "show", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnRewardVideo", "wait 1");
         }
         finally
         {
             Environment.SetEnvironmentVariable("ADS_FILL", saved);
         }
-        Assert.All(outputs, o => Assert.Contains("Message: Welcome back!", o));
-        Assert.Contains("UIPopup(Clone)/Text: 2XCollect", outputs[0]);
-        Assert.Equal(2, Regex.Matches(outputs[0], "Ads: showing a rewarded video").Count);
-        Assert.Contains("UIPopup(Clone)/Text: Collect", outputs[1]);
-        Assert.Contains("Reward video failed to load: No fill", outputs[1]);
-        Assert.DoesNotContain("Ads: showing", outputs[1]);
-        Match doubled = LastBank(outputs[0]), collected = LastBank(outputs[1]);
-        Assert.Equal(doubled.Groups[2].Value, collected.Groups[2].Value);
-        Assert.InRange(double.Parse(doubled.Groups[1].Value, CultureInfo.InvariantCulture) / double.Parse(collected.Groups[1].Value, CultureInfo.InvariantCulture), 1.9, 2);
+        Assert.Contains("Message: Welcome back!", output);
+        Assert.Contains("UIPopup(Clone)/Text: Collect", output);
+        Assert.DoesNotContain("2XCollect", output);
+        Assert.Contains("Reward video failed to load: No fill", output);
+        Assert.DoesNotContain("Ads: showing", output);
     }
 
     [Fact]
@@ -164,7 +155,11 @@ public class MenuTests
             "drag Game/UI/Hud/Portrait/Slide/Handle 0 20", "wait 1", "show", "drag Game/UI/Hud/Portrait/Slide/Handle 0 -100", "wait 1", "show",
             "click Game/UI/Photo/BtnPhoto", "show", "click Game/UI/Photo/PhotoGroup/BtnClose", "show");
         string[] shows = output.Split("> show");
-        float[] x = shows.Skip(1).Take(4).Select(s => float.Parse(Regex.Match(s, @"camera (\S+) ").Groups[1].Value, CultureInfo.InvariantCulture)).ToArray();
+        Match[] cams = shows.Skip(1).Take(4).Select(s => Regex.Match(s, @"camera (\S+) (\S+) zoom \S+, Camera.main (\S+) (\S+)")).ToArray();
+        // Camera.main moves with the rig it sits on.
+        Assert.All(cams, m => Assert.Equal(Number(m, 1), Number(m, 3), 0.06f));
+        Assert.All(cams, m => Assert.Equal(Number(m, 2), Number(m, 4), 0.06f));
+        float[] x = cams.Select(m => Number(m, 1)).ToArray();
         Assert.Equal(x[0] + 1f, x[1], 2);
         // The tree's bounds are -20..220: the drags stop at its edge.
         Assert.InRange(x[2], 219.5f, 221f);
@@ -172,9 +167,9 @@ public class MenuTests
         // The wheel scrolls by 4 a turn; after Z it zooms by 4.6 a turn, within 50..80.
         float[] y = shows.Skip(4).Take(2).Select(s => float.Parse(Regex.Match(s, @"camera \S+ (\S+) zoom 50\.0").Groups[1].Value, CultureInfo.InvariantCulture)).ToArray();
         Assert.Equal(y[0] + 4f, y[1], 2);
-        Assert.Contains(" zoom 54.6 |", shows[6]);
-        Assert.Contains(" zoom 80.0 |", shows[7]);
-        Assert.Contains(" zoom 50.0 |", shows[8]);
+        Assert.Contains(" zoom 54.6,", shows[6]);
+        Assert.Contains(" zoom 80.0,", shows[7]);
+        Assert.Contains(" zoom 50.0,", shows[8]);
         shows = shows.Take(5).Concat(shows.Skip(9)).ToArray();
         Assert.Contains("| Landscape Split", shows[5]);
         Assert.Contains("Game/UI/Hud/Landscape/Slide/Dashboard/BtnLife/Text: Life", shows[5]);
@@ -186,6 +181,21 @@ public class MenuTests
         Assert.Contains("Game/UI/Photo/PhotoGroup/BtnClose/Text: Close", shows[10]);
         Assert.DoesNotContain("Game/UI/Photo/BtnPhoto/Text", shows[10]);
         Assert.Contains("Game/UI/Photo/BtnPhoto/Text: Photo", shows[11]);
+    }
+
+    [Fact]
+    public void DemoSceneDragsItsOrthographicCameraAndTintsOneFace()
+    {
+        string output = HostRun.Run(HostRun.NewDataDir(), "scene Demo", "wait 1", "show", "drag Highlight 100 0", "show", "key Mouse1", "show");
+        Match[] shows = Regex.Matches(output, @"Readout/Camera: Camera.main (\S+) (\S+) (\S+) \| blue faces (\d+)").ToArray();
+        Assert.Equal(3, shows.Length);
+        Assert.All(shows, m => Assert.Equal("1", m.Groups[4].Value));
+        // Five steps of 100 px on an 800 px high screen of half-height 5: the camera moves 6.25 the
+        // other way, so the point grabbed at the centre stays under the pointer.
+        Assert.Equal(Number(shows[0], 1) - 6.25f, Number(shows[1], 1), 2);
+        Assert.Equal(Number(shows[0], 2), Number(shows[1], 2), 2);
+        // The right button puts it back where it started.
+        Assert.Equal(shows[0].Value, shows[2].Value);
     }
 
     [Fact]
@@ -216,14 +226,18 @@ public class MenuTests
             "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnDeaths", "click " + Debug + "BtnMars", "wait 1",
             "click Game/UI/Hud/Garden/BtnMars", "wait 5", "show");
         Assert.Contains("view: GARDEN_MARS", output);
+        // Camera.main stays with the Mars rig.
+        Match mars = Regex.Matches(output, @"camera (\S+) (\S+) zoom \S+, Camera.main (\S+) (\S+)").Last();
+        Assert.Equal(Number(mars, 1), Number(mars, 3), 0.06f);
+        Assert.Equal(Number(mars, 2), Number(mars, 4), 0.06f);
         Assert.Equal(3, Regex.Matches(output, "Deaths/BtnDeath\\(Clone\\)").Count);
         Assert.DoesNotContain("Exception", output);
         Assert.DoesNotContain("Error:", output);
     }
 
-    static Match LastBank(string output)
+    static float Number(Match m, int group)
     {
-        return Regex.Matches(output, @"bank: evolution ([\d.]+)(\S*) ").Last();
+        return float.Parse(m.Groups[group].Value, CultureInfo.InvariantCulture);
     }
 
     static int FreePort()

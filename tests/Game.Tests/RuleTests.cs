@@ -176,7 +176,7 @@ public class RuleTests : IDisposable
     }
 
     [Fact]
-    public void TheChosenTabAndAnAffordableRowShowTheActiveColour()
+    public void AnActiveMenuItemShowsTheActiveIconColourAndAnInactiveOneTheInactive()
     {
         GameObject go = new GameObject("Tab", typeof(RectTransform));
         UIButtonNew tab = go.AddComponent<UIButtonNew>();

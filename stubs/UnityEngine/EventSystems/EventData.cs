@@ -25,26 +25,9 @@ namespace UnityEngine.EventSystems
             m_EventSystem = eventSystem;
         }
 
-        public bool used { get; private set; }
-
-        public void Use()
-        {
-            used = true;
-        }
-
-        internal void Unuse()
-        {
-            used = false;
-        }
-
         public BaseInputModule currentInputModule
         {
             get { return m_EventSystem != null ? m_EventSystem.currentInputModule : null; }
-        }
-
-        public GameObject selectedObject
-        {
-            get { return m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : null; }
         }
     }
 
@@ -53,11 +36,6 @@ namespace UnityEngine.EventSystems
         public GameObject gameObject;
         public Vector2 screenPosition;
         public float distance;
-
-        public bool isValid
-        {
-            get { return gameObject != null; }
-        }
     }
 
     public class PointerEventData : BaseEventData
@@ -84,7 +62,6 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
         public Vector2 pressPosition { get; set; }
-        public Vector2 scrollDelta { get; set; }
         public float clickTime { get; set; }
         public int clickCount { get; set; }
         public bool dragging { get; set; }

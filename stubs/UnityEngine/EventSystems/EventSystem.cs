@@ -157,7 +157,6 @@ namespace UnityEngine.EventSystems
         static void Press(GameObject target, Vector2 pos)
         {
             PointerEventData p = Pointer();
-            p.Unuse();
             p.delta = pos - p.position;
             p.position = pos;
             Input.SetMouse(pos, 0, true);
@@ -197,7 +196,6 @@ namespace UnityEngine.EventSystems
         static void DragStep(Vector2 delta)
         {
             PointerEventData p = Pointer();
-            p.Unuse();
             p.position += delta;
             p.delta = delta;
             Input.SetMouse(p.position, 0, null);
@@ -223,7 +221,6 @@ namespace UnityEngine.EventSystems
         static void Release(GameObject target)
         {
             PointerEventData p = Pointer();
-            p.Unuse();
             p.delta = Vector2.zero;
             Input.SetMouse(p.position, 0, false);
             Execute<IPointerUpHandler>(p.pointerPress, h => h.OnPointerUp(p));

@@ -27,11 +27,6 @@ namespace UnityEngine.Events
             }
         }
 
-        public void RemoveAllListeners()
-        {
-            listeners.Clear();
-        }
-
         internal void Call(Action<Delegate> call)
         {
             foreach (Delegate d in listeners.ToArray())

@@ -5,12 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode
-    {
-        Single = 0,
-        Additive = 1
-    }
-
     public struct Scene
     {
         readonly string m_Name;
@@ -28,11 +22,6 @@ namespace UnityEngine.SceneManagement
         public bool isLoaded
         {
             get { return m_Name != null; }
-        }
-
-        public bool IsValid()
-        {
-            return m_Name != null;
         }
 
         public GameObject[] GetRootGameObjects()

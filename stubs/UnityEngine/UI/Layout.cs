@@ -53,16 +53,6 @@ namespace UnityEngine.UI
 
     public class GridLayoutGroup : LayoutGroup
     {
-        public enum Constraint
-        {
-            Flexible = 0,
-            FixedColumnCount = 1,
-            FixedRowCount = 2
-        }
-
-        public Vector2 cellSize = new Vector2(100f, 100f);
         public Vector2 spacing;
-        public Constraint constraint;
-        public int constraintCount = 2;
     }
 }

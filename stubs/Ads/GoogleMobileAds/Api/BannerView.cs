@@ -1,4 +1,4 @@
-// Stand-in for GoogleMobileAds.Api.BannerView: prints when a loaded banner is shown or hidden.
+// Stand-in for GoogleMobileAds.Api.BannerView: prints when a loaded banner is shown.
 using System;
 using UnityEngine;
 
@@ -30,14 +30,6 @@ namespace GoogleMobileAds.Api
             if (loaded)
             {
                 Debug.Log("Ads: showing a banner at the " + position + " (" + adUnitId + ")");
-            }
-        }
-
-        public void Hide()
-        {
-            if (loaded)
-            {
-                Debug.Log("Ads: hiding the banner");
             }
         }
 
