@@ -6,6 +6,7 @@ using ProBuilder2.Common;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using static GameResources;
 
 public static partial class Scenes
 {
@@ -14,7 +15,7 @@ public static partial class Scenes
         Transform ui = game.Find("UI");
         Transform hud = ui.Find("Hud");
 
-        CompleteProject.Purchaser shop = Ui("Shop", ui).AddComponent<CompleteProject.Purchaser>();
+        CompleteProject.Purchaser shop = Node("Shop", ui).AddComponent<CompleteProject.Purchaser>();
         shop.btnShowPanel = Btn<UIButtonBase>(shop.transform, "BtnGems", "Gems");
 
         PhotoManager photos = ui.Find("Photo").GetComponent<PhotoManager>();
@@ -34,10 +35,10 @@ public static partial class Scenes
         Anchor(hud.Find("Landscape"), Vector2.zero, Vector2.one, new Vector2(0.5f, 0.5f));
         Anchor(hud.Find("Landscape/Slide"), Vector2.zero, Vector2.up, new Vector2(1, 0.5f)).sizeDelta = new Vector2(LandscapeLayout.slideWidth, 0);
         Anchor(hud.Find("Landscape/Viewport"), Vector2.zero, Vector2.one, new Vector2(1, 0.5f));
-        SlideDragHandle portrait = Ui("Handle", hud.Find("Portrait/Slide")).AddComponent<SlideDragHandle>();
+        SlideDragHandle portrait = Node("Handle", hud.Find("Portrait/Slide")).AddComponent<SlideDragHandle>();
         portrait.slideRect = portrait.transform.parent as RectTransform;
         portrait.viewportRect = hud.Find("Portrait/Viewport") as RectTransform;
-        SlideDragHandleLandscape landscape = Ui("Handle", hud.Find("Landscape/Slide")).AddComponent<SlideDragHandleLandscape>();
+        SlideDragHandleLandscape landscape = Node("Handle", hud.Find("Landscape/Slide")).AddComponent<SlideDragHandleLandscape>();
         landscape.slideRect = landscape.transform.parent as RectTransform;
         landscape.viewPortRect = hud.Find("Landscape/Viewport") as RectTransform;
         landscape.handle = landscape.gameObject.AddComponent<Image>();
@@ -62,18 +63,18 @@ public static partial class Scenes
     /// </summary>
     static void AddDebugPanel(Transform ui, CompleteProject.Purchaser shop)
     {
-        DebugController debug = Ui("Debug", ui).AddComponent<DebugController>();
+        DebugController debug = Node("Debug", ui).AddComponent<DebugController>();
         Transform t = debug.transform;
         debug.gameObject.AddComponent<DebugStuff.ConsoleToGUI>();
         debug.btnShowHide = Btn<UIButtonBase>(t, "BtnShowHide", "Debug");
-        GameObject fps = Ui("FPS", t);
+        GameObject fps = Node("FPS", t);
         fps.tag = "FPS";
-        Label(fps.transform, "Counter", "60 FPS").gameObject.AddComponent<DebugHIdeGameObject>();
+        Label<TextMeshProUGUI>(fps.transform, "Counter", "60 FPS").gameObject.AddComponent<DebugHIdeGameObject>();
 
-        debug.view = Ui("View", t);
+        debug.view = Node("View", t);
         Transform v = debug.view.transform;
-        debug.txtSpeed = Ui("Speed", v).AddComponent<Text>();
-        debug.debugCosole = Ui("Console", v).AddComponent<Text>();
+        debug.txtSpeed = Node("Speed", v).AddComponent<Text>();
+        debug.debugCosole = Node("Console", v).AddComponent<Text>();
         debug.btn1 = Btn<UIButtonBase>(v, "BtnTime1", "x1");
         debug.btn2 = Btn<UIButtonBase>(v, "BtnTime60", "x60");
         debug.btn3 = Btn<UIButtonBase>(v, "BtnTime600", "x600");
@@ -95,14 +96,14 @@ public static partial class Scenes
         }
 
         // The demo panel of death animations, toggled from the tester panel.
-        PanelControll deaths = Ui("Deaths", v).AddComponent<PanelControll>();
+        PanelControll deaths = Node("Deaths", v).AddComponent<PanelControll>();
         Btn<Button>(v, "BtnDeaths", "Deaths").onClick.AddListener(deaths.PanelToggle);
         DeathButtonControl buttons = deaths.gameObject.AddComponent<DeathButtonControl>();
         buttons.countOfAnimations = 3;
         buttons.button = Btn<Button>(deaths.transform, "BtnDeath", "Death");
         deaths.gameObject.SetActive(false);
 
-        debug.rewardCanvas = Ui("Rewards", ui).AddComponent<Canvas>();
+        debug.rewardCanvas = Node("Rewards", ui).AddComponent<Canvas>();
         OpenReward reward = debug.rewardCanvas.gameObject.AddComponent<OpenReward>();
         reward.btn = Btn<UIButtonBase>(reward.transform, "BtnCalendar", "Daily rewards");
         debug.rewardCanvas.gameObject.SetActive(false);
@@ -126,7 +127,7 @@ public static partial class Scenes
         Obj("Backdrop", tree.transform).AddComponent<DragCamera>();
 
         Readout readout = Obj("Readout").AddComponent<Readout>();
-        readout.text = Label(readout.transform, "Camera", null);
+        readout.text = Label<TextMeshProUGUI>(readout.transform, "Camera");
     }
 
     /// <summary>
@@ -142,7 +143,7 @@ public static partial class Scenes
         camera.AddComponent<Camera>().orthographic = true;
         camera.AddComponent<CameraDragMove>();
         Readout readout = Obj("Readout").AddComponent<Readout>();
-        readout.text = Label(readout.transform, "Camera", null);
+        readout.text = Label<TextMeshProUGUI>(readout.transform, "Camera");
     }
 
     /// <summary>
@@ -180,19 +181,19 @@ public static partial class Scenes
         ball.colors = new[] { Color.cyan, Color.green };
         ball.colWires = new[] { Color.white, Color.yellow };
 
-        Ui("Logo", hud).AddComponent<Image>().gameObject.AddComponent<UIHideLogo>();
+        Node("Logo", hud).AddComponent<Image>().gameObject.AddComponent<UIHideLogo>();
         hud.Find("Garden").gameObject.AddComponent<UIMenuController>();
         hud.Find("BtnOptions").gameObject.AddComponent<UIButtonBounce>();
         hud.Find("BtnNextUnlock").gameObject.AddComponent<BrainAnimation>();
-        UIMessageView message = Ui("MessageView", hud).AddComponent<UIMessageView>();
-        message.textMsg = Label(message.transform, "Message", null);
-        message.btnText = Ui("BtnText", message.transform).AddComponent<Text>();
-        message.image = Ui("Image", message.transform).AddComponent<Image>();
+        UIMessageView message = Node("MessageView", hud).AddComponent<UIMessageView>();
+        message.textMsg = Label<TextMeshProUGUI>(message.transform, "Message");
+        message.btnText = Node("BtnText", message.transform).AddComponent<Text>();
+        message.image = Node("Image", message.transform).AddComponent<Image>();
 
         Transform start = game.Find("Views/Intro/BtnStart");
         UIAnimatedButton animated = start.gameObject.AddComponent<UIAnimatedButton>();
-        animated.top = Ui("Top", start).GetComponent<RectTransform>();
-        animated.bot = Ui("Bottom", start).GetComponent<RectTransform>();
+        animated.top = Node("Top", start).GetComponent<RectTransform>();
+        animated.bot = Node("Bottom", start).GetComponent<RectTransform>();
     }
 }
 

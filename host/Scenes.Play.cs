@@ -4,6 +4,7 @@ using System.Linq;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using static GameResources;
 
 public static partial class Scenes
 {
@@ -17,21 +18,21 @@ public static partial class Scenes
         TapEmptySpace map = Obj("Space", game.Find("Views/Tree")).AddComponent<TapEmptySpace>();
         map.type = TapEmptySpace.ClickerType.Idea;
         map.isMap = true;
-        GameObject bar = Ui("TapBar", hud);
+        GameObject bar = Node("TapBar", hud);
         bar.AddComponent<BtnVertTap>();
-        Ui("TapEvo", bar.transform).AddComponent<SunTile>().type = SunTile.ClickerType.Evolution;
-        Ui("TapIdea", bar.transform).AddComponent<SunTile>().type = SunTile.ClickerType.Idea;
+        Node("TapEvo", bar.transform).AddComponent<SunTile>().type = SunTile.ClickerType.Evolution;
+        Node("TapIdea", bar.transform).AddComponent<SunTile>().type = SunTile.ClickerType.Idea;
 
         // The auto tapper taps while its boost runs; the recharge button offers to end the cooldown.
-        GameObject auto = Ui("AutoTap", hud);
+        GameObject auto = Node("AutoTap", hud);
         BoostTimer timer = auto.AddComponent<BoostTimer>();
         timer.boostTime = 30;
         timer.coolDownTime = 600;
         timer.colActive = Color.green;
-        timer.progressBar = Ui("Bar", auto.transform).AddComponent<Image>();
-        timer.icon = Ui("Icon", auto.transform);
+        timer.progressBar = Node("Bar", auto.transform).AddComponent<Image>();
+        timer.icon = Node("Icon", auto.transform);
         timer.icon.AddComponent<Image>();
-        timer.text = Label(auto.transform, "Timer", null);
+        timer.text = Label<TextMeshProUGUI>(auto.transform, "Timer");
         auto.AddComponent<AutoTapper>().boostTimer = timer;
         Btn<Button>(auto.transform, "BtnBoost", "Auto tap").onClick.AddListener(timer.TryBoost);
         Button charge = Btn<Button>(auto.transform, "BtnRecharge", "Recharge");
@@ -73,7 +74,7 @@ public static partial class Scenes
 
         Sight sight = Obj("Sight").AddComponent<Sight>();
         sight.look = look;
-        sight.text = Label(sight.transform, "View", null);
+        sight.text = Label<TextMeshProUGUI>(sight.transform, "View");
     }
 
     /// <summary>
@@ -81,11 +82,11 @@ public static partial class Scenes
     /// </summary>
     static T BoostRow<T>(Transform parent, string name) where T : RowBoost
     {
-        T row = Ui(name, parent).AddComponent<T>();
-        row.txtTitle = Label(row.transform, "Title", null);
-        row.txtDscr = Label(row.transform, "Description", null);
+        T row = Node(name, parent).AddComponent<T>();
+        row.txtTitle = Label<TextMeshProUGUI>(row.transform, "Title");
+        row.txtDscr = Label<TextMeshProUGUI>(row.transform, "Description");
         row.btn = Btn<UIButtonNew>(row.transform, "BtnBuy", null);
-        row.txtPrice = Label(row.btn.transform, "Price", null);
+        row.txtPrice = Label<TextMeshProUGUI>(row.btn.transform, "Price");
         return row;
     }
 }

@@ -1,5 +1,6 @@
-// The scenes the game loads by name, made as briefly as they can be from the game's own classes:
-// what Unity's scene files would hold. Art is a blank placeholder; nothing is drawn.
+// The scenes the game loads by name, made as briefly as they can be from the game's own classes
+// and its view builders (GameResources): what Unity's scene files would hold. Art is a blank
+// placeholder; nothing is drawn.
 using System.Collections.Generic;
 using System.Linq;
 using TMPro;
@@ -7,6 +8,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using static GameResources;
 
 public static partial class Scenes
 {
@@ -18,8 +20,8 @@ public static partial class Scenes
     public static void RegisterAll()
     {
         GameResources.RegisterAll();
-        Resources.Register("StoreRow", StoreRow);
-        Resources.Register("AchievementTile", AchievementTile);
+        // The stores' row prefab: an item's card, as the tree's tiles have it.
+        Resources.Register("StoreRow", () => Card(Node("Row")).gameObject);
         ItemDefs.InitDefs();
         treeItems = ItemsOf(CategoryType.UPGRADE, CategoryType.UPGRADE_TECH, CategoryType.RESEARCH, CategoryType.RESEARCH_TECH);
         ascensionItems = ItemsOf(CategoryType.ASCENSION);
@@ -81,21 +83,21 @@ public static partial class Scenes
 
     static void BuildUI(Transform root, CinemaController cinema)
     {
-        GameObject ui = Ui("UI", root);
+        GameObject ui = Node("UI", root);
         ui.AddComponent<Canvas>();
         ui.AddComponent<CanvasScaler>();
         UIManager manager = ui.AddComponent<UIManager>();
 
-        GameObject hud = Ui("Hud", ui.transform);
-        hud.AddComponent<Hud>().offlineProductionIndicator = Ui("Offline", hud.transform);
+        GameObject hud = Node("Hud", ui.transform);
+        hud.AddComponent<Hud>().offlineProductionIndicator = Node("Offline", hud.transform);
         hud.AddComponent<CanvasGroup>();
         hud.AddComponent<HudCanvasGroupController>();
         Layout<LandscapeLayout>(hud.transform, "Landscape");
         Layout<PortraitLayout>(hud.transform, "Portrait");
-        BuildDashboard(Ui("Dashboard", hud.transform).AddComponent<DashboardUI>());
-        Ui("Notifications", hud.transform).AddComponent<NotificationsUI>();
+        BuildDashboard(Node("Dashboard", hud.transform).AddComponent<DashboardUI>());
+        Node("Notifications", hud.transform).AddComponent<NotificationsUI>();
 
-        GardenUI garden = Ui("Garden", hud.transform).AddComponent<GardenUI>();
+        GardenUI garden = Node("Garden", hud.transform).AddComponent<GardenUI>();
         garden.btnGardenEarth = Btn<UIButtonNew>(garden.transform, "BtnEarth", "Earth");
         garden.btnGardenMicro = Btn<UIButtonNew>(garden.transform, "BtnMicro", "Micro");
         garden.btnGardenOcean = Btn<UIButtonNew>(garden.transform, "BtnOcean", "Ocean");
@@ -105,26 +107,26 @@ public static partial class Scenes
         garden.btnGardenAtom = Btn<UIButtonNew>(garden.transform, "BtnAtom", "Atom");
         garden.btnGardenMars = Btn<UIButtonNew>(garden.transform, "BtnMars", "Mars");
 
-        BankGroupUI bank = Ui("Bank", hud.transform).AddComponent<BankGroupUI>();
+        BankGroupUI bank = Node("Bank", hud.transform).AddComponent<BankGroupUI>();
         bank.evoUI = BankView(bank.transform, "Evo", "Bank");
         bank.ideaUI = BankView(bank.transform, "Idea", "BankIdea");
-        Ui("Premium", bank.transform).tag = "BankPremium";
+        Node("Premium", bank.transform).tag = "BankPremium";
 
         Btn<Button>(hud.transform, "BtnOptions", "Options").gameObject.AddComponent<UIOptionsButton>();
-        CallAchivmentPanel achievements = Ui("Achievements", hud.transform).AddComponent<CallAchivmentPanel>();
+        CallAchivmentPanel achievements = Node("Achievements", hud.transform).AddComponent<CallAchivmentPanel>();
         Btn<Button>(achievements.transform, "BtnAchievements", "Achievements").onClick.AddListener(achievements.ShowAchievement);
         manager.btnCivTreeAlt = Btn<UIButtonBase>(hud.transform, "BtnNextUnlock", "Next");
 
-        manager.ascension = Ui("Ascension", ui.transform).AddComponent<AscensionUI>();
-        Ui("ToolTip", ui.transform).AddComponent<UIToolTip>();
+        manager.ascension = Node("Ascension", ui.transform).AddComponent<AscensionUI>();
+        Node("ToolTip", ui.transform).AddComponent<UIToolTip>();
 
-        PhotoManager photos = Ui("Photo", ui.transform).AddComponent<PhotoManager>();
-        photos.photoGroup = Ui("PhotoGroup", photos.transform).AddComponent<CanvasGroup>();
+        PhotoManager photos = Node("Photo", ui.transform).AddComponent<PhotoManager>();
+        photos.photoGroup = Node("PhotoGroup", photos.transform).AddComponent<CanvasGroup>();
         photos.photoBtn = Btn<Button>(photos.transform, "BtnPhoto", "Photo").gameObject;
-        photos.overlay = Ui("Overlay", photos.transform);
+        photos.overlay = Node("Overlay", photos.transform);
 
-        manager.vignette = Ui("Vignette", ui.transform).AddComponent<Image>();
-        manager.black = Ui("Black", ui.transform).AddComponent<Image>();
+        manager.vignette = Node("Vignette", ui.transform).AddComponent<Image>();
+        manager.black = Node("Black", ui.transform).AddComponent<Image>();
         manager.black.gameObject.SetActive(false);
     }
 
@@ -137,28 +139,23 @@ public static partial class Scenes
         dashboard.btnMenuResearch = Btn<UIButtonNew>(t, "BtnResearch", "Research");
         dashboard.btnMenuAchievement = Btn<UIButtonNew>(t, "BtnAchievement", "Achievements");
 
-        BtnPurchaseOrder order = Ui("Order", t).AddComponent<BtnPurchaseOrder>();
+        BtnPurchaseOrder order = Node("Order", t).AddComponent<BtnPurchaseOrder>();
         order.btn = Btn<UIButtonBase>(order.transform, "BtnOrder", null);
         order.txt = order.btn.GetComponentInChildren<TextMeshProUGUI>();
 
         GameObject row = (GameObject)Resources.Load("StoreRow");
-        LifeStore life = Ui("Life", t).AddComponent<LifeStore>();
+        LifeStore life = Node("Life", t).AddComponent<LifeStore>();
         life.lifeContainer = life.transform;
         life.lifePrefab = row;
-        CivStore civ = Ui("Civ", t).AddComponent<CivStore>();
+        CivStore civ = Node("Civ", t).AddComponent<CivStore>();
         civ.civContainer = civ.transform;
         civ.civPrefab = row;
-        Ui("Boost", t).AddComponent<BoostStore>();
-        ResearchStore research = Ui("Research", t).AddComponent<ResearchStore>();
+        Node("Boost", t).AddComponent<BoostStore>();
+        ResearchStore research = Node("Research", t).AddComponent<ResearchStore>();
         research.upgradeContainer = research.transform;
         research.upgradePrefab = row;
 
-        GridToolTip grid = Ui("Achievements", t).AddComponent<GridToolTip>();
-        grid.gridContainer = Ui("Grid", grid.transform).transform;
-        grid.gridContainer.gameObject.AddComponent<GridLayoutGroup>();
-        grid.gridItemPrefab = (GameObject)Resources.Load("AchievementTile");
-        grid.textTitle = Label(grid.transform, "Title", null);
-        grid.textDescription = Label(grid.transform, "Description", null);
+        AchievementGrid(Node("Achievements", t)).gridContainer.gameObject.AddComponent<GridLayoutGroup>();
     }
 
     static void BuildViews(Transform views, CinemaController cinema)
@@ -213,55 +210,18 @@ public static partial class Scenes
 
     static void Layout<T>(Transform hud, string name) where T : HudLayout
     {
-        T layout = Ui(name, hud).AddComponent<T>();
-        layout.slidePanel = Ui("Slide", layout.transform).GetComponent<RectTransform>();
-        layout.viewportPanel = Ui("Viewport", layout.transform).GetComponent<RectTransform>();
+        T layout = Node(name, hud).AddComponent<T>();
+        layout.slidePanel = Node("Slide", layout.transform).GetComponent<RectTransform>();
+        layout.viewportPanel = Node("Viewport", layout.transform).GetComponent<RectTransform>();
     }
 
     static UIBankView BankView(Transform parent, string name, string tag)
     {
-        UIBankView view = Ui(name, parent).AddComponent<UIBankView>();
+        UIBankView view = Node(name, parent).AddComponent<UIBankView>();
         view.tag = tag;
-        view.textBankAmount = Label(view.transform, "Amount", null);
-        view.textIncomePerSecond = Label(view.transform, "PerSecond", null);
+        view.textBankAmount = Label<TextMeshProUGUI>(view.transform, "Amount");
+        view.textIncomePerSecond = Label<TextMeshProUGUI>(view.transform, "PerSecond");
         return view;
-    }
-
-    /// <summary>
-    /// The store row prefab that LifeStore, CivStore and ResearchStore fill: name, effect, income,
-    /// owned count, the buy button with cost and gain, and the button that centres the tree.
-    /// </summary>
-    static Object StoreRow()
-    {
-        UIEvolutionItem row = Ui("Row", null).AddComponent<UIEvolutionItem>();
-        Transform t = row.transform;
-        row.canvasGroup = row.gameObject.AddComponent<CanvasGroup>();
-        row.icon = Ui("Icon", t).AddComponent<Image>();
-        row.textDisplayName = Label(t, "Name", null);
-        row.textDisc = Label(t, "Effect", null);
-        row.textIncomeRate = Label(t, "Income", null);
-        row.textOwned = Label(t, "Owned", null);
-        row.btnBuy = Btn<UIButtonNew>(t, "BtnBuy", null);
-        row.textBuy = row.btnBuy.GetComponentInChildren<TextMeshProUGUI>();
-        row.textCost = Label(row.btnBuy.transform, "Cost", null);
-        row.textIncomeIncreaseFromPurchase = Label(row.btnBuy.transform, "Gain", null);
-        row.btnCenterMap = Btn<UIButtonBase>(t, "BtnTree", "Tree");
-        // The info button calls the row's showInfo, as a persistent call names it.
-        Btn<Button>(t, "BtnInfo", "Info").onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), row, "showInfo"));
-        return row.gameObject;
-    }
-
-    /// <summary>
-    /// The achievement grid's tile prefab: icon, frame and a button that picks it.
-    /// </summary>
-    static Object AchievementTile()
-    {
-        UIGridItem tile = Ui("Tile", null).AddComponent<UIGridItem>();
-        tile.icon = tile.gameObject.AddComponent<Image>();
-        tile.frame = Ui("Frame", tile.transform).AddComponent<Image>();
-        tile.expl = Ui("Explosion", tile.transform);
-        tile.gameObject.AddComponent<Button>().onClick.AddListener(tile.ButtonClick);
-        return tile.gameObject;
     }
 
     static GameObject Obj(string name, Transform parent = null)
@@ -269,28 +229,5 @@ public static partial class Scenes
         GameObject go = new GameObject(name);
         if (parent) go.transform.SetParent(parent, false);
         return go;
-    }
-
-    static GameObject Ui(string name, Transform parent)
-    {
-        GameObject go = new GameObject(name, typeof(RectTransform));
-        if (parent) go.transform.SetParent(parent, false);
-        return go;
-    }
-
-    static TextMeshProUGUI Label(Transform parent, string name, string text)
-    {
-        TextMeshProUGUI label = Ui(name, parent).AddComponent<TextMeshProUGUI>();
-        label.text = text ?? "";
-        return label;
-    }
-
-    static T Btn<T>(Transform parent, string name, string text) where T : Component
-    {
-        GameObject go = Ui(name, parent);
-        go.AddComponent<Image>();
-        T button = go.AddComponent<T>();
-        Label(go.transform, "Text", text);
-        return button;
     }
 }

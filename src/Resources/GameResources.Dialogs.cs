@@ -75,7 +75,19 @@ public static partial class GameResources
     {
         GameObject root = Node("LifeTile");
         root.AddComponent<LifeTile>();
-        GameObject card = Node("Card", root.transform);
+        Card(Node("Card", root.transform));
+        // Shown once the first tech is researched, and once Planet Earth is.
+        Add<Image>(root.transform, "TechBadge").gameObject.AddComponent<UITechUnlock>().itemdef = "achievement_first_tech";
+        Add<Image>(root.transform, "LifeLink").gameObject.AddComponent<UILifeFromUpgradeButton>();
+        return root;
+    }
+
+    /// <summary>
+    /// An item's card (UIEvolutionItem) on card: icon, name, effect, income, owned count, the buy
+    /// button with cost and gain, the centre and info buttons. The tree's tiles and the stores' rows.
+    /// </summary>
+    public static UIEvolutionItem Card(GameObject card)
+    {
         UIEvolutionItem item = card.AddComponent<UIEvolutionItem>();
         Transform t = card.transform;
         item.canvasGroup = card.AddComponent<CanvasGroup>();
@@ -91,9 +103,6 @@ public static partial class GameResources
         item.btnCenterMap = Btn<UIButtonBase>(t, "BtnCenterMap");
         // The info button calls the card's private showInfo, as a persistent call names it.
         Btn<Button>(t, "BtnInfo").onClick.AddListener((UnityAction)System.Delegate.CreateDelegate(typeof(UnityAction), item, "showInfo"));
-        // Shown once the first tech is researched, and once Planet Earth is.
-        Add<Image>(root.transform, "TechBadge").gameObject.AddComponent<UITechUnlock>().itemdef = "achievement_first_tech";
-        Add<Image>(root.transform, "LifeLink").gameObject.AddComponent<UILifeFromUpgradeButton>();
-        return root;
+        return item;
     }
 }

@@ -55,8 +55,18 @@ public static partial class GameResources
     static Object AchievementPanel()
     {
         UIBasePanel p = Panel<UIBasePanel>("UIAchievement", "w_achievements");
-        Transform t = p.panel.transform;
-        GridToolTip grid = p.panel.AddComponent<GridToolTip>();
+        AchievementGrid(p.panel);
+        return Done(p);
+    }
+
+    /// <summary>
+    /// The achievement grid (GridToolTip) on go: its tooltip texts, container and tile prefab. The
+    /// panel's and the dashboard's.
+    /// </summary>
+    public static GridToolTip AchievementGrid(GameObject go)
+    {
+        Transform t = go.transform;
+        GridToolTip grid = go.AddComponent<GridToolTip>();
         grid.textTitle = Label<TextMeshProUGUI>(t, "ItemTitle");
         grid.textDescription = Label<TextMeshProUGUI>(t, "ItemDescription");
         grid.gridContainer = Node("Grid", t).transform;
@@ -68,7 +78,7 @@ public static partial class GameResources
         item.expl = Node("Explosion");
         row.AddComponent<Button>().onClick.AddListener(item.ButtonClick);
         grid.gridItemPrefab = row;
-        return Done(p);
+        return grid;
     }
 
     /// <summary>
@@ -77,8 +87,18 @@ public static partial class GameResources
     static Object StatPanel()
     {
         UIBasePanel p = Panel<UIBasePanel>("UIStatPanel", "w_stats");
-        Transform t = p.panel.transform;
-        UIPrestiageStats s = p.panel.AddComponent<UIPrestiageStats>();
+        PrestigeStats(p.panel);
+        return Done(p);
+    }
+
+    /// <summary>
+    /// The prestige statistics (UIPrestiageStats) on go, one captioned row per value. The stats
+    /// panel's and the ascension screen's.
+    /// </summary>
+    public static UIPrestiageStats PrestigeStats(GameObject go)
+    {
+        Transform t = go.transform;
+        UIPrestiageStats s = go.AddComponent<UIPrestiageStats>();
         s.resourcesTotal = StatRow(t, "w_stat_resources_total");
         s.resourcesToNext = StatRow(t, "w_stat_resources_next");
         s.metabitsTotal = StatRow(t, "w_stat_metabits_total");
@@ -89,7 +109,7 @@ public static partial class GameResources
         s.offlineRateTotal = StatRow(t, "w_stat_offline_total");
         s.offlineRatebase = StatRow(t, "w_stat_offline_base");
         s.offlineRateUpgrades = StatRow(t, "w_stat_offline_upgrades");
-        return Done(p);
+        return s;
     }
 
     static TextMeshProUGUI StatRow(Transform parent, string term)

@@ -32,7 +32,7 @@ public static partial class GameResources
     /// <summary>
     /// A UI object (with a RectTransform) under parent.
     /// </summary>
-    static GameObject Node(string name, Transform parent = null)
+    public static GameObject Node(string name, Transform parent = null)
     {
         GameObject go = new GameObject(name);
         go.AddComponent<RectTransform>();
@@ -43,19 +43,30 @@ public static partial class GameResources
         return go;
     }
 
-    static T Add<T>(Transform parent, string name) where T : Component
+    public static T Add<T>(Transform parent, string name) where T : Component
     {
         return Node(name, parent).AddComponent<T>();
     }
 
     /// <summary>
-    /// A Text or TextMeshProUGUI; with a term it shows that translation (I2 Localize).
+    /// A Text or TextMeshProUGUI; with a term it shows that translation (I2 Localize), or the term
+    /// itself where the table has none (a caption).
     /// </summary>
-    static T Label<T>(Transform parent, string name, string term = null) where T : Component
+    public static T Label<T>(Transform parent, string name, string term = null) where T : Component
     {
         T label = Add<T>(parent, name);
         if (term != null)
         {
+            TMP_Text tmp = label as TMP_Text;
+            Text text = label as Text;
+            if (tmp)
+            {
+                tmp.text = term;
+            }
+            else
+            {
+                text.text = term;
+            }
             label.gameObject.AddComponent<Localize>().Term = term;
         }
         return label;
@@ -64,7 +75,7 @@ public static partial class GameResources
     /// <summary>
     /// A button object: Image, the button component T and a TextMeshPro label child.
     /// </summary>
-    static T Btn<T>(Transform parent, string name, string term = null) where T : Component
+    public static T Btn<T>(Transform parent, string name, string term = null) where T : Component
     {
         GameObject go = Node(name, parent);
         go.AddComponent<Image>();

@@ -22,6 +22,14 @@ public static class HostRun
     /// </summary>
     public static string Run(string dataDir, params string[] commands)
     {
+        return Run(new string[0], dataDir, commands);
+    }
+
+    /// <summary>
+    /// The same with settings ("NAME=value") in the host's environment.
+    /// </summary>
+    public static string Run(string[] settings, string dataDir, params string[] commands)
+    {
         ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Host.dll"))
         {
             RedirectStandardInput = true,
@@ -30,6 +38,10 @@ public static class HostRun
             UseShellExecute = false,
         };
         info.Environment["GAME_DATA_DIR"] = dataDir;
+        foreach (string setting in settings)
+        {
+            info.Environment[setting.Split('=')[0]] = setting.Substring(setting.IndexOf('=') + 1);
+        }
         using (Process p = Process.Start(info))
         {
             p.StandardInput.Write(string.Join("\n", commands) + "\n");

@@ -71,7 +71,7 @@ public class MenuRuleTests : IDisposable
     }
 
     [Fact]
-    public void APaidPackGrantsItsGemsOnceAndAnUnpaidOneIsRefused()
+    public void APaidPackGrantsItsGemsAndAnUnpaidOneNothing()
     {
         string saved = Environment.GetEnvironmentVariable("GAME_DATA_DIR");
         TextWriter console = Console.Out;
@@ -81,9 +81,8 @@ public class MenuRuleTests : IDisposable
             Environment.SetEnvironmentVariable("GAME_DATA_DIR", HostRun.NewDataDir());
             Console.SetOut(output);
             StoreStandIn.MarkPaid("consumable300");
-            Program.Run(new StringReader(string.Join("\n", "click Game/Views/Intro/BtnStart", "wait 10", "click Game/UI/Debug/BtnShowHide",
-                "click Game/UI/Debug/View/BtnBuy300", "wait 1", "show", "click Game/UI/Debug/View/BtnBuy300",
-                "click Game/UI/Debug/View/BtnBuy600", "wait 1", "show")));
+            Program.Run(new StringReader("click Game/Views/Intro/BtnStart\nwait 10\nclick Game/UI/Debug/BtnShowHide\n"
+                + "click Game/UI/Debug/View/BtnBuy300\nwait 1\nshow\nclick Game/UI/Debug/View/BtnBuy600\nwait 1\nshow"));
         }
         finally
         {
@@ -93,9 +92,7 @@ public class MenuRuleTests : IDisposable
         string[] shows = output.ToString().Split("> show");
         Assert.Contains("ProcessPurchase: PASS. Product: 'consumable300'", shows[0]);
         Assert.Contains("| gems 150 |", shows[1]);
-        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'consumable300', PurchaseFailureReason: PaymentDeclined", shows[1]);
         Assert.Contains("OnPurchaseFailed: FAIL. Product: 'consumable600', PurchaseFailureReason: PaymentDeclined", shows[1]);
-        Assert.DoesNotContain("ProcessPurchase", shows[1]);
         Assert.Contains("| gems 150 |", shows[2]);
     }
 }

@@ -49,21 +49,17 @@ public class MenuTests
             "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirm", "wait 1",
             "type Game/UI/UIFeedback(Clone)/Panel/Form/Input Hello from the feedback test",
             "click Game/UI/UIFeedback(Clone)/Panel/Form/BtnSubmit", "wait 1", "show" };
-        string[] names = { "FEEDBACK_SMTP_HOST", "FEEDBACK_SMTP_PORT", "SSL_CERT_FILE" };
-        string[] saved = names.Select(Environment.GetEnvironmentVariable).ToArray();
-        Environment.SetEnvironmentVariable(names[0], "localhost");
-        Environment.SetEnvironmentVariable(names[1], port.ToString());
-        Environment.SetEnvironmentVariable(names[2], Path.Combine(dir, "cert.pem"));
+        string[] settings = { "FEEDBACK_SMTP_HOST=localhost", "FEEDBACK_SMTP_PORT=" + port, "SSL_CERT_FILE=" + Path.Combine(dir, "cert.pem") };
         Process server = null;
         try
         {
-            string refused = HostRun.Run(HostRun.NewDataDir(), send);
+            string refused = HostRun.Run(settings, HostRun.NewDataDir(), send);
             Assert.Contains("UIFeedback(Clone)/Panel/Thanks/Text: Connection refused", refused);
 
             server = Process.Start(new ProcessStartInfo("aiosmtpd", string.Format("-n -l 127.0.0.1:{0} --tlscert {1}/cert.pem --tlskey {1}/key.pem -c aiosmtpd.handlers.Mailbox {1}/mail", port, dir)));
             WaitForPort(port);
             // The form stays open on its thanks; a second form sends what it holds: nothing.
-            string sent = HostRun.Run(dir, send.Concat(new[] { "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirm", "wait 1",
+            string sent = HostRun.Run(settings, dir, send.Concat(new[] { "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirm", "wait 1",
                 "click Game/UI/UIFeedback(Clone)#1/Panel/Form/BtnSubmit", "wait 1", "show" }).ToArray());
             Assert.Contains("UIFeedback(Clone)/Panel/Thanks/Text: Thanks for the feedback.", sent);
             Assert.Contains("UIFeedback(Clone)#1/Panel/Thanks/Text: Thanks for the feedback.", sent);
@@ -78,10 +74,6 @@ public class MenuTests
             {
                 server.Kill();
                 server.WaitForExit();
-            }
-            for (int i = 0; i < names.Length; i++)
-            {
-                Environment.SetEnvironmentVariable(names[i], saved[i]);
             }
         }
     }
@@ -113,29 +105,10 @@ public class MenuTests
     [Fact]
     public void RewardedAdsRefuseOnNoFillAndCollectOnce()
     {
-        // A save with income, then an hour away: the welcome back offers double for an ad.
-        string first = HostRun.NewDataDir();
-        HostRun.Run(first, Start, "wait 10", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnUnlockAll", "wait 31");
-        string dir = HostRun.NewDataDir();
-        string prefs = File.ReadAllText(Path.Combine(first, "playerprefs.txt"));
-        prefs = Regex.Replace(prefs, "PlayDate\t.*", "PlayDate\t" + Convert.ToString(DateTime.Now.AddHours(-1)));
-        File.WriteAllText(Path.Combine(dir, "playerprefs.txt"), prefs);
-        foreach (string save in Directory.GetFiles(first, "*.gd"))
-        {
-            File.Copy(save, Path.Combine(dir, Path.GetFileName(save)));
-        }
-        string saved = Environment.GetEnvironmentVariable("ADS_FILL");
-        string output;
-        try
-        {
-            Environment.SetEnvironmentVariable("ADS_FILL", "0");
-            output = HostRun.Run(dir, "wait 12", "show", "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirmSecond",
-                "wait 1", "show", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnRewardVideo", "wait 1");
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("ADS_FILL", saved);
-        }
+        // A save with income, an hour away: the welcome back offers double for an ad.
+        string dir = ProgressTests.MakeDir(60, "bank=1000", "item_earth=1", "item_primordial_soup=1", "item_amino_acid=10");
+        string output = HostRun.Run(new[] { "ADS_FILL=0" }, dir, "wait 12", "show", "click Game/UI/UIMessagePanel(Clone)/Panel/BtnConfirmSecond",
+            "wait 1", "show", "click Game/UI/Debug/BtnShowHide", "click " + Debug + "BtnRewardVideo", "wait 1");
         Assert.Contains("Message: Welcome back!", output);
         Assert.Contains("UIPopup(Clone)/Text: Collect", output);
         Assert.DoesNotContain("2XCollect", output);

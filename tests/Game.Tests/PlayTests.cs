@@ -101,7 +101,7 @@ public class PlayTests
         Assert.Contains(row + "Owned: X0", shows[2]);
         Assert.Contains(row + "BtnBuy/Cost: 15", shows[2]);
         Assert.Contains(row + "Owned: X3", shows[3]);
-        Assert.Contains(row + "Income: +0.15/sec", shows[3]);
+        Assert.Contains(row + "IncomeRate: +0.15/sec", shows[3]);
         Assert.Contains(row + "BtnBuy/Cost: 22.81", shows[3]);
         // Ten cost 463, more than the bank holds: the row shows the order and nothing is bought.
         Assert.Contains("Order/BtnOrder/Text: Buy 10X", shows[4]);

@@ -19,7 +19,7 @@ public class ProgressTests
     /// A returning player's folder: a save with these values and every achievement done (unless
     /// the values say otherwise), and PlayerPrefs that left the game minutesAway ago.
     /// </summary>
-    static string MakeDir(double minutesAway, params string[] values)
+    internal static string MakeDir(double minutesAway, params string[] values)
     {
         string dir = HostRun.NewDataDir();
         WriteSave(Path.Combine(dir, "savedGames.gd"), new SaveFile());
@@ -296,8 +296,8 @@ public class ProgressTests
         string[] shows = Shows(output);
         double income = Evolution(shows[1], 1, true);
         Assert.Contains("view: ASCENSION", shows[2]);
-        Assert.Contains("Ascension/Stats/MetabitsCollected: 3\n", shows[2]);
-        Assert.Contains("Ascension/Stats/Reboots: 1\n", shows[2]);
+        Assert.Contains("Ascension/Stats/w_stat_metabits_collected/Value: 3\n", shows[2]);
+        Assert.Contains("Ascension/Stats/w_stat_reboots/Value: 1\n", shows[2]);
         Assert.Contains("Message: Reboot Simulation / Collect3 MetaBits.", shows[3]);
         // No keeps the round.
         Assert.DoesNotContain("UIMessagePanel", shows[4]);
@@ -305,9 +305,9 @@ public class ProgressTests
 
         // Yes: the Ascension scene, then Main again on the ascension view with the round's MetaBits.
         Assert.Contains("view: ASCENSION\nbank: evolution 0 | ideas 0 | gems 5 | metabits 3 ", shows[5]);
-        Assert.Contains("Ascension/Stats/MetabitsCollected: 0\n", shows[5]);
-        Assert.Contains("Ascension/Stats/Reboots: 2\n", shows[5]);
-        Assert.Contains("Ascension/Stats/MultiplierUpgrades: x1.03\n", shows[5]);
+        Assert.Contains("Ascension/Stats/w_stat_metabits_collected/Value: 0\n", shows[5]);
+        Assert.Contains("Ascension/Stats/w_stat_reboots/Value: 2\n", shows[5]);
+        Assert.Contains("Ascension/Stats/w_stat_multiplier_upgrades/Value: x1.03\n", shows[5]);
         Assert.Contains("view: EARTH", shows[6]);
         Assert.Contains("Research/Row(Clone)/Name: Planet Earth", shows[6]);
         Dictionary<string, string> save = ReadSave(dir);
