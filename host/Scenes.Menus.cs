@@ -210,13 +210,13 @@ public class Readout : MonoBehaviour
     {
         Vector3 m = Camera.main.transform.position;
         string main = string.Format(CultureInfo.InvariantCulture, "Camera.main {0:0.00} {1:0.00} {2:0.00}", m.x, m.y, m.z);
-        pb_Object plane = FindObjectOfType<pb_Object>();
-        if (plane)
+        CameraHandler cam = GameController.camHandler;
+        if (!cam)
         {
-            text.text = main + " | blue faces " + plane.faces.Count(f => f.color == Color.blue);
+            // "Demo" has no game and no rig: the plane is the one HighlightNearestFace made.
+            text.text = main + " | blue faces " + FindObjectOfType<pb_Object>().faces.Count(f => f.color == Color.blue);
             return;
         }
-        CameraHandler cam = GameController.camHandler;
         Vector3 p = cam.transform.position;
         text.text = string.Format(CultureInfo.InvariantCulture, "camera {0:0.0} {1:0.0} zoom {2:0.0}, {3} | {4} {5}",
             p.x, p.y, cam.FocalDist, main, UIManager.Orientation, Hud.layoutMode);

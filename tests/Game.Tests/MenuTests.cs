@@ -128,10 +128,8 @@ public class MenuTests
             "drag Game/UI/Hud/Portrait/Slide/Handle 0 20", "wait 1", "show", "drag Game/UI/Hud/Portrait/Slide/Handle 0 -100", "wait 1", "show",
             "click Game/UI/Photo/BtnPhoto", "show", "click Game/UI/Photo/PhotoGroup/BtnClose", "show");
         string[] shows = output.Split("> show");
-        Match[] cams = shows.Skip(1).Take(4).Select(s => Regex.Match(s, @"camera (\S+) (\S+) zoom \S+, Camera.main (\S+) (\S+)")).ToArray();
-        // Camera.main moves with the rig it sits on.
-        Assert.All(cams, m => Assert.Equal(Number(m, 1), Number(m, 3), 0.06f));
-        Assert.All(cams, m => Assert.Equal(Number(m, 2), Number(m, 4), 0.06f));
+        Match[] cams = shows.Skip(1).Take(4).Select(s => Regex.Match(s, Rig)).ToArray();
+        Assert.All(cams, CameraMainOnTheRig);
         float[] x = cams.Select(m => Number(m, 1)).ToArray();
         Assert.Equal(x[0] + 1f, x[1], 2);
         // The tree's bounds are -20..220: the drags stop at its edge.
@@ -200,12 +198,24 @@ public class MenuTests
             "click Game/UI/Hud/Garden/BtnMars", "wait 5", "show");
         Assert.Contains("view: GARDEN_MARS", output);
         // Camera.main stays with the Mars rig.
-        Match mars = Regex.Matches(output, @"camera (\S+) (\S+) zoom \S+, Camera.main (\S+) (\S+)").Last();
-        Assert.Equal(Number(mars, 1), Number(mars, 3), 0.06f);
-        Assert.Equal(Number(mars, 2), Number(mars, 4), 0.06f);
+        CameraMainOnTheRig(Regex.Matches(output, Rig).Last());
         Assert.Equal(3, Regex.Matches(output, "Deaths/BtnDeath\\(Clone\\)").Count);
         Assert.DoesNotContain("Exception", output);
         Assert.DoesNotContain("Error:", output);
+    }
+
+    /// <summary>
+    /// Readout/Camera's rig x, y and Camera.main's x, y.
+    /// </summary>
+    const string Rig = @"camera (\S+) (\S+) zoom \S+, Camera.main (\S+) (\S+)";
+
+    /// <summary>
+    /// Camera.main sits where the rig is, as it moves with the rig.
+    /// </summary>
+    static void CameraMainOnTheRig(Match m)
+    {
+        Assert.Equal(Number(m, 1), Number(m, 3), 0.06f);
+        Assert.Equal(Number(m, 2), Number(m, 4), 0.06f);
     }
 
     static float Number(Match m, int group)
