@@ -689,7 +689,7 @@ public class AchievementSystem
     private void DoTheEnding()
     {
         if (view)
-            view.OnDismiss -= DoTheEnding;
+            view.onConfirm -= DoTheEnding;
         // The offer panel is hidden here directly rather than waiting for its own dismissal.
         view.gameObject.SetActive(false);
         // The bonus is a Cry value with only its fourth component set, to 2, and it is added on

@@ -372,8 +372,8 @@ public class Calculator : PerfectSingleton<Calculator>
         if (OnUpdate != null)
         {
             OnUpdate();
-            hasSystemChanged = true;
         }
+        hasSystemChanged = true;
     }
 
     public void CalculateBoost()

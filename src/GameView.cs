@@ -441,11 +441,10 @@ public class GameView : MonoBehaviour {
     }
 
     public void ScrollCamera(Vector2 offset, float speed) {
-        // Opposite x and y scrolls of equal size also sum to zero and are skipped.
-        if (offset.x + offset.y == 0) return;
+        if (offset == Vector2.zero) return;
         Vector3 scroll = new Vector3 (offset.x * speed, offset.y * speed, 0);
         Vector3 destination = GameController.camHandler.transform.position + scroll;
-        Vector3 position = transform.position;
+        Vector3 position = destination;
         position.x = Mathf.Clamp(destination.x, BoundsX[0], BoundsX[1]);
         position.y = Mathf.Clamp(destination.y, BoundsZ[0], BoundsZ[1]);
         GameController.camHandler.PlaceAt(position);

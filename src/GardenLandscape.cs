@@ -39,7 +39,7 @@ public class GardenLandscape: MonoBehaviour
 
 	/// <summary>
 	/// Refreshes first so the first model exists if the item is owned; returns the first model of
-	/// the last matching row, or null when none matches.
+	/// the last matching row, or null when none matches or its item is not owned.
 	/// </summary>
 	public GameObject GetGoFromType(ItemInfo type)
 	{
@@ -51,7 +51,7 @@ public class GardenLandscape: MonoBehaviour
 			if (row.item == type)
 			{
 				gardenRow = row;
-				gameObj = gardenRow.objs[0];
+				gameObj = gardenRow.objs.Count > 0 ? gardenRow.objs[0] : null;
 			}
 		}
 		return gameObj;

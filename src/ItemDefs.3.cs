@@ -2098,7 +2098,7 @@ public partial class ItemDefs : MonoBehaviour {
 			new ItemInfo (
 				TECH_SOCIAL_MEDIA,
 				new[] { new Req(TECH_INTERNET, 0), new Req(TECH_EMERGENT_TECHNOLIGY, 99, ConnectionType.NONE), },
-				0, BASECOST_25 * PRODUCTION_MULTIPLIER_75, CRY, "", "", 1108,
+				0, BASECOST_25 * PRODUCTION_MULTIPLIER_125, CRY, "", "", 1108,
 				CategoryType.RESEARCH_TECH,
 				"", new EffectProduction(TECH_EMERGENT_TECHNOLIGY, 1)),
 			new ItemInfo (
@@ -2109,7 +2109,7 @@ public partial class ItemDefs : MonoBehaviour {
 				"", new EffectProduction(TECH_SINGULARITY, .5f)),
 			new ItemInfo (
 				TECH_MACHINE_RIGHTS, new[] { new Req(TECH_SINGULARITY, 99, ConnectionType.NORM), }, 0,
-				BASECOST_26 * 4 * PRODUCTION_MULTIPLIER_75, CRY, "", "", 1047,
+				BASECOST_26 * 4 * PRODUCTION_MULTIPLIER_125, CRY, "", "", 1047,
 				CategoryType.RESEARCH_TECH,
 				"", new EffectProduction(TECH_SINGULARITY, 1)),
 			new ItemInfo (

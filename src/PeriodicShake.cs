@@ -12,13 +12,19 @@ public class PeriodicShake : MonoBehaviour
     public float speed = 3f;
     public float magnitude = 0.1f;
 
+    // Where the camera was when the running shake began.
+    bool shaking;
+    Vector3 originalCamPos;
+
     /// <summary>
     /// Begins the shake.
     /// </summary>
 	public void PlayShake()
 	{
-		// Stops any running shake so a new one restarts from the beginning instead of overlapping.
+		// Stops any running shake, and puts the camera back, so a new one restarts from the
+		// beginning instead of overlapping.
 		StopAllCoroutines();
+		if (shaking) Camera.main.transform.position = originalCamPos;
 		StartCoroutine("Shake");
 	}
 
@@ -42,7 +48,8 @@ public class PeriodicShake : MonoBehaviour
 		float randomStartX = Random.Range(-1000.0f, 1000.0f);
         float randomStartY = Random.Range(-1000.0f, 1000.0f);
 
-        Vector3 originalCamPos = Camera.main.transform.position;
+        originalCamPos = Camera.main.transform.position;
+        shaking = true;
 
 		while (elapsed < duration) {
 			elapsed += Time.deltaTime;
@@ -60,7 +67,7 @@ public class PeriodicShake : MonoBehaviour
 			x *= magnitude * damper;
 			y *= magnitude * damper;
                         
-			Camera.main.transform.position = new Vector3(x, y, originalCamPos.z);
+			Camera.main.transform.position = originalCamPos + new Vector3(x, y, 0);
 
 			yield return null;
 		}
@@ -68,5 +75,6 @@ public class PeriodicShake : MonoBehaviour
 		// The last frame can overshoot the duration, so the exact original position is put back
 		// here.
 		Camera.main.transform.position = originalCamPos;
+		shaking = false;
 	}
 }

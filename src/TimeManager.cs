@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
@@ -42,11 +43,15 @@ public class TimeManager : Singleton<TimeManager>
         string theDate = PlayerPrefs.GetString("PlayDate", "NO_VALUE");
         if (theDate == "NO_VALUE")
         {
-            PlayerPrefs.SetString("PlayDate", "" + System.DateTime.Now);
+            PlayerPrefs.SetString("PlayDate", System.DateTime.Now.ToString("o"));
             theDate = PlayerPrefs.GetString("PlayDate");
         }
 
-        DateTime oldDate = Convert.ToDateTime(theDate);
+        // Written round-trip ("o"), which reads the same in any culture; a date from before that
+        // was written in the device's culture.
+        DateTime oldDate;
+        if (!DateTime.TryParseExact(theDate, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out oldDate))
+            oldDate = Convert.ToDateTime(theDate);
         TimeSpan difference = DateTime.Now.Subtract(oldDate);
         return (float)difference.TotalSeconds;
     }
@@ -111,7 +116,7 @@ public class TimeManager : Singleton<TimeManager>
     public void ResetIdleTimer()
     {
         DateTime todayDate = DateTime.Now;
-        string data = System.Convert.ToString(todayDate);
+        string data = todayDate.ToString("o");
         PlayerPrefs.SetString("PlayDate", data);
 
         if (UIWatchVideo.instence != null) // we ae boosted

@@ -20,6 +20,8 @@ public class UIButtonBase : Button
 
     public override void OnPointerClick(PointerEventData eventData)
     {
+        // Like a Button's onClick, nothing is raised while it is inactive or not interactable.
+        if (!IsActive() || !IsInteractable()) return;
         AudioController.getSingleton().PlaySFX(SoundClipId.SFX_STONE_BTN, 1f, 1f, 0);
         if (onButtonDown != null)
         {

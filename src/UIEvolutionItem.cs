@@ -88,7 +88,8 @@ public class UIEvolutionItem : MonoBehaviour
             return;
         }
 
-        // Skip text work for a hidden row; it refreshes on the next Calculator.OnUpdate.
+        // Skip text work for a hidden row; hidden, it no longer hears Calculator.OnUpdate, and the
+        // stores' and tiles' refresh after each purchase (Calculator.OnNeedRefresh) shows it again.
         if (!gameObject.activeSelf)
             return;
 

@@ -82,9 +82,9 @@ public class UIManager : MonoBehaviour
 	}
 	void Update() {
 
-		// Reads the screen resolution each frame and switches layout only when the orientation
+		// Reads the window size each frame and switches layout only when the orientation
 		// class changes, so a square screen counts as portrait.
-		if (Screen.currentResolution.width > Screen.currentResolution.height)
+		if (Screen.width > Screen.height)
 		{
 			//state is Landscape
             if(orientation!=GameOrientation.Landscape)

@@ -94,18 +94,6 @@ namespace UnityEngine
         }
     }
 
-    public struct Resolution
-    {
-        public int width;
-        public int height;
-        public int refreshRate;
-
-        public override string ToString()
-        {
-            return width + " x " + height + " @ " + refreshRate + "Hz";
-        }
-    }
-
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
@@ -130,11 +118,6 @@ namespace UnityEngine
         public static bool fullScreen = true;
 
         public static int sleepTimeout = SleepTimeout.SystemSetting;
-
-        public static Resolution currentResolution
-        {
-            get { return new Resolution { width = s_Width, height = s_Height, refreshRate = 60 }; }
-        }
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {

@@ -8,13 +8,15 @@ using Xunit;
 
 /// <summary>
 /// The rules the scene's moving parts, the debug job and the purchases rest on, in process:
-/// BallTalk's pulse, the log that ConsoleToGUI keeps and the gems a paid purchase grants.
+/// BallTalk's pulse, the camera's wheel and shake, the log that ConsoleToGUI keeps and the gems a
+/// paid purchase grants.
 /// </summary>
 public class MenuRuleTests : IDisposable
 {
     public void Dispose()
     {
         GameController.isAscending = false;
+        GameController.camHandler = null;
         PlayerLoop.Reset();
     }
 
@@ -41,6 +43,32 @@ public class MenuRuleTests : IDisposable
         PlayerLoop.Run(1f);
         Assert.Equal(1, talk.ball.transform.localScale.x, 3);
         Assert.Equal(1, talk.wire.transform.localScale.x, 3);
+    }
+
+    [Fact]
+    public void TheWheelAndTheShakeMoveTheCameraFromItsOwnPlace()
+    {
+        CameraHandler rig = new GameObject("CameraRig").AddComponent<CameraHandler>();
+        rig.transform.position = new Vector3(10, 20, -50);
+        GameController.camHandler = rig;
+        GameView view = new GameObject("Tree").AddComponent<GameView>();
+        view.BoundsX = new float[] { -20, 220 };
+        view.BoundsZ = new float[] { -20, 120 };
+        view.ScrollCamera(new Vector2(0, 1), 4);
+        Assert.Equal(new Vector3(10, 24, -50), rig.transform.position);
+
+        // A shake stays within its magnitude of the camera's place, and one started during another
+        // still ends where the camera was.
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>().transform.position = new Vector3(10, 24, -50);
+        PeriodicShake shake = camera.AddComponent<PeriodicShake>();
+        shake.PlayShake();
+        PlayerLoop.Run(0.2f);
+        Assert.InRange(Vector3.Distance(new Vector3(10, 24, -50), camera.transform.position), 0.0001f, 0.15f);
+        shake.PlayShake();
+        PlayerLoop.Run(1f);
+        Assert.Equal(new Vector3(10, 24, -50), camera.transform.position);
     }
 
     [Fact]

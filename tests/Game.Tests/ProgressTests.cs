@@ -47,7 +47,7 @@ public class ProgressTests
     {
         string path = Path.Combine(dir, "playerprefs.txt");
         IEnumerable<string> lines = File.ReadAllLines(path).Where(l => !l.StartsWith("s\tPlayDate\t"));
-        File.WriteAllLines(path, lines.Concat(new[] { "s\tPlayDate\t" + DateTime.Now.AddMinutes(-minutes) }));
+        File.WriteAllLines(path, lines.Concat(new[] { "s\tPlayDate\t" + DateTime.Now.AddMinutes(-minutes).ToString("o") }));
     }
 
     static void WriteSave(string path, SaveFile save)
@@ -145,7 +145,11 @@ public class ProgressTests
         string dir = MakeDir(1, "bank=1000", "bank_c=2", "item_earth=1", "item_primordial_soup=1", "item_amino_acid=10");
         // One minute away: the idle checks (every 2 s, the fifth one opens it without an ad) offer
         // nothing.
-        Assert.DoesNotContain("Welcome back", HostRun.Run(dir, "wait 12", "show"));
+        Assert.DoesNotContain("Welcome back", HostRun.Run(new[] { "LANG=ko_KR.UTF-8" }, dir, "wait 12", "show"));
+        // The date that a Korean session left reads the same in another culture.
+        string otherCulture = HostRun.Run(dir, "wait 12", "show");
+        Assert.DoesNotContain("Welcome back", otherCulture);
+        Assert.DoesNotContain("Exception", otherCulture);
 
         string[] offer = { "wait 1", "show", "wait 10", "show" };
         SetAway(dir, 10);

@@ -176,6 +176,28 @@ public class RuleTests : IDisposable
     }
 
     [Fact]
+    public void MarsGardenGivesAnItemsFirstModelOnlyOnceOwned()
+    {
+        GardenLandscape mars = new GameObject("Mars").AddComponent<GardenLandscape>();
+        Assert.Null(mars.GetGoFromType(Item("m_rover", 0)));
+        Assert.NotNull(mars.GetGoFromType(Item("m_rover", 1)));
+    }
+
+    [Fact]
+    public void AButtonThatIsNotInteractableRaisesNothing()
+    {
+        UIButtonBase button = new GameObject("Btn", typeof(RectTransform)).AddComponent<UIButtonBase>();
+        int raised = 0;
+        button.onButtonDown += () => raised++;
+        button.interactable = false;
+        button.OnPointerClick(new PointerEventData(null));
+        Assert.Equal(0, raised);
+        button.interactable = true;
+        button.OnPointerClick(new PointerEventData(null));
+        Assert.Equal(1, raised);
+    }
+
+    [Fact]
     public void AnActiveMenuItemShowsTheActiveIconColourAndAnInactiveOneTheInactive()
     {
         GameObject go = new GameObject("Tab", typeof(RectTransform));
