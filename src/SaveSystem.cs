@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
@@ -193,24 +194,24 @@ public class SaveSystem : MonoBehaviour
         double idealoadLoad = 0;
         double WallLoad = 0;
 
-        if (save.customVars.ContainsKey("bank")) { bankLoad = Convert.ToDouble(save.customVars["bank"]); }
-        if (save.customVars.ContainsKey("bank_b")) { levelLoad = Convert.ToDouble(save.customVars["bank_b"]); } 
-        if (save.customVars.ContainsKey("bank_c")) { idealoadLoad = Convert.ToDouble(save.customVars["bank_c"]); }
-        if (save.customVars.ContainsKey("bank_d")) { WallLoad = Convert.ToDouble(save.customVars["bank_d"]); }
+        if (save.customVars.ContainsKey("bank")) { bankLoad = ReadNumber(save.customVars["bank"]); }
+        if (save.customVars.ContainsKey("bank_b")) { levelLoad = ReadNumber(save.customVars["bank_b"]); } 
+        if (save.customVars.ContainsKey("bank_c")) { idealoadLoad = ReadNumber(save.customVars["bank_c"]); }
+        if (save.customVars.ContainsKey("bank_d")) { WallLoad = ReadNumber(save.customVars["bank_d"]); }
         PerfectSingleton<Calculator>.instance.bank = new Cry(bankLoad, levelLoad, idealoadLoad, WallLoad);
 
         if (save.customVars.ContainsKey("prestigeCurGame"))
-        { double prestige_cur_game = Convert.ToDouble(save.customVars["prestigeCurGame"]);
+        { double prestige_cur_game = ReadNumber(save.customVars["prestigeCurGame"]);
             Calculator.prestigeCurGame = prestige_cur_game;
         }
 
         if (save.customVars.ContainsKey("prestige"))
-        { double prestige = Convert.ToDouble(save.customVars["prestige"]);
+        { double prestige = ReadNumber(save.customVars["prestige"]);
             Calculator.prestige = prestige;
         }
         if (save.customVars.ContainsKey("statTotal"))
         {
-            double stat_total = Convert.ToDouble(save.customVars["statTotal"]);
+            double stat_total = ReadNumber(save.customVars["statTotal"]);
             Calculator.statTotal = stat_total;
         }
 
@@ -228,41 +229,53 @@ public class SaveSystem : MonoBehaviour
 
     }
 
+    /// <summary>
+    /// A saved number: written in the invariant culture; a save from before that was written in
+    /// the device's culture.
+    /// </summary>
+    static double ReadNumber(string value)
+    {
+        double number;
+        if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            return number;
+        return Convert.ToDouble(value);
+    }
+
     public void SaveGame()
     {
         if (save.customVars.ContainsKey("bank"))
-        { save.customVars["bank"] = "" + PerfectSingleton<Calculator>.instance.bank.a; }
+        { save.customVars["bank"] = PerfectSingleton<Calculator>.instance.bank.a.ToString(CultureInfo.InvariantCulture); }
         else
-        { save.customVars.Add("bank", "" + PerfectSingleton<Calculator>.instance.bank.a); }
+        { save.customVars.Add("bank", PerfectSingleton<Calculator>.instance.bank.a.ToString(CultureInfo.InvariantCulture)); }
 
         if (save.customVars.ContainsKey("bank_b"))
-        { save.customVars["bank_b"] = "" + PerfectSingleton<Calculator>.instance.bank.b; }
+        { save.customVars["bank_b"] = PerfectSingleton<Calculator>.instance.bank.b.ToString(CultureInfo.InvariantCulture); }
         else
-        { save.customVars.Add("bank_b", "" + PerfectSingleton<Calculator>.instance.bank.b); }
+        { save.customVars.Add("bank_b", PerfectSingleton<Calculator>.instance.bank.b.ToString(CultureInfo.InvariantCulture)); }
 
         if (save.customVars.ContainsKey("bank_c"))
-        { save.customVars["bank_c"] = "" + PerfectSingleton<Calculator>.instance.bank.c; }
+        { save.customVars["bank_c"] = PerfectSingleton<Calculator>.instance.bank.c.ToString(CultureInfo.InvariantCulture); }
         else
-        { save.customVars.Add("bank_c", "" + PerfectSingleton<Calculator>.instance.bank.c); }
+        { save.customVars.Add("bank_c", PerfectSingleton<Calculator>.instance.bank.c.ToString(CultureInfo.InvariantCulture)); }
 
         if (save.customVars.ContainsKey("bank_d"))
-        { save.customVars["bank_d"] = "" + PerfectSingleton<Calculator>.instance.bank.d; }
+        { save.customVars["bank_d"] = PerfectSingleton<Calculator>.instance.bank.d.ToString(CultureInfo.InvariantCulture); }
         else
-        { save.customVars.Add("bank_d", "" + PerfectSingleton<Calculator>.instance.bank.d); }
+        { save.customVars.Add("bank_d", PerfectSingleton<Calculator>.instance.bank.d.ToString(CultureInfo.InvariantCulture)); }
         if (save.customVars.ContainsKey("prestige"))
-        { save.customVars["prestige"] = "" + Calculator.prestige; }
+        { save.customVars["prestige"] = Calculator.prestige.ToString(CultureInfo.InvariantCulture); }
         else
-        { save.customVars.Add("prestige", "" + Calculator.prestige); }
+        { save.customVars.Add("prestige", Calculator.prestige.ToString(CultureInfo.InvariantCulture)); }
 
         if (save.customVars.ContainsKey("prestigeCurGame"))
-        {    save.customVars["prestigeCurGame"] = "" + Calculator.prestigeCurGame;}
+        {    save.customVars["prestigeCurGame"] = Calculator.prestigeCurGame.ToString(CultureInfo.InvariantCulture);}
         else
-        {    save.customVars.Add("prestigeCurGame", "" + Calculator.prestigeCurGame); }
+        {    save.customVars.Add("prestigeCurGame", Calculator.prestigeCurGame.ToString(CultureInfo.InvariantCulture)); }
 
         if (save.customVars.ContainsKey("statTotal"))
-        { save.customVars["statTotal"] = "" + Calculator.statTotal; }
+        { save.customVars["statTotal"] = Calculator.statTotal.ToString(CultureInfo.InvariantCulture); }
         else
-        { save.customVars.Add("statTotal", "" + Calculator.statTotal);}
+        { save.customVars.Add("statTotal", Calculator.statTotal.ToString(CultureInfo.InvariantCulture));}
 
         foreach (KeyValuePair<string, ItemInfo> item in ItemInfo.items) //quick fix add items to the save file
         {

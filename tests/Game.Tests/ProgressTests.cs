@@ -97,8 +97,9 @@ public class ProgressTests
     [Fact]
     public void SavesAlternateSlotsAndLoadFallsBackThroughTheBackups()
     {
-        string dir = MakeDir(0, "bank=100", "bank_c=7");
-        string first = HostRun.Run(dir, "wait 1", "click Game/UI/Hud/Portrait/Slide/Dashboard/Research/Row(Clone)/BtnBuy",
+        // Saved in a culture that writes 92,5 for 92.5, and read back in another.
+        string dir = MakeDir(0, "bank=100.5", "bank_c=7");
+        string first = HostRun.Run(new[] { "LANG=de_DE.UTF-8" }, dir, "wait 1", "click Game/UI/Hud/Portrait/Slide/Dashboard/Research/Row(Clone)/BtnBuy",
             "wait 1", "show", "wait 95");
         Assert.Contains("File Current loaded", first);
         Assert.Contains("Research/Row(Clone)/Name: Primordial Soup", first);
@@ -107,12 +108,12 @@ public class ProgressTests
         foreach (string slot in new[] { "savedGames.gd", "savedGames2.gd", "savedGamesDeepBackup.gd" })
         {
             Dictionary<string, string> save = ReadSave(dir, slot);
-            Assert.Equal(new[] { "92", "7", "1" }, new[] { save["bank"], save["bank_c"], save["item_earth"] });
+            Assert.Equal(new[] { "92.5", "7", "1" }, new[] { save["bank"], save["bank_c"], save["item_earth"] });
         }
         Assert.Contains("i\tksaveslot\t0", File.ReadAllText(Path.Combine(dir, "playerprefs.txt")));
 
         string restart = HostRun.Run(dir, "wait 1", "show");
-        Assert.Contains("bank: evolution 92 | ideas 0 | gems 7 |", restart);
+        Assert.Contains("bank: evolution 92.50 | ideas 0 | gems 7 |", restart);
         Assert.DoesNotContain("Planet Earth", restart);
 
         // A damaged current slot loads the backup, both main slots the deep backup with its message,
@@ -128,7 +129,7 @@ public class ProgressTests
         string fromDeep = HostRun.Run(dir, "wait 1", "show");
         Assert.Contains("FAR Backup loaded", fromDeep);
         Assert.Contains("Panel/Message: Hello. Your save file got messed up.", fromDeep);
-        Assert.Contains("bank: evolution 92 | ideas 0 | gems 7 |", fromDeep);
+        Assert.Contains("bank: evolution 92.50 | ideas 0 | gems 7 |", fromDeep);
 
         foreach (string slot in new[] { "savedGames.gd", "savedGames2.gd", "savedGamesDeepBackup.gd" })
         {
