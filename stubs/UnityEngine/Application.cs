@@ -115,15 +115,12 @@ namespace UnityEngine
             get { return s_Height; }
         }
 
-        public static bool fullScreen = true;
-
         public static int sleepTimeout = SleepTimeout.SystemSetting;
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
             s_Width = width;
             s_Height = height;
-            fullScreen = fullscreen;
         }
     }
 
