@@ -330,7 +330,7 @@ public class ItemInfo
 	{
 		this.type = setType;
 		this.required = setRequired;
-		this._owned = (double)setOwned;
+		this._owned = setOwned;
 		this._baseIncomeRate = new Cry(setBaseIncomeRate, 0, 0, 0);
 		this.baseCost.a = setBaseCost;
 		this.DisplayName = setDisplayName;
@@ -352,7 +352,7 @@ public class ItemInfo
 	{
 		this.type = setType;
 		this.required = setRequired;
-		this._owned = (double)setOwned;
+		this._owned = setOwned;
 		this._baseIncomeRate = setBaseIncomeRate;
 		this.baseCost = setBaseCost;
 		this.DisplayName = setDisplayName;
@@ -372,60 +372,58 @@ public class ItemInfo
 	{
 		get
 		{
-			double num = this._owned;
+			double count = this._owned;
 			if (this._owned < 0.0)
 			{
-				num = 0.0;
+				count = 0.0;
 			}
 			// Price of the next unit grows geometrically: baseCost * 1.15^owned. With baseCost.a =
 			// 100 and owned = 3 this gives about 100 * 1.521 = 152.1. A negative owned count is
 			// treated as zero so the price never drops below baseCost.
-			Cry result = this.baseCost * Math.Pow(1.1499999761581421, num);
-			return result;
+			return this.baseCost * Math.Pow(multiplier, count);
 		}
 	}
 
 	public int MaxPlayerCanBuy()
 	{
-		double num;
-		double num2;
+		double bank;
+		double price;
 		// Only one component is compared: whichever of a or b carries the base cost decides which
 		// bank field pays. Components c and d are ignored here.
 		if (this.baseCost.a > this.baseCost.b)
 		{
-			num = PerfectSingleton<Calculator>.instance.bank.a;
-			num2 = this.baseCost.a;
+			bank = PerfectSingleton<Calculator>.instance.bank.a;
+			price = this.baseCost.a;
 		}
 		else
 		{
-			num = PerfectSingleton<Calculator>.instance.bank.b;
-			num2 = this.baseCost.b;
+			bank = PerfectSingleton<Calculator>.instance.bank.b;
+			price = this.baseCost.b;
 		}
 		// Closed form of the geometric series: the largest n with price * (1.15^n - 1) / 0.15 <=
 		// bank is n = floor(log_1.15(bank * 0.15 / price + 1)). Example: bank 1000, price 100
 		// gives log_1.15(2.5), about 6.56, so 6 units.
-		double num3 = num * 0.14999997615814209;
+		double bankTimesRate = bank * (multiplier - 1);
 		// Unlike cost and costOrder, owned is used here without clamping at zero.
-		double num4 = num2 * Math.Pow(1.1499999761581421, this._owned);
-		double num5 = num3 / num4 + 1.0;
-		return (int)Math.Floor(Math.Log(num5, 1.1499999761581421));
+		double nextPrice = price * Math.Pow(multiplier, this._owned);
+		return (int)Math.Floor(Math.Log(bankTimesRate / nextPrice + 1.0, multiplier));
 	}
 
 	public Cry costOrder(int buy = 0)
 	{
-		double num = this._owned;
+		double count = this._owned;
 		if (this._owned < 0.0)
 		{
-			num = 0.0;
+			count = 0.0;
 		}
-		Cry a = default(Cry);
+		Cry total = default(Cry);
 		// Sums each unit's price one by one, so the result matches the series used by
 		// MaxPlayerCanBuy. buy = 0 or a negative buy returns a zero Cry.
 		for (int i = 0; i < buy; i++)
 		{
-			a += this.baseCost * Math.Pow(1.1499999761581421, num + (double)i);
+			total += this.baseCost * Math.Pow(multiplier, count + i);
 		}
-		return a;
+		return total;
 	}
 
 	//収入
@@ -438,7 +436,7 @@ public class ItemInfo
 			// global production constants and the prestige bonus. The result and the multiplier
 			// are cached in _readIncomeRate and _readIncomeMultiplier, and
 			// incomeIncreaseFromPurchase reads those caches.
-			Cry cry = this._baseIncomeRate * (double)this._readIncomeMultiplier * this._owned * Constants.PRODUCTION_RATE * Constants.DEBUG_TIME_SCALE * PerfectSingleton<Calculator>.instance.CalPrestigeBonus();
+			Cry cry = this._baseIncomeRate * this._readIncomeMultiplier * this._owned * Constants.PRODUCTION_RATE * Constants.DEBUG_TIME_SCALE * PerfectSingleton<Calculator>.instance.CalPrestigeBonus();
 			// <= compares every component, so only a rate with no positive part is reset to zero.
 			// A rate with mixed signs is kept as it is.
 			if (cry <= default(Cry))
@@ -471,13 +469,12 @@ public class ItemInfo
 	{
 		// Returns the difference against the cached rate, so incomeRate must have been read since
 		// the last change to owned or upgrades. Otherwise this difference uses stale values.
-		Cry result = this._baseIncomeRate * (double)this._readIncomeMultiplier * (this._owned + (double)buy) * Constants.PRODUCTION_RATE * Constants.DEBUG_TIME_SCALE * PerfectSingleton<Calculator>.instance.CalPrestigeBonus() - this._readIncomeRate;
-		return result;
+		return this._baseIncomeRate * this._readIncomeMultiplier * (this._owned + buy) * Constants.PRODUCTION_RATE * Constants.DEBUG_TIME_SCALE * PerfectSingleton<Calculator>.instance.CalPrestigeBonus() - this._readIncomeRate;
 	}
 
 	private float incomeMultiplier()
 	{
-		float num = 1f;
+		float boost = 1f;
 		// Only production items get boosts. Every purchased item is scanned, and each
 		// EffectProduction whose id names this type multiplies the rate by (1 + production), so
 		// two +50% effects give 2.25x rather than 2x.
@@ -487,22 +484,22 @@ public class ItemInfo
 			{
 				if (keyValuePair.Value.purchased)
 				{
-					Effect[] array = keyValuePair.Value.effects;
-					if (array != null)
+					Effect[] itemEffects = keyValuePair.Value.effects;
+					if (itemEffects != null)
 					{
-						foreach (Effect effect in array)
+						foreach (Effect effect in itemEffects)
 						{
 							if (effect.id == this.type && effect is EffectProduction)
 							{
 								EffectProduction effectProduction = effect as EffectProduction;
-								num *= 1f + effectProduction.production;
+								boost *= 1f + effectProduction.production;
 							}
 						}
 					}
 				}
 			}
 		}
-		return num;
+		return boost;
 	}
 
 	public double owned
@@ -608,7 +605,7 @@ public class ItemInfo
 		{
 			// The name always comes from the localization table keyed by type. The value given to
 			// the setter is overwritten on every get.
-			this._displayName = I2.Loc.LocalizationManager.GetTranslation(this.type, true, 0, true, false, null, null);
+			this._displayName = I2.Loc.LocalizationManager.GetTranslation(this.type);
 			if (this._displayName == null)
 			{
 				return "ERROR";
@@ -627,7 +624,7 @@ public class ItemInfo
 		{
 			// Unlike the name and description, a missing "_effect" translation falls back to the
 			// text passed to the constructor.
-			string translation = I2.Loc.LocalizationManager.GetTranslation(this.type + "_effect", true, 0, true, false, null, null);
+			string translation = I2.Loc.LocalizationManager.GetTranslation(this.type + "_effect");
 			if (translation == null)
 			{
 				return this._explanation;
@@ -644,7 +641,7 @@ public class ItemInfo
 	{
 		get
 		{
-			this._description = I2.Loc.LocalizationManager.GetTranslation(this.type + "_desc", true, 0, true, false, null, null);
+			this._description = I2.Loc.LocalizationManager.GetTranslation(this.type + "_desc");
 			if (this._description == null)
 			{
 				return "ERROR";
@@ -668,45 +665,45 @@ public class ItemInfo
 	public static Sprite getSpriteOfItemType(string type)
 	{
 		ItemInfo itemInfo = ItemInfo.FindItem(type);
-		int num = itemInfo._spriteIndex;
-		Sprite[] array;
+		int index = itemInfo._spriteIndex;
+		Sprite[] sheet;
 		// The sprite index selects the sheet by thousands: 2000 and above is achievements, 1000 to
 		// 1999 is sheet b, and below 1000 is the main sheet. The remainder after dividing by 1000
 		// is the index within the sheet, so 1023 gives IconSpriteSheet_b[23]. The sheet is loaded
 		// through Resources on every call.
-		if (num >= 2000)
+		if (index >= 2000)
 		{
-			array = Resources.LoadAll<Sprite>("IconAchievementSheet");
+			sheet = Resources.LoadAll<Sprite>("IconAchievementSheet");
 		}
-		else if (num >= 1000)
+		else if (index >= 1000)
 		{
-			array = Resources.LoadAll<Sprite>("IconSpriteSheet_b");
+			sheet = Resources.LoadAll<Sprite>("IconSpriteSheet_b");
 		}
 		else
 		{
-			array = Resources.LoadAll<Sprite>("IconSpriteSheet");
+			sheet = Resources.LoadAll<Sprite>("IconSpriteSheet");
 		}
-		num %= 1000;
-		return array[num];
+		index %= 1000;
+		return sheet[index];
 	}
 
-	public static Sprite getSprite(int num)
+	public static Sprite getSprite(int index)
 	{
-		Sprite[] array;
-		if (num >= 2000)
+		Sprite[] sheet;
+		if (index >= 2000)
 		{
-			array = Resources.LoadAll<Sprite>("IconAchievementSheet");
+			sheet = Resources.LoadAll<Sprite>("IconAchievementSheet");
 		}
-		else if (num >= 1000)
+		else if (index >= 1000)
 		{
-			array = Resources.LoadAll<Sprite>("IconSpriteSheet_b");
+			sheet = Resources.LoadAll<Sprite>("IconSpriteSheet_b");
 		}
 		else
 		{
-			array = Resources.LoadAll<Sprite>("IconSpriteSheet");
+			sheet = Resources.LoadAll<Sprite>("IconSpriteSheet");
 		}
-		num %= 1000;
-		return array[num];
+		index %= 1000;
+		return sheet[index];
 	}
 
 	public static string GetEffectText(ItemInfo item)
@@ -741,7 +738,7 @@ public class ItemInfo
 							ItemInfo.sb.Append((effectProduction.production + 1f).ToString());
 							ItemInfo.sb.Append("X ");
 							ItemInfo.sb.Append("</color></b>");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_powerful", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_powerful"));
 						}
 						else if (effect.id == "effect_evo_tap_precent")
 						{
@@ -750,7 +747,7 @@ public class ItemInfo
 							ItemInfo.sb.Append(">");
 							ItemInfo.sb.Append(displayName);
 							ItemInfo.sb.Append("</color> ");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_gains", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_gains"));
 							ItemInfo.sb.Append(" <color=");
 							ItemInfo.sb.Append("#f9dc6a");
 							ItemInfo.sb.Append(">+");
@@ -758,7 +755,7 @@ public class ItemInfo
 							ItemInfo.sb.Append((effectProduction.production * 100f).ToString("N0"));
 							ItemInfo.sb.Append("% ");
 							ItemInfo.sb.Append("</color></b>");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_idle_entropy", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_idle_entropy"));
 						}
 						else if (effect.id == "effect_idea_tap_precent")
 						{
@@ -767,14 +764,14 @@ public class ItemInfo
 							ItemInfo.sb.Append(">");
 							ItemInfo.sb.Append(displayName);
 							ItemInfo.sb.Append("</color> ");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_gains", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_gains"));
 							ItemInfo.sb.Append(" <color=");
 							ItemInfo.sb.Append("#f9dc6a");
 							ItemInfo.sb.Append(">+");
 							ItemInfo.sb.Append((effectProduction.production * 100f).ToString("N0"));
 							ItemInfo.sb.Append("% ");
 							ItemInfo.sb.Append("</color></b>");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_idle_idea", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_idle_idea"));
 						}
 						else if (effect.id == "effect_evo_offer" || effect.id == "effect_idea_offer")
 						{
@@ -783,14 +780,14 @@ public class ItemInfo
 							ItemInfo.sb.Append(">");
 							ItemInfo.sb.Append(displayName);
 							ItemInfo.sb.Append("</color> ");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_gains", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_gains"));
 							ItemInfo.sb.Append(" <color=");
 							ItemInfo.sb.Append("#f9dc6a");
 							ItemInfo.sb.Append(">+");
 							// Offer effects store a flat amount, which is shown unscaled.
 							ItemInfo.sb.Append(effectProduction.production.ToString("N0"));
 							ItemInfo.sb.Append(" </color></b>");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_per_tap", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_per_tap"));
 						}
 						else
 						{
@@ -804,7 +801,7 @@ public class ItemInfo
 							ItemInfo.sb.Append(">");
 							ItemInfo.sb.Append(effectProduction.production * 100f);
 							ItemInfo.sb.Append("% </color></b>");
-							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_efficient", true, 0, true, false, null, null));
+							ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_efficient"));
 						}
 					}
 				}
@@ -816,20 +813,15 @@ public class ItemInfo
 		}
 		else
 		{
-			Color32 color = Constants.COLOR_OF_BODY_TEXT;
-			string a = Utility.ColorToHex(color);
-			Color32 color2 = Constants.COLOR_OF_EVO;
-			string a2 = Utility.ColorToHex(color2);
-			string translation = I2.Loc.LocalizationManager.GetTranslation("produces", true, 0, true, false, null, null);
 			ItemInfo.sb.Append("<color=");
 			ItemInfo.sb.Append("#fff1c4");
 			ItemInfo.sb.Append(">");
-			ItemInfo.sb.Append(Utility.FirstLetterToUpper(I2.Loc.LocalizationManager.GetTranslation("produces", true, 0, true, false, null, null)));
+			ItemInfo.sb.Append(Utility.FirstLetterToUpper(I2.Loc.LocalizationManager.GetTranslation("produces")));
 			ItemInfo.sb.Append("</color><color=white><b>");
 			// This reads the cached rate through incomeIncreaseFromPurchase before incomeRate is
 			// read a few lines below. If incomeRate has not been read since the last change, the
 			// first figure uses old values.
-			ItemInfo.sb.Append(Calculator.MakeReadableCry(item.incomeIncreaseFromPurchase(1), true, false, false, false));
+			ItemInfo.sb.Append(Calculator.MakeReadableCry(item.incomeIncreaseFromPurchase(1)));
 			ItemInfo.sb.Append("</b></color>/sec");
 			ItemInfo.sb.Append(TextDef.getBoostStatus());
 			if (item.owned > 0.0)
@@ -842,9 +834,9 @@ public class ItemInfo
 				ItemInfo.sb.Append("</color></b> <color=");
 				ItemInfo.sb.Append("#fff1c4");
 				ItemInfo.sb.Append(">");
-				ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_producing", true, 0, true, false, null, null));
+				ItemInfo.sb.Append(I2.Loc.LocalizationManager.GetTranslation("w_producing"));
 				ItemInfo.sb.Append("</color><b></b><color=white><b>");
-				ItemInfo.sb.Append(Calculator.MakeReadableCry(item.incomeRate, true, false, false, false));
+				ItemInfo.sb.Append(Calculator.MakeReadableCry(item.incomeRate));
 				ItemInfo.sb.Append("</b></color>/sec");
 				ItemInfo.sb.Append(TextDef.getBoostStatus());
 			}

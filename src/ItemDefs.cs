@@ -43,7 +43,7 @@ public partial class ItemDefs : MonoBehaviour
 	/// below 2.3. An exact comparison against the literal 2.3 will never match, and anything
 	/// multiplied by it lands slightly under the round figure.
 	/// </summary>
-	private const double CIVDEX = 2.299999952316284;
+	private const double CIVDEX = 2.3f;
 
 	/// <summary>
 	/// The two multipliers differ by a factor of about 1084 (38657168 / 35672). Change them
