@@ -137,11 +137,11 @@ public static class Program
         if (calc) Console.WriteLine("bank: " + Money(calc.bank) + "   income/sec: " + Money(calc.IncomePerSecond()));
         foreach (GameObject root in SceneManager.GetActiveScene().GetRootGameObjects())
         {
-            foreach (Component text in root.GetComponentsInChildren<Component>())
+            foreach (Component component in root.GetComponentsInChildren<Component>())
             {
-                string value = text is TMPro.TMP_Text ? ((TMPro.TMP_Text)text).text : text is UnityEngine.UI.Text ? ((UnityEngine.UI.Text)text).text : null;
+                string value = component is TMPro.TMP_Text ? ((TMPro.TMP_Text)component).text : component is UnityEngine.UI.Text ? ((UnityEngine.UI.Text)component).text : null;
                 value = Regex.Replace(value ?? "", "<[^>]*>", "").Replace("\n", " / ").Trim();
-                if (value.Length > 0) Console.WriteLine("  " + PathOf(text.transform) + ": " + value);
+                if (value.Length > 0) Console.WriteLine("  " + PathOf(component.transform) + ": " + value);
             }
         }
     }
