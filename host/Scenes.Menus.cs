@@ -91,8 +91,7 @@ public static partial class Scenes
         debug.btn5ad = Btn<UIButtonBase>(v, "BtnAdTest", "Ad test suite");
         foreach (string id in new[] { "consumable100", "consumable300", "consumable600", "consumable4000" })
         {
-            string product = id;
-            Btn<Button>(v, "BtnBuy" + id.Substring(10), "Buy " + id.Substring(10)).onClick.AddListener(() => shop.userBuyConsumable(product));
+            Btn<Button>(v, "BtnBuy" + id.Substring(10), "Buy " + id.Substring(10)).onClick.AddListener(() => shop.userBuyConsumable(id));
         }
 
         // The demo panel of death animations, toggled from the tester panel.
