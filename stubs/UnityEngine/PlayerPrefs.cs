@@ -70,9 +70,8 @@ namespace UnityEngine
 
         public static void Save()
         {
-            Dictionary<string, object> all = Values;
             StringBuilder sb = new StringBuilder();
-            foreach (KeyValuePair<string, object> kv in all)
+            foreach (KeyValuePair<string, object> kv in Values)
             {
                 string type = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
                 string v = kv.Value is float ? ((float)kv.Value).ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
