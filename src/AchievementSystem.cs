@@ -7,14 +7,14 @@ public class AchievementSystem
     public GameController gc;
     private static Achievement[] defs;
     /// <summary>
-    /// dp holds the panel currently shown in the reboot message chain. Each step replaces it with
-    /// the next panel.
+    /// rebootMessagePanel holds the panel currently shown in the reboot message chain. Each step
+    /// replaces it with the next panel.
     /// </summary>
-    private UIDecisionPanel dp;
+    private UIDecisionPanel rebootMessagePanel;
     /// <summary>
-    /// view holds the reboot offer panel opened by complete_achievement_singularity.
+    /// rebootOfferPanel holds the reboot offer panel opened by complete_achievement_singularity.
     /// </summary>
-    private UIDecisionPanel view;
+    private UIDecisionPanel rebootOfferPanel;
 
     public static void InitAchievementDefs()
     {
@@ -470,32 +470,32 @@ public class AchievementSystem
     {
         LeanTween.delayedCall(3f, () =>
         {
-            dp = UIManager.ShowDecision(TextDef.PRESTIGE_1,
+            rebootMessagePanel = UIManager.ShowDecision(TextDef.PRESTIGE_1,
             "sprites/ach/ach_reboot", "uh...", "#999999",
             null, null, null, null);
             // The handler is attached after ShowDecision returns, so this panel's dismissal drives
             // the next step.
-            dp.OnDismiss += msgPrestige1_part1;
-            dp.SetCleanStyle();
+            rebootMessagePanel.OnDismiss += msgPrestige1_part1;
+            rebootMessagePanel.SetCleanStyle();
         });
     }
 
     /// <summary>
     /// Each step first unhooks itself from the panel that just closed, then shows the next panel
-    /// and hooks the following step. A step therefore runs at most once per panel. If dp is already
-    /// cleared, nothing happens.
+    /// and hooks the following step. A step therefore runs at most once per panel. If
+    /// rebootMessagePanel is already cleared, nothing happens.
     /// </summary>
     private void msgPrestige1_part1()
     {
-        if (dp)
+        if (rebootMessagePanel)
         {
-            dp.OnDismiss -= msgPrestige1_part1;
-            dp = null;
-            dp = UIManager.ShowDecision(TextDef.PRESTIGE_1_MSG2,
+            rebootMessagePanel.OnDismiss -= msgPrestige1_part1;
+            rebootMessagePanel = null;
+            rebootMessagePanel = UIManager.ShowDecision(TextDef.PRESTIGE_1_MSG2,
                    "sprites/ach/ach_reboot", "continue...", "#999999",
                    null, null, null, null);
-            dp.OnDismiss += msgPrestige1_part2;
-            dp.SetCleanStyle();
+            rebootMessagePanel.OnDismiss += msgPrestige1_part2;
+            rebootMessagePanel.SetCleanStyle();
         }
     }
 
@@ -504,15 +504,15 @@ public class AchievementSystem
     /// </summary>
     private void msgPrestige1_part2()
     {
-        if (dp)
+        if (rebootMessagePanel)
         {
-            dp.OnDismiss -= msgPrestige1_part2;
-            dp = null;
-            dp = UIManager.ShowDecision(TextDef.PRESTIGE_1_MSG3,
+            rebootMessagePanel.OnDismiss -= msgPrestige1_part2;
+            rebootMessagePanel = null;
+            rebootMessagePanel = UIManager.ShowDecision(TextDef.PRESTIGE_1_MSG3,
             "sprites/ach/ach_reboot", TextDef.W_OK, "#999999",
             null, null, null, null);
-            dp.OnDismiss += msgPrestige1_part3;
-            dp.SetCleanStyle();
+            rebootMessagePanel.OnDismiss += msgPrestige1_part3;
+            rebootMessagePanel.SetCleanStyle();
         }
     }
 
@@ -521,7 +521,7 @@ public class AchievementSystem
     /// </summary>
     private void msgPrestige1_part3()
     {
-        dp.OnDismiss -= msgPrestige1_part3;
+        rebootMessagePanel.OnDismiss -= msgPrestige1_part3;
         LeanTween.delayedCall(1.5f, () =>
         {
             GameController.UI.hudCanvasGroup.FadeIn(2f);
@@ -647,7 +647,7 @@ public class AchievementSystem
     {
         // The offer text stacks a bold title at 150% size, a yellow warning at 100%, and then the
         // body text. The No button is grey and the Yes button is blue.
-        view = UIManager.ShowOffer("<b><size=150%>" +
+        rebootOfferPanel = UIManager.ShowOffer("<b><size=150%>" +
             LocalizationManager.GetTranslation("w_first_reboot_title") +
             "</size>\n\n<size=100%><color=yellow>" +
             LocalizationManager.GetTranslation("w_first_reboot_warn") +
@@ -661,8 +661,8 @@ public class AchievementSystem
                );
         // Confirming runs the ending. Dismissing only unhooks DoNot, so a refusal changes nothing
         // beyond the reset and refund already applied below.
-        view.onConfirm += DoTheEnding;
-        view.OnDismiss += DoNot;
+        rebootOfferPanel.onConfirm += DoTheEnding;
+        rebootOfferPanel.OnDismiss += DoNot;
         ItemInfo singularityLabItem = ItemInfo.FindItem("tech_singularity");
         ItemInfo myself = ItemInfo.FindItem("achievement_singularity");
         // Both owned counts are cleared before the save, so the saved game already reflects the
@@ -678,8 +678,8 @@ public class AchievementSystem
 
     private void DoNot()
     {
-        if (view)
-            view.OnDismiss -= DoNot;
+        if (rebootOfferPanel)
+            rebootOfferPanel.OnDismiss -= DoNot;
     }
 
     /// <summary>
@@ -688,10 +688,10 @@ public class AchievementSystem
     /// </summary>
     private void DoTheEnding()
     {
-        if (view)
-            view.onConfirm -= DoTheEnding;
+        if (rebootOfferPanel)
+            rebootOfferPanel.onConfirm -= DoTheEnding;
         // The offer panel is hidden here directly rather than waiting for its own dismissal.
-        view.gameObject.SetActive(false);
+        rebootOfferPanel.gameObject.SetActive(false);
         // The bonus is a Cry value with only its fourth component set, to 2, and it is added on
         // top of the earlier refund.
         Calculator.instance.bank += new Cry(0.0d, 0.0d, 0.0d, 2d);
