@@ -67,30 +67,30 @@ public class CameraHandler : MonoBehaviour
 
     private void Update()
     {
-        var rt_fill = (GameController.UI.hud.transform as RectTransform);
+        var hudRect = (GameController.UI.hud.transform as RectTransform);
         if (UIManager.Orientation == GameOrientation.Landscape)
         {
-            float c_w = GameController.UI.hud.landscape.viewportPanel.rect.width;
-            float t_w = rt_fill.rect.width;
+            float viewportWidth = GameController.UI.hud.landscape.viewportPanel.rect.width;
+            float hudWidth = hudRect.rect.width;
 
             // Shifts the lens so the pivot appears centred in the viewport panel, not the full
             // HUD. Example: panel 600 wide in a 1000 wide HUD gives ratio 0.6 and a shift of -0.2.
-            float r_w = c_w / t_w;
-            float val_w = (1 - r_w) * 0.5f;
+            float widthRatio = viewportWidth / hudWidth;
+            float shiftX = (1 - widthRatio) * 0.5f;
 
-            cam.lensShift = new Vector2(-val_w, 0);
+            cam.lensShift = new Vector2(-shiftX, 0);
         }
         else
         {
-            float c_h = GameController.UI.hud.portrait.viewportPanel.rect.height;
+            float viewportHeight = GameController.UI.hud.portrait.viewportPanel.rect.height;
             // In portrait the top bar is taken out of the available height before computing the
             // ratio.
-            float t_h = rt_fill.rect.height - topBarHeight;
+            float availableHeight = hudRect.rect.height - topBarHeight;
 
-            float r_h = c_h / t_h;
-            float val_h = (1 - r_h) * 0.5f;
+            float heightRatio = viewportHeight / availableHeight;
+            float shiftY = (1 - heightRatio) * 0.5f;
 
-            cam.lensShift = new Vector2(0, -val_h);
+            cam.lensShift = new Vector2(0, -shiftY);
         }
         // Re-aims every frame so height or zoom tweens on the offset keep the pivot in view.
         cam.transform.LookAt(transform.position, upVector);
