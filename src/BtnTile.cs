@@ -27,18 +27,18 @@ public class BtnTile : MonoBehaviour
     {
         gameObject.transform.localScale = srtScale;
         // Pulses to 115% and back, starting from the resting scale.
-        Vector3 newScale = srtScale * 0.15f;
+        Vector3 growBy = srtScale * 0.15f;
 
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale + newScale,0.15f).setLoopPingPong(1).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, srtScale + growBy,0.15f).setLoopPingPong(1).setIgnoreTimeScale(true);
     }
 
     public void ButtonDown()
     {
-        Vector3 newScale = srtScale * 0.1f;
+        Vector3 shrinkBy = srtScale * 0.1f;
 
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale - newScale, 0.1f).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, srtScale - shrinkBy, 0.1f).setIgnoreTimeScale(true);
     }
 
     private void ButtonExit()
