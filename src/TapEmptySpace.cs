@@ -56,20 +56,20 @@ public class TapEmptySpace : MonoBehaviour, IPointerClickHandler, IPointerDownHa
 		// A tap counts only if held under 0.3 seconds with almost no movement.
 		if (unitsMoved < 0.5f && tapDownTime < 0.3f)
 		{
-			Cry c = new Cry();
-			CurrencyType type;
+			Cry tapValue = new Cry();
+			CurrencyType currency;
 			if (this.type == ClickerType.Idea)
 			{
-				c.b = GameController.CalTapIdeaValue();
-				type = CurrencyType.IDEA;
+				tapValue.b = GameController.CalTapIdeaValue();
+				currency = CurrencyType.IDEA;
 			}
 			else
 			{
-				c.a = GameController.CalTapEvolutionValue();
-				type = CurrencyType.EVO;
+				tapValue.a = GameController.CalTapEvolutionValue();
+				currency = CurrencyType.EVO;
 			}
 			AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POP, 1f, 1f, 0f);
-			UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(c, true, false, false, false), eventData.position, type, false);
+			UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(tapValue, true, false, false, false), eventData.position, currency, false);
 		}
 	}
 }
