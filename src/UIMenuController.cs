@@ -8,12 +8,12 @@ public class UIMenuController : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        Achievement startBank = Achievement.findAchievement("achievement_first_money");
-        if (!startBank.isAchievementUnlocked())
+        Achievement firstMoney = Achievement.findAchievement("achievement_first_money");
+        if (!firstMoney.isAchievementUnlocked())
         {
             // A zero-duration tween sets the position immediately.
             LeanTween.moveLocalY(this.gameObject, -380f, 0f);
-            startBank.OnAchievementComplete += OnComplete;
+            firstMoney.OnAchievementComplete += OnComplete;
         }
     }
 

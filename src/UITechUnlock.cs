@@ -9,11 +9,11 @@ public class UITechUnlock : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        Achievement startBank = Achievement.findAchievement(itemdef);
+        Achievement achievement = Achievement.findAchievement(itemdef);
 
-        if (!startBank.isAchievementUnlocked())
+        if (!achievement.isAchievementUnlocked())
         {
-            startBank.OnAchievementComplete += OnComplete;
+            achievement.OnAchievementComplete += OnComplete;
             // Disabling the object does not remove the handler, so the completion event can still
             // reactivate it.
             this.gameObject.SetActive(false);
