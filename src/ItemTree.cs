@@ -15,19 +15,19 @@ public class ItemTree : MonoBehaviour
 
 	public void Init()
 	{
-		InstantiateTile[] items = GetComponentsInChildren<InstantiateTile>();
+		InstantiateTile[] placeholders = GetComponentsInChildren<InstantiateTile>();
 
-		tiles = new List<BaseTile>(items.Length);
+		tiles = new List<BaseTile>(placeholders.Length);
 
-		foreach(InstantiateTile item in items)
+		foreach(InstantiateTile placeholder in placeholders)
 		{
-			BaseTile instantiatedItem = item.Spawn();
+			BaseTile spawnedTile = placeholder.Spawn();
 
-			tiles.Add(instantiatedItem);
+			tiles.Add(spawnedTile);
 
 			// Destroy takes effect at the end of the frame, after the spawned tile has already
 			// been recorded.
-			Destroy(item.gameObject);
+			Destroy(placeholder.gameObject);
 		}
 	}
 
@@ -37,11 +37,11 @@ public class ItemTree : MonoBehaviour
 		// still be handed out from the current batch.
 		if(openTiles.Count == 0)
 		{
-			foreach(BaseTile load in tiles)
+			foreach(BaseTile tile in tiles)
 			{
-                if (!load.itemInfo.locked && !load.itemInfo.purchased)
+                if (!tile.itemInfo.locked && !tile.itemInfo.purchased)
                 {
-                    openTiles.Add(load);
+                    openTiles.Add(tile);
                 }
 			}
 		}
@@ -72,19 +72,19 @@ public class ItemTree : MonoBehaviour
 	{
 		Vector3 screenPosition;
 
-		foreach(BaseTile load in tiles)
+		foreach(BaseTile tile in tiles)
 		{
-			screenPosition = GameController.camHandler.cam.WorldToViewportPoint(load.gameObject.transform.position);
+			screenPosition = GameController.camHandler.cam.WorldToViewportPoint(tile.gameObject.transform.position);
 
 			// Keeps a margin of half a viewport past every edge, and slightly behind the camera,
 			// so tiles are not switched off right at the border.
 			if(screenPosition.z > -0.5f && screenPosition.x > -0.5 && screenPosition.x < 1.5f && screenPosition.y > -0.5 && screenPosition.y < 1.5f)
 			{
-				load.gameObject.SetActive(true);
+				tile.gameObject.SetActive(true);
 			}
 			else
 			{
-				load.gameObject.SetActive(false);
+				tile.gameObject.SetActive(false);
 			}
 		}
 	}
