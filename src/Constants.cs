@@ -49,12 +49,12 @@ public class Constants {
 	public static OPERATING_SYSTEM CheckOperatingSystem()
 	{
 		string os = CheckOperatingSystemRaw();
-		OPERATING_SYSTEM v = OPERATING_SYSTEM.UNKNOWN;
+		OPERATING_SYSTEM detected = OPERATING_SYSTEM.UNKNOWN;
 		// Checked in this order, so a string holding both words ends up as MAC.
-		if (os.Contains("Windows")) v = OPERATING_SYSTEM.WINDOWS;
-		if (os.Contains("Mac")) v = OPERATING_SYSTEM.MAC;
+		if (os.Contains("Windows")) detected = OPERATING_SYSTEM.WINDOWS;
+		if (os.Contains("Mac")) detected = OPERATING_SYSTEM.MAC;
 
-		return v;
+		return detected;
 	}
 
     public const string COLOR_HIGHLIGHT = "#f9dc6a";
