@@ -18,9 +18,9 @@ public class StandaloneInputModuleV2 : StandaloneInputModule
     /// The object the last event of that pointer (a touch id or a mouse id) hit; null when the
     /// pointer has no event yet.
     /// </summary>
-    public GameObject GameObjectUnderPointer(int touchId)
+    public GameObject GameObjectUnderPointer(int pointerId)
     {
-        PointerEventData data = GetLastPointerEventData(touchId);
+        PointerEventData data = GetLastPointerEventData(pointerId);
         if (data == null)
         {
             return null;
