@@ -29,8 +29,7 @@ public class SlideDragHandle : MonoBehaviour , IDragHandler, IEndDragHandler, IP
         // Screen delta is converted into the handle's local space, and only the vertical part is
         // used.
         var localDeltaY = this.transform.InverseTransformVector(eventData.delta).y;
-        var delta = new Vector2(0,localDeltaY);
-        slideRect.sizeDelta += delta;
+        slideRect.sizeDelta += new Vector2(0,localDeltaY);
         
         // The panel height is clamped between -30 and the parent's height. The viewport shrinks by
         // the same amount, so a limitY of 200 gives the viewport -200.
