@@ -28,10 +28,10 @@ public class TimeManager : Singleton<TimeManager>
     string TimeStatus()
     {
         string txt;
-        float theTime = timeSenceLastDate() / 60f;
-        string mints = Mathf.Floor(theTime % 60).ToString("0");
-        string seconds = ((theTime * 60) % 60).ToString("0");
-        string hours = Mathf.Floor(theTime / 60).ToString("0");
+        float minutesAway = timeSenceLastDate() / 60f;
+        string mints = Mathf.Floor(minutesAway % 60).ToString("0");
+        string seconds = ((minutesAway * 60) % 60).ToString("0");
+        string hours = Mathf.Floor(minutesAway / 60).ToString("0");
 
 
         if (hours == "0") { txt = mints + " Mins"; }
@@ -154,20 +154,20 @@ public class TimeManager : Singleton<TimeManager>
         get
         {
             _ascensionIdleRateBoost = 1f;
-            foreach (KeyValuePair<string, ItemInfo> item in ItemInfo.items) { //calulate rate of offline incrse
-                if (item.Value.purchased == true)
+            foreach (KeyValuePair<string, ItemInfo> pair in ItemInfo.items) { //calulate rate of offline incrse
+                if (pair.Value.purchased == true)
                 {
-                    var effects = item.Value.effects;
+                    var effects = pair.Value.effects;
                     if (effects != null)
                     {
-                        foreach (Effect _effect in effects)
+                        foreach (Effect effect in effects)
                         {
-                            if (_effect is EffectProduction)
+                            if (effect is EffectProduction)
                             {
-                                var ep = _effect as EffectProduction;
-                                if (ep.id == "effect_idle")
+                                var productionEffect = effect as EffectProduction;
+                                if (productionEffect.id == "effect_idle")
                                 {
-                                    _ascensionIdleRateBoost= _ascensionIdleRateBoost * (1 + ep.production);
+                                    _ascensionIdleRateBoost= _ascensionIdleRateBoost * (1 + productionEffect.production);
                                 }
                             }
                         }
