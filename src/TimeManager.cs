@@ -115,9 +115,7 @@ public class TimeManager : Singleton<TimeManager>
 
     public void ResetIdleTimer()
     {
-        DateTime todayDate = DateTime.Now;
-        string data = todayDate.ToString("o");
-        PlayerPrefs.SetString("PlayDate", data);
+        PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString("o"));
 
         if (UIWatchVideo.instence != null) // we ae boosted
         {
