@@ -215,7 +215,7 @@ public class TimeManager : Singleton<TimeManager>
             UIEvoAdButton.ADTYPE.REWARD);
 
         view.onConfirm += BtnTryPremium;
-        view.onConfirmSecond += BtnDeleteSave;
+        view.onConfirmSecond += BtnWatchAd;
         view.OnDismiss += Dismiss;
         ResetIdleTimer();
     }
@@ -228,7 +228,7 @@ public class TimeManager : Singleton<TimeManager>
              { CompleteProject.Purchaser.showPanel(); }
     }
 
-    void BtnDeleteSave()
+    void BtnWatchAd()
     {  //watch the ad to receive the money
         Singleton<ADController>.instance.ShowRewardVideo();
         Singleton<ADController>.instance.OnRewardAdComplete += RewardSucess;
@@ -271,7 +271,7 @@ public class TimeManager : Singleton<TimeManager>
         if (view)
         {
             view.onConfirm -= BtnTryPremium;
-            view.onConfirmSecond -= BtnDeleteSave;
+            view.onConfirmSecond -= BtnWatchAd;
         }
     }
 
