@@ -28,11 +28,11 @@ public class AssendReset : MonoBehaviour, IPointerClickHandler
 
     private void BtnDeleteSave(){
         view.onConfirm -= BtnDeleteSave;
-        ItemInfo singItem = ItemInfo.FindItem("achievement_singularity");
+        ItemInfo singularityItem = ItemInfo.FindItem("achievement_singularity");
         // Confirming a reboot grants the singularity achievement if it is not owned yet, so it
         // survives the reset as an achievement entry.
-        if(singItem.type != "item_error" && singItem.owned < 1)
-            singItem.owned = 1;
+        if(singularityItem.type != "item_error" && singularityItem.owned < 1)
+            singularityItem.owned = 1;
         AscensionSaveCommand();
 
     }
@@ -65,17 +65,17 @@ public class AssendReset : MonoBehaviour, IPointerClickHandler
         Cry oldBank = PerfectSingleton<Calculator>.instance.bank;
 
         //reset save
-        ItemInfo machinItem = ItemInfo.FindItem("achievement_reality_machine");
+        ItemInfo realityMachineItem = ItemInfo.FindItem("achievement_reality_machine");
         // Once the reality machine is bought, later resets go to the reboot scene instead of the
         // Ascension scene.
-        if(machinItem != null && machinItem.purchased == true)
+        if(realityMachineItem != null && realityMachineItem.purchased == true)
             showCrashFirstTime = false;
 
 
         // Adding End Reallity to total Ascensions
-        ItemInfo item = ItemInfo.FindItem("stat_ascend");
-        if (item != null) 
-            item.owned += 1;
+        ItemInfo ascendStat = ItemInfo.FindItem("stat_ascend");
+        if (ascendStat != null) 
+            ascendStat.owned += 1;
         
         
 
@@ -143,8 +143,8 @@ public class AssendReset : MonoBehaviour, IPointerClickHandler
         if(dontDeleteVars != null)
         foreach (KeyValuePair<string, double> entry in dontDeleteVars)
         {
-            ItemInfo item2 = ItemInfo.FindItem(entry.Key);
-            item2.owned = entry.Value;
+            ItemInfo keptItem = ItemInfo.FindItem(entry.Key);
+            keptItem.owned = entry.Value;
         }
 
         //save now
