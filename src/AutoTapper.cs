@@ -10,7 +10,7 @@ public class AutoTapper : MonoBehaviour
     /// Starting at -6 delays the first tap by about 6.33 s after enable.
     /// </summary>
     private float timer = -6;
-    float ratio = 0.33333333f;
+    float tapInterval = 0.33333333f;
     private float unitsMoved;
     private float tapDownTime;
     private bool isDown;
@@ -32,7 +32,7 @@ public class AutoTapper : MonoBehaviour
     {
         // Unscaled time keeps auto-taps running while timeScale is 0.
         timer += Time.fixedUnscaledDeltaTime;
-        if (timer>ratio)
+        if (timer>tapInterval)
         {
             if (boostTimer && boostTimer.state == BoostTimer.BoostTimerStates.ACTIVE)
             {
