@@ -76,14 +76,14 @@ public class DebugController : MonoBehaviour
     }
 
 
-    void Time1000()
+    void Time60()
     {
 
         Constants.DEBUG_TIME_SCALE = 60;
         UpdateView();
     }
 
-    void Time1000000()
+    void Time600()
     {
         Constants.DEBUG_TIME_SCALE = 600;
         UpdateView();
@@ -180,25 +180,25 @@ public class DebugController : MonoBehaviour
         ItemInfo brain = ItemInfo.FindItem("item_brain");
         brain.owned = 1;
 
-        ItemInfo tail = ItemInfo.FindItem("item_primate");
-        tail.owned = 1;
+        ItemInfo primate = ItemInfo.FindItem("item_primate");
+        primate.owned = 1;
 
    
         // These two are set back to 0 on purpose, even if they were owned before.
-        ItemInfo monkeyTail = ItemInfo.FindItem("item_monkey");
-        monkeyTail.owned = 0;
+        ItemInfo monkey = ItemInfo.FindItem("item_monkey");
+        monkey.owned = 0;
 
-        ItemInfo lizardBg = ItemInfo.FindItem("item_lizard");
-        lizardBg.owned = 0;
+        ItemInfo lizard = ItemInfo.FindItem("item_lizard");
+        lizard.owned = 0;
 
-        ItemInfo tetraTail = ItemInfo.FindItem("item_tetropods");
-        tetraTail.owned = 1;
+        ItemInfo tetrapods = ItemInfo.FindItem("item_tetropods");
+        tetrapods.owned = 1;
 
         // Only the first Cry value is added; the other three are zero.
         Calculator.instance.bank += new Cry(1e13, 0, 0, 0);
 
-        ItemInfo marsEnv = ItemInfo.FindItem("item_earth");
-        marsEnv.owned = 1;
+        ItemInfo earth = ItemInfo.FindItem("item_earth");
+        earth.owned = 1;
 
 
         UpdateView();
@@ -257,8 +257,8 @@ public class DebugController : MonoBehaviour
     void OnEnable()
     {
         btn1.onButtonDown += Time1;
-        btn2.onButtonDown += Time1000;
-        btn3.onButtonDown += Time1000000;
+        btn2.onButtonDown += Time60;
+        btn3.onButtonDown += Time600;
 
         btn4.onButtonDown += UnlockCulture;
         btn5.onButtonDown += UnlockEnding;
@@ -281,8 +281,8 @@ public class DebugController : MonoBehaviour
     void OnDisable()
     {
         btn1.onButtonDown -= Time1;
-        btn2.onButtonDown -= Time1000;
-        btn3.onButtonDown -= Time1000000;
+        btn2.onButtonDown -= Time60;
+        btn3.onButtonDown -= Time600;
 
         btn4.onButtonDown -= UnlockCulture;
         btn5.onButtonDown -= UnlockEnding;
