@@ -15,9 +15,9 @@ public class CameraResolution : MonoBehaviour {
             return;
         }
 
-        float targetaspect = (float)((float)1920 / (float)1080);
+        float targetaspect = 1920f / 1080f;
 
-        float windowaspect = (float)Screen.width / (float)Screen.height;
+        float windowaspect = (float)Screen.width / Screen.height;
         // Below 1 the window is narrower than 16:9, e.g. 1080x1920 gives 0.5625/1.778 ≈ 0.316 of
         // the height, centred.
         float scaleheight = windowaspect / targetaspect;
@@ -60,13 +60,12 @@ public class CameraResolution : MonoBehaviour {
     {
         if (Application.isEditor)
             return;
-        Rect wp = Camera.main.rect;
-        Rect nr = new Rect(0, 0, 1, 1);
+        Rect savedRect = Camera.main.rect;
 
-        Camera.main.rect = nr;
+        Camera.main.rect = new Rect(0, 0, 1, 1);
         GL.Clear(true, true, Color.black);
 
-        Camera.main.rect = wp;
+        Camera.main.rect = savedRect;
     }
 
     private void Start () {
