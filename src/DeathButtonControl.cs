@@ -20,7 +20,7 @@ public class DeathButtonControl : MonoBehaviour {
             // Buttons stack upward from 115. With a height of 40 they sit at 115, 155 and 195.
             Vector2 buttonPos = new Vector2(0, (115 + (height * i)));
 
-            Button newButton = Instantiate(button, buttonPos, Quaternion.identity) as Button;
+            Button newButton = Instantiate(button, buttonPos, Quaternion.identity);
             RectTransform buttonRect = newButton.GetComponent<RectTransform>();
 
             // SetParent keeps the world position by default, so the anchored position is set again

@@ -77,7 +77,7 @@ public class GardenRow: MonoBehaviour
 		{
 			if (_objs.Count <= i)
 			{
-				GameObject newGameObj = (GameObject)Instantiate(_prefab, Vector3.zero, Quaternion.identity, this.transform);
+				GameObject newGameObj = Instantiate(_prefab, Vector3.zero, Quaternion.identity, this.transform);
 				// Models stack along local y; with spacing 20 the third model sits at y 40.
 				newGameObj.transform.localPosition = new Vector3(0, i * _xSpacing, 0);
 				newGameObj.transform.localScale = Vector3.one;

@@ -83,7 +83,7 @@ public class UIGridItem : MonoBehaviour {
     {
         // The effect is moved under the UI root so it draws on the canvas, placed last so it sits
         // on top, and removed after just under a second.
-        GameObject killEffect = Instantiate(expl, transform.position, transform.rotation) as GameObject;
+        GameObject killEffect = Instantiate(expl, transform.position, transform.rotation);
         killEffect.transform.SetParent(GameController.UI.gameObject.transform,true);
         killEffect.transform.SetAsLastSibling();
         Destroy(killEffect, 0.98f);
