@@ -13,7 +13,7 @@ public class EarthBounce : MonoBehaviour , IPointerClickHandler{
     const float endAnim = 0.1f;
 
     public float bounceScale = 6;
-    Vector3 srtScale;
+    Vector3 restScale;
   
 
 	// Use this for initialization
@@ -21,19 +21,19 @@ public class EarthBounce : MonoBehaviour , IPointerClickHandler{
     {
         // The rest scale is captured here, so a subclass overriding Start must call this base
         // version.
-        srtScale = gameObject.transform.localScale;
+        restScale = gameObject.transform.localScale;
 
-        EventTrigger trig = gameObject.AddComponent<EventTrigger>();
-        EventTrigger.Entry entry = new EventTrigger.Entry();
-        entry.eventID = EventTriggerType.PointerDown;
-        entry.callback.AddListener((e) => ButtonDown());
-        trig.triggers.Add(entry);
+        EventTrigger downTrigger = gameObject.AddComponent<EventTrigger>();
+        EventTrigger.Entry downEntry = new EventTrigger.Entry();
+        downEntry.eventID = EventTriggerType.PointerDown;
+        downEntry.callback.AddListener((e) => ButtonDown());
+        downTrigger.triggers.Add(downEntry);
 
-        EventTrigger trig2 = gameObject.AddComponent<EventTrigger>();
-        EventTrigger.Entry entry2 = new EventTrigger.Entry();
-        entry2.eventID = EventTriggerType.PointerExit;
-        entry2.callback.AddListener((e) => ButtonExit());
-        trig2.triggers.Add(entry2);
+        EventTrigger exitTrigger = gameObject.AddComponent<EventTrigger>();
+        EventTrigger.Entry exitEntry = new EventTrigger.Entry();
+        exitEntry.eventID = EventTriggerType.PointerExit;
+        exitEntry.callback.AddListener((e) => ButtonExit());
+        exitTrigger.triggers.Add(exitEntry);
     }
     public void OnPointerClick(PointerEventData eventData)
     {
@@ -44,28 +44,28 @@ public class EarthBounce : MonoBehaviour , IPointerClickHandler{
     {
         // Starts from the rest scale so repeated taps don't compound. For a rest scale of 1 and
         // bounceScale 6: 1 + 0.04×6 = 1.24, then back to 1.
-        gameObject.transform.localScale = srtScale;
-        Vector3 bounceMargin = (srtScale * increase) * bounceScale;
+        gameObject.transform.localScale = restScale;
+        Vector3 bounceMargin = (restScale * increase) * bounceScale;
 
         // Each change cancels the running tween first so two tweens never fight over the scale.
         LeanTween.cancel(gameObject);
         // Ignores time scale, so the debug speed settings don't change the bounce.
-        LeanTween.scale(gameObject, srtScale + bounceMargin, pressDownAnim).setLoopPingPong(1).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, restScale + bounceMargin, pressDownAnim).setLoopPingPong(1).setIgnoreTimeScale(true);
 
     }
 
     void ButtonDown()
     {
         // For a rest scale of 1 and bounceScale 6: 1 − 0.03×6 = 0.82.
-        Vector3 bounceMargin = (srtScale * pressDownDecrease) * bounceScale;
+        Vector3 bounceMargin = (restScale * pressDownDecrease) * bounceScale;
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale - bounceMargin, endAnim).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, restScale - bounceMargin, endAnim).setIgnoreTimeScale(true);
     }
 
     void ButtonExit()
     {
         LeanTween.cancel(gameObject);
 
-        LeanTween.scale(gameObject, srtScale, endAnim).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, restScale, endAnim).setIgnoreTimeScale(true);
     }
 }
