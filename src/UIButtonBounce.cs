@@ -7,36 +7,36 @@ using UnityEngine.UI;
 /// </summary>
 public class UIButtonBounce : MonoBehaviour, IPointerClickHandler {
 
-    private Vector3 srtScale;
+    private Vector3 startScale;
 
     public virtual void Start()
     {
         // Captured once so every tween returns to the original scale instead of compounding.
-        srtScale = gameObject.transform.localScale;
+        startScale = gameObject.transform.localScale;
 
         #region Bouncy On Down
 
-        EventTrigger trigger = gameObject.AddComponent<EventTrigger>();
-        EventTrigger.Entry entry = new EventTrigger.Entry();
-        entry.eventID = EventTriggerType.PointerDown;
-        entry.callback.AddListener(e =>
+        EventTrigger downTrigger = gameObject.AddComponent<EventTrigger>();
+        EventTrigger.Entry downEntry = new EventTrigger.Entry();
+        downEntry.eventID = EventTriggerType.PointerDown;
+        downEntry.callback.AddListener(e =>
         {
             ButtonDown();
         });
-        trigger.triggers.Add(entry);
+        downTrigger.triggers.Add(downEntry);
 
         #endregion
 
         #region Bouncy On Exit
 
-        EventTrigger triggerE = gameObject.AddComponent<EventTrigger>();
-        EventTrigger.Entry entryE = new EventTrigger.Entry();
-        entryE.eventID = EventTriggerType.PointerExit;
-        entryE.callback.AddListener(e =>
+        EventTrigger exitTrigger = gameObject.AddComponent<EventTrigger>();
+        EventTrigger.Entry exitEntry = new EventTrigger.Entry();
+        exitEntry.eventID = EventTriggerType.PointerExit;
+        exitEntry.callback.AddListener(e =>
         {
             ButtonExit();
         });
-        triggerE.triggers.Add(entryE);
+        exitTrigger.triggers.Add(exitEntry);
 
         #endregion
     }
@@ -49,24 +49,24 @@ public class UIButtonBounce : MonoBehaviour, IPointerClickHandler {
 
 	public virtual void ButtonClicked()
 	{
-		gameObject.transform.localScale = srtScale;
+		gameObject.transform.localScale = startScale;
 		// With a start scale of 1, this grows to 1.15 and ping-pongs back over 0.15 s each way.
-		var amt = srtScale * 0.15f;
+		var growth = startScale * 0.15f;
 		LeanTween.cancel(gameObject);
-		LeanTween.scale(gameObject, srtScale + amt, 0.15f).setLoopPingPong(1).setIgnoreTimeScale(true);
+		LeanTween.scale(gameObject, startScale + growth, 0.15f).setLoopPingPong(1).setIgnoreTimeScale(true);
 	}
 
     void ButtonDown()
     {
-        var amt = srtScale * 0.1f;
+        var shrink = startScale * 0.1f;
         // Cancelling first stops an earlier tween from overriding the new target scale.
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale - amt, 0.10f).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, startScale - shrink, 0.10f).setIgnoreTimeScale(true);
     }
 
     void ButtonExit()
     {
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale, 0.10f).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, startScale, 0.10f).setIgnoreTimeScale(true);
     }
 }
