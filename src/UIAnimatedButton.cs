@@ -8,7 +8,7 @@ public class UIAnimatedButton : MonoBehaviour
     public RectTransform bot;
     Button btn;
 
-    Vector2 strSize;
+    Vector2 startSize;
 
     RectTransform rectTran;
     public System.Action onButtonDown;
@@ -17,7 +17,7 @@ public class UIAnimatedButton : MonoBehaviour
     public virtual void Start()
     {
         rectTran = this.gameObject.GetComponent<RectTransform>();
-        strSize = Vector2.zero;
+        startSize = Vector2.zero;
         btn = this.gameObject.GetComponent<Button>();
         if (btn)
             btn.onClick.AddListener(ButtonDown);
@@ -42,6 +42,6 @@ public class UIAnimatedButton : MonoBehaviour
 
         LeanTween.moveY(top, 0, 0.15f).setEaseOutQuad().setIgnoreTimeScale(true);
         LeanTween.moveY(bot, 0, 0.15f).setEaseOutQuad().setIgnoreTimeScale(true);
-        LeanTween.size(bot, strSize, 0.15f).setEaseOutQuad().setIgnoreTimeScale(true);
+        LeanTween.size(bot, startSize, 0.15f).setEaseOutQuad().setIgnoreTimeScale(true);
     }
 }

@@ -8,13 +8,13 @@ public class UIEvoButton : UIButtonBase
 {
     public RectTransform top;
     Button btn;
-    Vector2 strSize;
+    Vector2 startSize;
     private RectTransform rectTran;
 
     protected override void Start()
     {
         rectTran = gameObject.GetComponent<RectTransform>();
-        strSize = Vector2.zero;
+        startSize = Vector2.zero;
 
         base.Start();
     }
