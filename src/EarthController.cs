@@ -48,14 +48,14 @@ public class EarthController : MonoBehaviour
 
     }
 
-    void AddAchievementEvent(string def)
+    void AddAchievementEvent(string achievementId)
     {
-        Achievement ach = Achievement.findAchievement(def);
+        Achievement achievement = Achievement.findAchievement(achievementId);
         // Subscribes only while the achievement is still locked, so each one triggers at most one
         // refresh.
-        if (!ach.isAchievementUnlocked())
+        if (!achievement.isAchievementUnlocked())
         {
-            ach.OnAchievementComplete += OnComplete;
+            achievement.OnAchievementComplete += OnComplete;
         }
     }
 
