@@ -52,13 +52,13 @@ public class GameController : MonoBehaviour {
         UI.Init();
         saveSystem.InitSave();
         LeanTween.init(800);
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-        var viewArray = GetComponentsInChildren<GameView>();
-        gameViews = new Dictionary<GameViewID, GameView>(viewArray.Length);
-        for (int i = 0; i < viewArray.Length; i++) {
-            gameViews.Add(viewArray[i].viewID, viewArray[i]);
-            viewArray[i].Init();
+        var views = GetComponentsInChildren<GameView>();
+        gameViews = new Dictionary<GameViewID, GameView>(views.Length);
+        for (int i = 0; i < views.Length; i++) {
+            gameViews.Add(views[i].viewID, views[i]);
+            views[i].Init();
         }
 
 
@@ -69,8 +69,8 @@ public class GameController : MonoBehaviour {
         }
     }
 
-    public static void GraphicQuality(bool val) {
-        Quality = val;
+    public static void GraphicQuality(bool highQuality) {
+        Quality = highQuality;
         PlayerPrefsUtil.writeBoolPref(PrefKey_Quality, Quality);
         if (Quality) {
             QualitySettings.vSyncCount = 1;
@@ -181,19 +181,19 @@ public class GameController : MonoBehaviour {
 
         foreach (KeyValuePair<string, ItemInfo> kvp in ItemInfo.items) {
             if (kvp.Value.purchased) {
-                Effect[] eArr = kvp.Value.effects;
-                if (eArr != null) {
-                    for (int j = 0; j < eArr.Length; j++) {
-                        if (eArr[j] is EffectProduction) {
-                            EffectProduction eP = eArr[j] as EffectProduction;
-                            if (eP.id == "effect_idea_tap") {
-                                multiPrecent *= (1 + eP.production);
+                Effect[] effects = kvp.Value.effects;
+                if (effects != null) {
+                    for (int j = 0; j < effects.Length; j++) {
+                        if (effects[j] is EffectProduction) {
+                            EffectProduction effect = effects[j] as EffectProduction;
+                            if (effect.id == "effect_idea_tap") {
+                                multiPrecent *= (1 + effect.production);
                             }
-                            else if (eP.id == "effect_idea_tap_precent") {
-                                addIdea += Calculator.instance.CalculateAddedIncome(1).b * eP.production; //idea tap % = idea Persec * %
+                            else if (effect.id == "effect_idea_tap_precent") {
+                                addIdea += Calculator.instance.CalculateAddedIncome(1).b * effect.production; //idea tap % = idea Persec * %
                             }
-                            else if (eP.id == "effect_idea_offer") {
-                                addIdea += eP.production;
+                            else if (effect.id == "effect_idea_offer") {
+                                addIdea += effect.production;
                             }
                         }
                     }
@@ -219,17 +219,17 @@ public class GameController : MonoBehaviour {
 
         foreach (KeyValuePair<string, ItemInfo> kvp in ItemInfo.items) {
             if (kvp.Value.purchased) {
-                Effect[] eArr = kvp.Value.effects;
-                if (eArr != null) {
-                    for (int j = 0; j < eArr.Length; j++) {
-                        if (eArr[j] is EffectProduction) {
-                            EffectProduction eP = eArr[j] as EffectProduction;
-                            if (eP.id == "effect_evo_tap")
-                                multiPrecent *= (1 + eP.production);
-                            else if (eP.id == "effect_evo_tap_precent")
-                                addEvo += Calculator.instance.CalculateAddedIncome(1).a * eP.production;
-                            else if (eP.id == "effect_evo_offer")
-                                addEvo += eP.production;
+                Effect[] effects = kvp.Value.effects;
+                if (effects != null) {
+                    for (int j = 0; j < effects.Length; j++) {
+                        if (effects[j] is EffectProduction) {
+                            EffectProduction effect = effects[j] as EffectProduction;
+                            if (effect.id == "effect_evo_tap")
+                                multiPrecent *= (1 + effect.production);
+                            else if (effect.id == "effect_evo_tap_precent")
+                                addEvo += Calculator.instance.CalculateAddedIncome(1).a * effect.production;
+                            else if (effect.id == "effect_evo_offer")
+                                addEvo += effect.production;
                         }
                     }
                 }
@@ -253,7 +253,7 @@ public class GameController : MonoBehaviour {
 
     public GameView CurrentState {
         get {
-            return gameViews.ContainsKey(currentViewID) ? gameViews[currentViewID] as GameView : null;
+            return gameViews.ContainsKey(currentViewID) ? gameViews[currentViewID] : null;
         }
     }
 
