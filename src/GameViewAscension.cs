@@ -47,8 +47,8 @@ public class GameViewAscension : GameView {
 
 
         // The HUD fades back in here only after this achievement is unlocked.
-        var a = Achievement.findAchievement("achievement_reality_machine");
-        if (a != null && a.isAchievementUnlocked())
+        var realityMachine = Achievement.findAchievement("achievement_reality_machine");
+        if (realityMachine != null && realityMachine.isAchievementUnlocked())
         {
             GameController.UI.hudCanvasGroup.FadeIn(2);
         }
