@@ -42,8 +42,8 @@ public class GameViewTechTree : GameView {
             GameController.camHandler.PlaceAt(lastCamPos);
         else
         {
-            var lastTile = tree.GetNextTile();
-            GameController.camHandler.PlaceAt(lastTile.transform.position);
+            var nextTile = tree.GetNextTile();
+            GameController.camHandler.PlaceAt(nextTile.transform.position);
         }
     }
 }
