@@ -19,12 +19,12 @@ public class GardenLandscape: MonoBehaviour
 
 	GardenRow InitRow(string setType, string setGameObjectToLoad, float setOffSet = 0f, float SetSpacing= 20f)
 	{
-		GameObject newGo = new GameObject();
-		newGo.transform.parent = this.gameObject.transform;
-		newGo.transform.localPosition = Vector3.zero;
-		newGo.transform.localPosition = new Vector3(setOffSet, 0f, 0f);
-		newGo.transform.localScale = Vector3.one;
-		GardenRow gardenRow = newGo.AddComponent<GardenRow>();
+		GameObject rowObject = new GameObject();
+		rowObject.transform.parent = this.gameObject.transform;
+		rowObject.transform.localPosition = Vector3.zero;
+		rowObject.transform.localPosition = new Vector3(setOffSet, 0f, 0f);
+		rowObject.transform.localScale = Vector3.one;
+		GardenRow gardenRow = rowObject.AddComponent<GardenRow>();
 		gardenRow.Init(ItemInfo.FindItem(setType), (GameObject)Resources.Load(setGameObjectToLoad), SetSpacing);
 		return gardenRow;
 	}
@@ -41,19 +41,19 @@ public class GardenLandscape: MonoBehaviour
 	/// Refreshes first so the first model exists if the item is owned; returns the first model of
 	/// the last matching row, or null when none matches or its item is not owned.
 	/// </summary>
-	public GameObject GetGoFromType(ItemInfo type)
+	public GameObject GetGoFromType(ItemInfo item)
 	{
 		RefreshView();
-		GameObject gameObj = null;
+		GameObject firstModel = null;
 		GardenRow gardenRow = null;
 		foreach(GardenRow row in rows)
 		{
-			if (row.item == type)
+			if (row.item == item)
 			{
 				gardenRow = row;
-				gameObj = gardenRow.objs.Count > 0 ? gardenRow.objs[0] : null;
+				firstModel = gardenRow.objs.Count > 0 ? gardenRow.objs[0] : null;
 			}
 		}
-		return gameObj;
+		return firstModel;
 	}
 }
