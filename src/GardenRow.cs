@@ -20,7 +20,7 @@ public class GardenRow: MonoBehaviour
 	#region private
 	private ItemInfo _item;
     private GameObject _prefab;
-	private float _xSpacing;
+	private float _spacing;
 	private List<GameObject> _objs = new List<GameObject>();
 	#endregion
 
@@ -60,28 +60,28 @@ public class GardenRow: MonoBehaviour
 		CheckStateOfSystem();
 	}
 	
-	public void Init(ItemInfo SetType, GameObject SetPrefab, float SetSpacing = 20f)
+	public void Init(ItemInfo item, GameObject prefab, float spacing = 20f)
 	{
-		_item = SetType;
-		_prefab = SetPrefab;
-		_xSpacing = SetSpacing;
+		_item = item;
+		_prefab = prefab;
+		_spacing = spacing;
 	}
 
 	public void CheckStateOfSystem()
 	{
 		// The owned amount is truncated to an int; only models beyond the existing count are
 		// created.
-		int currentOwnedItem = (int)(_item.owned);
+		int ownedCount = (int)(_item.owned);
 		int objCountPrev = _objs.Count;
-		for (int i = 0; i < currentOwnedItem; i++)
+		for (int i = 0; i < ownedCount; i++)
 		{
 			if (_objs.Count <= i)
 			{
-				GameObject newGameObj = Instantiate(_prefab, Vector3.zero, Quaternion.identity, this.transform);
+				GameObject model = Instantiate(_prefab, Vector3.zero, Quaternion.identity, this.transform);
 				// Models stack along local y; with spacing 20 the third model sits at y 40.
-				newGameObj.transform.localPosition = new Vector3(0, i * _xSpacing, 0);
-				newGameObj.transform.localScale = Vector3.one;
-				_objs.Add(newGameObj);
+				model.transform.localPosition = new Vector3(0, i * _spacing, 0);
+				model.transform.localScale = Vector3.one;
+				_objs.Add(model);
 			}
 		}
 	}
