@@ -49,18 +49,18 @@ public class HighlightNearestFace : MonoBehaviour
 		if(nearest != null)
 			target.SetFaceColor(nearest, Color.white);
 
-		int len = target.faces.Length;
+		int faceCount = target.faces.Length;
 
 		/**	Linear search	*/
-		float dist = float.PositiveInfinity;
+		float nearestDistance = float.PositiveInfinity;
 		// Requires at least one face; an empty face array throws here.
 		nearest = target.faces[0];
-		for(int i = 0; i < len; i++)
+		for(int i = 0; i < faceCount; i++)
 		{
-			float test = Vector3.Distance(p, FaceCenter(target, target.faces[i]));
-			if(test < dist)
+			float distance = Vector3.Distance(p, FaceCenter(target, target.faces[i]));
+			if(distance < nearestDistance)
 			{
-				dist = test;
+				nearestDistance = distance;
 				nearest = target.faces[i];
 			}
 		}
@@ -74,23 +74,23 @@ public class HighlightNearestFace : MonoBehaviour
 	 */
 	Vector3 FaceCenter(pb_Object pb, pb_Face face)
 	{
-		Vector3[] v = pb.vertices;
-		Vector3 p = Vector3.zero;
+		Vector3[] vertices = pb.vertices;
+		Vector3 center = Vector3.zero;
 
-		foreach(int t in face.distinctIndices)
+		foreach(int index in face.distinctIndices)
 		{
-			p.x += v[t].x;
-			p.y += v[t].y;
-			p.z += v[t].z;
+			center.x += vertices[index].x;
+			center.y += vertices[index].y;
+			center.z += vertices[index].z;
 		}
 
 		// An empty distinctIndices makes this 0 / 0, giving a NaN centre.
-		float div = (float)face.distinctIndices.Length;
+		float count = face.distinctIndices.Length;
 
-		p.x /= div;
-		p.y /= div;
-		p.z /= div;
+		center.x /= count;
+		center.y /= count;
+		center.z /= count;
 
-		return p;
+		return center;
 	}
 }
