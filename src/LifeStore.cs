@@ -51,11 +51,11 @@ public class LifeStore : MonoBehaviour
 				case "d_velociraptor":
 					if (pair.Key != "item_error") 
 					{
-						GameObject make = Instantiate(lifePrefab, lifeContainer);
+						GameObject entryObject = Instantiate(lifePrefab, lifeContainer);
 
-						UIEvolutionItem e = make.GetComponent<UIEvolutionItem>();
-						e.Init(pair.Value.type);
-						allItems.Add(e);
+						UIEvolutionItem entry = entryObject.GetComponent<UIEvolutionItem>();
+						entry.Init(pair.Value.type);
+						allItems.Add(entry);
 					}
 
 					break;
