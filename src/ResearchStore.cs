@@ -17,10 +17,10 @@ public class ResearchStore : MonoBehaviour
     /// </summary>
     public void Init()
     {
-        foreach (var type in ItemInfo.items)
+        foreach (var pair in ItemInfo.items)
         {
-            var itemId = type.Key;
-            var item = type.Value;
+            var itemId = pair.Key;
+            var item = pair.Value;
 
 
             // The "item_error" entry never gets a row.
