@@ -37,11 +37,11 @@ public class RowBuyCurrency : RowBoost
     {
 
         // Entropy goes in the first Cry field.
-        Cry value = new Cry(payoutAmount, 0, 0, 0);
+        Cry payout = new Cry(payoutAmount, 0, 0, 0);
 
         Vector2 pos = gameObject.transform.position;
-        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(value), pos, CurrencyType.EVO);
+        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(payout), pos, CurrencyType.EVO);
 
-        IntegrationDailyRewards.GiveMoney(value);
+        IntegrationDailyRewards.GiveMoney(payout);
     }
 }
