@@ -139,14 +139,14 @@ public class SaveSystem : MonoBehaviour
         Save();
     }
 
-    public static bool Load(int _saveSlot)
+    public static bool Load(int slot)
     {
         bool loaded = true;
 
-        if (File.Exists(Application.persistentDataPath + slots[_saveSlot]))
+        if (File.Exists(Application.persistentDataPath + slots[slot]))
         {
             BinaryFormatter binaryFormatter = new BinaryFormatter();
-            var path = Application.persistentDataPath + slots[_saveSlot];
+            var path = Application.persistentDataPath + slots[slot];
             FileStream fileStream = File.Open(path, FileMode.Open);
             try
             {
@@ -179,9 +179,9 @@ public class SaveSystem : MonoBehaviour
     public string PrintSaveStatus()
     {
         string output = "PRINT OUT \n";
-        foreach (KeyValuePair<string, string> item in save.customVars)
+        foreach (KeyValuePair<string, string> entry in save.customVars)
         {
-            output += item.Key + " " + item.Value + "\n";
+            output += entry.Key + " " + entry.Value + "\n";
         }
         Debug.Log(output);
         return output;
@@ -189,39 +189,35 @@ public class SaveSystem : MonoBehaviour
     public void LoadGame()
     {
        
-        double bankLoad = 0;
-        double levelLoad = 0;
-        double idealoadLoad = 0;
-        double WallLoad = 0;
+        double bankA = 0;
+        double bankB = 0;
+        double bankC = 0;
+        double bankD = 0;
 
-        if (save.customVars.ContainsKey("bank")) { bankLoad = ReadNumber(save.customVars["bank"]); }
-        if (save.customVars.ContainsKey("bank_b")) { levelLoad = ReadNumber(save.customVars["bank_b"]); } 
-        if (save.customVars.ContainsKey("bank_c")) { idealoadLoad = ReadNumber(save.customVars["bank_c"]); }
-        if (save.customVars.ContainsKey("bank_d")) { WallLoad = ReadNumber(save.customVars["bank_d"]); }
-        PerfectSingleton<Calculator>.instance.bank = new Cry(bankLoad, levelLoad, idealoadLoad, WallLoad);
+        if (save.customVars.ContainsKey("bank")) { bankA = ReadNumber(save.customVars["bank"]); }
+        if (save.customVars.ContainsKey("bank_b")) { bankB = ReadNumber(save.customVars["bank_b"]); } 
+        if (save.customVars.ContainsKey("bank_c")) { bankC = ReadNumber(save.customVars["bank_c"]); }
+        if (save.customVars.ContainsKey("bank_d")) { bankD = ReadNumber(save.customVars["bank_d"]); }
+        PerfectSingleton<Calculator>.instance.bank = new Cry(bankA, bankB, bankC, bankD);
 
         if (save.customVars.ContainsKey("prestigeCurGame"))
-        { double prestige_cur_game = ReadNumber(save.customVars["prestigeCurGame"]);
-            Calculator.prestigeCurGame = prestige_cur_game;
+        { Calculator.prestigeCurGame = ReadNumber(save.customVars["prestigeCurGame"]);
         }
 
         if (save.customVars.ContainsKey("prestige"))
-        { double prestige = ReadNumber(save.customVars["prestige"]);
-            Calculator.prestige = prestige;
+        { Calculator.prestige = ReadNumber(save.customVars["prestige"]);
         }
         if (save.customVars.ContainsKey("statTotal"))
         {
-            double stat_total = ReadNumber(save.customVars["statTotal"]);
-            Calculator.statTotal = stat_total;
+            Calculator.statTotal = ReadNumber(save.customVars["statTotal"]);
         }
 
-        foreach (KeyValuePair<string, string> item in save.customVars)
+        foreach (KeyValuePair<string, string> entry in save.customVars)
         {
-            ItemInfo itemInfo = ItemInfo.FindItem(item.Key);
+            ItemInfo itemInfo = ItemInfo.FindItem(entry.Key);
             if (itemInfo.type != "item_error")
             {
-                int number = Convert.ToInt32(item.Value.ToString());
-                itemInfo.owned = number;
+                itemInfo.owned = Convert.ToInt32(entry.Value.ToString());
             }
         }
 
@@ -277,12 +273,12 @@ public class SaveSystem : MonoBehaviour
         else
         { save.customVars.Add("statTotal", Calculator.statTotal.ToString(CultureInfo.InvariantCulture));}
 
-        foreach (KeyValuePair<string, ItemInfo> item in ItemInfo.items) //quick fix add items to the save file
+        foreach (KeyValuePair<string, ItemInfo> pair in ItemInfo.items) //quick fix add items to the save file
         {
-            if (save.customVars.ContainsKey(item.Key))
-            { save.customVars[item.Key] = "" + item.Value.owned; }
+            if (save.customVars.ContainsKey(pair.Key))
+            { save.customVars[pair.Key] = "" + pair.Value.owned; }
             else
-            { save.customVars.Add(item.Key, "" + item.Value.owned); }
+            { save.customVars.Add(pair.Key, "" + pair.Value.owned); }
                
         }
 
