@@ -20,20 +20,20 @@ public class SunTile : MonoBehaviour, IPointerClickHandler {
     void IPointerClickHandler.OnPointerClick(PointerEventData eventData) 
     {
         Vector3 position = eventData.position;
-        Cry _popupValue = new Cry();
-        CurrencyType _currencyType;
+        Cry popupValue = new Cry();
+        CurrencyType currencyType;
         if(type == ClickerType.Idea)
         {
-            _popupValue.b = GameController.CalTapIdeaValue();
-            _currencyType = CurrencyType.IDEA;
+            popupValue.b = GameController.CalTapIdeaValue();
+            currencyType = CurrencyType.IDEA;
         }
         else
         {
-            _popupValue.a              = GameController.CalTapEvolutionValue();
-            _currencyType = CurrencyType.EVO;
+            popupValue.a              = GameController.CalTapEvolutionValue();
+            currencyType = CurrencyType.EVO;
         }
         AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POP, 1f, 1f, 0f);
         
-        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(_popupValue, true, false, false, false), position, _currencyType, false);
+        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(popupValue, true, false, false, false), position, currencyType, false);
     }
 }

@@ -11,11 +11,11 @@ public class TapForEvolution : MonoBehaviour, IPointerClickHandler {
     // Event listener 
     public void OnPointerClick(PointerEventData eventData ) 
     {
-        double _popupValue = GameController.CalTapEvolutionValue();
+        double tapValue = GameController.CalTapEvolutionValue();
 
         AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POP, 1f, 1f, 0f);
         
-        UIPopupManager.ShowUIPopup(Calculator.MakeReadableNumber(_popupValue, false), eventData.position, CurrencyType.EVO, false);
+        UIPopupManager.ShowUIPopup(Calculator.MakeReadableNumber(tapValue, false), eventData.position, CurrencyType.EVO, false);
     }
 
 
