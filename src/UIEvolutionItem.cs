@@ -49,9 +49,9 @@ public class UIEvolutionItem : MonoBehaviour
 
     private bool canAfford;
 
-    public void Init(string setItemInfo)
+    public void Init(string itemId)
     {
-        itemInfo = ItemInfo.FindItem(setItemInfo);
+        itemInfo = ItemInfo.FindItem(itemId);
         string type = itemInfo.type;
 
         icon.sprite = itemInfo.icon;
@@ -315,10 +315,10 @@ public class UIEvolutionItem : MonoBehaviour
         uiDetailGO.transform.SetParent(GameController.UI.transform, false);
 
         // Init it
-        UIDetailView uidv = uiDetailGO.GetComponentInChildren<UIDetailView>();
-        if (uidv)
+        UIDetailView detailView = uiDetailGO.GetComponentInChildren<UIDetailView>();
+        if (detailView)
         {
-            uidv.Init(itemInfo);
+            detailView.Init(itemInfo);
         }
     }
 
