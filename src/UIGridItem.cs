@@ -10,16 +10,16 @@ public class UIGridItem : MonoBehaviour {
 	public Image icon;
 	public Image frame;
 	public ItemInfo itemInfo;
-	private GridToolTip gtt;
+	private GridToolTip grid;
     public GameObject expl;
 
-    private string checkAchStr="ac_";
-    private string str=string.Empty;
+    private string customPrefix="ac_";
+    private string typePrefix=string.Empty;
 
-	public void Init(string setItemInfo,GridToolTip setGTT)
+	public void Init(string itemId,GridToolTip setGrid)
 	{
-		itemInfo = ItemInfo.FindItem(setItemInfo);
-		gtt=setGTT;
+		itemInfo = ItemInfo.FindItem(itemId);
+		grid=setGrid;
 		icon.sprite = itemInfo.icon;
 		RenderView();
 	}
@@ -36,9 +36,9 @@ public class UIGridItem : MonoBehaviour {
             // The first three characters of the type name select the family: "ac_" for custom
             // entries, "ach" for the others. Type names shorter than three characters make
             // Substring throw.
-            str=itemInfo.type.ToString().Substring(0,3);
+            typePrefix=itemInfo.type.ToString().Substring(0,3);
 
-            if (string.Equals(str, checkAchStr)||string.Equals(str, "ach"))
+            if (string.Equals(typePrefix, customPrefix)||string.Equals(typePrefix, "ach"))
             {
                 // Locked achievements show a question mark with no frame until clicked.
                 if (itemInfo.owned == (double)ItemInfo.ACHIEVEMENT.LOCKED)
@@ -48,12 +48,12 @@ public class UIGridItem : MonoBehaviour {
                 }
                 else
                 {
-                    if (string.Equals(str, checkAchStr) && itemInfo.owned == (double)ItemInfo.ACHIEVEMENT.SEEN)
+                    if (string.Equals(typePrefix, customPrefix) && itemInfo.owned == (double)ItemInfo.ACHIEVEMENT.SEEN)
                     {
                         icon.sprite = ItemInfo.getSprite((int)ItemInfo.ACHIEVEMENT.SEEN_CUSTOM);
                     }
 
-                    if (string.Equals(str, "ach") && itemInfo.owned == (double)ItemInfo.ACHIEVEMENT.SEEN)
+                    if (string.Equals(typePrefix, "ach") && itemInfo.owned == (double)ItemInfo.ACHIEVEMENT.SEEN)
                     {
                         icon.sprite = ItemInfo.getSprite((int)ItemInfo.ACHIEVEMENT.SEEN_CORP);
                     }
@@ -92,7 +92,7 @@ public class UIGridItem : MonoBehaviour {
 	public void  ButtonClick(){
 		if(itemInfo.purchased)
 		{
-			gtt.SetNewItem(itemInfo);
+			grid.SetNewItem(itemInfo);
 		}else{
 		}
 
@@ -104,7 +104,7 @@ public class UIGridItem : MonoBehaviour {
             Explosion();
             IntegrationDailyRewards.GiveRewardOfTime(120f,10);
             AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POSTIVE_2, 0.5f);
-            gtt.CheckStatus();
+            grid.CheckStatus();
         }
 
         // Redraws after a possible state change so the new sprite and highlight show at once.
