@@ -127,25 +127,25 @@ public class UIManager : MonoBehaviour
 
 	public static void ShowFeedbackForm()
 	{
-        GameObject btnStart = Instantiate(Resources.Load("UIFeedback")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform, false);
+        GameObject panelObject = Instantiate(Resources.Load("UIFeedback")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform, false);
 	}
 
 
 	public static void ShowOptions(){
-        GameObject btnStart = Instantiate(Resources.Load("CanvasPause")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform, false);
+        GameObject panelObject = Instantiate(Resources.Load("CanvasPause")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform, false);
 	}
 
 	public static void ShowAchievements(){
-        GameObject btnStart = Instantiate(Resources.Load("ui/UIAchievement")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform, false);
+        GameObject panelObject = Instantiate(Resources.Load("ui/UIAchievement")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform, false);
 	}
 
     public static void ShowLanguage()
     {
-        GameObject btnStart = Instantiate(Resources.Load("UILanguage")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform, false);
+        GameObject panelObject = Instantiate(Resources.Load("UILanguage")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform, false);
     }
 
 	public static void ShowAdTerms()
@@ -160,8 +160,8 @@ public class UIManager : MonoBehaviour
 
     public static void ShowStats()
     {
-        GameObject btnStart = Instantiate(Resources.Load("ui/UIStatPanel")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform, false);
+        GameObject panelObject = Instantiate(Resources.Load("ui/UIStatPanel")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform, false);
 
     }
 
@@ -170,24 +170,24 @@ public class UIManager : MonoBehaviour
     /// The popup goes first among the notifications; subscribers and the sound run even when the
     /// notification view is missing.
     /// </summary>
-    public static void ShowNote(ItemInfo _item=null)
+    public static void ShowNote(ItemInfo item=null)
     {
-        GameObject btnStart = Instantiate(Resources.Load("PopNote")) as GameObject;
+        GameObject noteObject = Instantiate(Resources.Load("PopNote")) as GameObject;
         GameObject notifyView = GameController.UI.hud.Notifications.gameObject;
             if (notifyView)
             {
-                btnStart.transform.SetParent(notifyView.transform, false);
-                btnStart.transform.SetAsFirstSibling();
-                PopNote note = btnStart.GetComponentInChildren<PopNote>();
+                noteObject.transform.SetParent(notifyView.transform, false);
+                noteObject.transform.SetAsFirstSibling();
+                PopNote note = noteObject.GetComponentInChildren<PopNote>();
                 if (note)
                 {
-                    note.InitNote(_item);
+                    note.InitNote(item);
 
                 }
             }
 		if (OnNotification != null)
 		{
-            OnNotification(_item);
+            OnNotification(item);
 		}
 		AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POSTIVE_1, 0.6f);
     }
@@ -200,18 +200,18 @@ public class UIManager : MonoBehaviour
     		sprite = Resources.Load<Sprite>(iconURL);
     	}
 
-        GameObject btnStart = Instantiate(Resources.Load("UIMessagePanel")) as GameObject;
-        GameObject notifyView = GameController.UI.gameObject;
-            if (notifyView)
+        GameObject panelObject = Instantiate(Resources.Load("UIMessagePanel")) as GameObject;
+        GameObject uiRoot = GameController.UI.gameObject;
+            if (uiRoot)
             {
-                btnStart.transform.SetParent(notifyView.transform ,false);
-                UIDecisionPanel newMsg = btnStart.GetComponentInChildren<UIDecisionPanel>();
+                panelObject.transform.SetParent(uiRoot.transform ,false);
+                UIDecisionPanel panel = panelObject.GetComponentInChildren<UIDecisionPanel>();
 				// This runs before the null check, so a prefab without a panel throws here.
-				newMsg.SetStyleStory();
+				panel.SetStyleStory();
 
-                if (newMsg)
+                if (panel)
                 {
-                    newMsg.Init(msg, sprite,btnText,"#36b5d0");
+                    panel.Init(msg, sprite,btnText,"#36b5d0");
 
                     // Pauses game time while the message is shown; something else must restore the
                     // time scale.
@@ -232,9 +232,9 @@ public class UIManager : MonoBehaviour
             sprite = Resources.Load<Sprite>(iconURL);
         }
 
-        GameObject btnStart = Instantiate(Resources.Load("UIMessagePanel")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform,false);
-        UIDecisionPanel panel=btnStart.GetComponentInChildren<UIDecisionPanel>();
+        GameObject panelObject = Instantiate(Resources.Load("UIMessagePanel")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform,false);
+        UIDecisionPanel panel=panelObject.GetComponentInChildren<UIDecisionPanel>();
         if (panel)
         {
             panel.InitOffer(setMsg, sprite, setTextButton, hexColBtn1, setTextConfirm, hexColBtn2, setTextConfirmSecond, hexColBtn3,adType);
@@ -251,9 +251,9 @@ public class UIManager : MonoBehaviour
 			sprite = Resources.Load<Sprite>(iconURL);
 		}
 
-		GameObject btnStart = Instantiate(Resources.Load("UIMessagePanel")) as GameObject;
-        btnStart.transform.SetParent(GameController.UI.transform, false);
-		UIDecisionPanel panel = btnStart.GetComponentInChildren<UIDecisionPanel>();
+		GameObject panelObject = Instantiate(Resources.Load("UIMessagePanel")) as GameObject;
+        panelObject.transform.SetParent(GameController.UI.transform, false);
+		UIDecisionPanel panel = panelObject.GetComponentInChildren<UIDecisionPanel>();
 		if (panel)
 		{
             panel.Init(setMsg, sprite, setTextButton, hexColBtn1, setTextConfirm, hexColBtn2, setTextConfirmSecond, hexColBtn3);
