@@ -3,90 +3,90 @@ using UnityEngine;
 public class UIPopupManager : MonoBehaviour
 {
     /// <summary>
-    /// Spawns a popup at strPos that travels to pos.
+    /// Spawns a popup at startPos that travels to pos.
     /// </summary>
-    public static void ShowUIPopupAndMove(string msg, Vector3 strPos, Vector3 pos, CurrencyType curType=CurrencyType.PREMIUM) {
-        GameObject btnStart = Instantiate(Resources.Load("UIPopup")) as GameObject;
-        GameObject notifyView = GameController.UI.gameObject;
-        if (notifyView) {
-            btnStart.transform.SetParent(notifyView.transform, false);
+    public static void ShowUIPopupAndMove(string msg, Vector3 startPos, Vector3 pos, CurrencyType curType=CurrencyType.PREMIUM) {
+        GameObject popupObject = Instantiate(Resources.Load("UIPopup")) as GameObject;
+        GameObject uiRoot = GameController.UI.gameObject;
+        if (uiRoot) {
+            popupObject.transform.SetParent(uiRoot.transform, false);
 
-            RectTransform UIPopupTrans = notifyView.transform as RectTransform;
-            float rectHeight = UIPopupTrans.rect.height;
-            btnStart.transform.localPosition = strPos;
+            RectTransform uiRootRect = uiRoot.transform as RectTransform;
+            float rectHeight = uiRootRect.rect.height;
+            popupObject.transform.localPosition = startPos;
         }
 
-        UIPopup newNote=btnStart.GetComponentInChildren<UIPopup>();
+        UIPopup popup=popupObject.GetComponentInChildren<UIPopup>();
         
-        if(newNote)
+        if(popup)
         {
-            newNote.textSetUpToMove(msg,pos);
+            popup.textSetUpToMove(msg,pos);
         }
     }
 
     public static void ShowUIPopupCenter(string msg, Vector3 pos, CurrencyType curType = CurrencyType.PREMIUM)
     {
-        GameObject btnStart = Instantiate(Resources.Load("UIPopup")) as GameObject;
-        GameObject notifyView = GameController.UI.gameObject;
-        if (notifyView)
+        GameObject popupObject = Instantiate(Resources.Load("UIPopup")) as GameObject;
+        GameObject uiRoot = GameController.UI.gameObject;
+        if (uiRoot)
         {
-            btnStart.transform.SetParent(notifyView.transform, false);
+            popupObject.transform.SetParent(uiRoot.transform, false);
 
-            RectTransform UIPopupTrans = notifyView.transform as RectTransform;
-            float rectHeight = UIPopupTrans.rect.height;
-            btnStart.transform.localPosition = Vector3.zero;
+            RectTransform uiRootRect = uiRoot.transform as RectTransform;
+            float rectHeight = uiRootRect.rect.height;
+            popupObject.transform.localPosition = Vector3.zero;
         }
 
-		RectTransform panel = BankGroupUI.GetRectOfBank(curType);
+		RectTransform bankRect = BankGroupUI.GetRectOfBank(curType);
 
-		UIPopup newNote = btnStart.GetComponentInChildren<UIPopup>();
+		UIPopup popup = popupObject.GetComponentInChildren<UIPopup>();
 
-        if (newNote)
+        if (popup)
         {
-			newNote.textSetUp(msg, panel, false);
+			popup.textSetUp(msg, bankRect, false);
         }
     }
 
 	public static void ShowUIPopup(string msg, Vector3 pos, CurrencyType curType=CurrencyType.EVO, bool slow=false)
 	{
 		
-		GameObject btnStart = Instantiate(Resources.Load("UIPopup")) as GameObject;
-		GameObject notifyView = GameController.UI.gameObject;
-		if (notifyView)
+		GameObject popupObject = Instantiate(Resources.Load("UIPopup")) as GameObject;
+		GameObject uiRoot = GameController.UI.gameObject;
+		if (uiRoot)
 		{
-			btnStart.transform.SetParent(notifyView.transform,false);
+			popupObject.transform.SetParent(uiRoot.transform,false);
 
-			Canvas GUICanvas = notifyView.GetComponent<Canvas>();
-			Vector2 lPos;
+			Canvas canvas = uiRoot.GetComponent<Canvas>();
+			Vector2 localPoint;
 			// pos is a screen point; it is turned into a canvas-local point with the canvas
 			// camera, then into a world position.
-			RectTransformUtility.ScreenPointToLocalPointInRectangle(notifyView.transform as RectTransform, pos, GUICanvas.worldCamera, out lPos);
-			btnStart.transform.position = notifyView.transform.TransformPoint(lPos) ;
+			RectTransformUtility.ScreenPointToLocalPointInRectangle(uiRoot.transform as RectTransform, pos, canvas.worldCamera, out localPoint);
+			popupObject.transform.position = uiRoot.transform.TransformPoint(localPoint) ;
 		}
 
-		RectTransform panel=BankGroupUI.GetRectOfBank(curType);
+		RectTransform bankRect=BankGroupUI.GetRectOfBank(curType);
 
-		UIPopup newNote = btnStart.GetComponentInChildren<UIPopup>();
+		UIPopup popup = popupObject.GetComponentInChildren<UIPopup>();
 
-		if (newNote)
+		if (popup)
 		{
-			newNote.textSetUp(msg,panel,slow);
+			popup.textSetUp(msg,bankRect,slow);
 		}
 	}
 
     static int needed = 0;
     /// <summary>
-    /// Queues num centered popups for Update to release and fires a fixed burst of 50 moving ones
+    /// Queues count centered popups for Update to release and fires a fixed burst of 50 moving ones
     /// now.
     /// </summary>
-    public static void RequestDanceLine(int num)
+    public static void RequestDanceLine(int count)
     {
-        needed = num;
+        needed = count;
 
         for(int i=0;i<50;i++)
         {
-            Vector2 a=Random.insideUnitCircle*400;
-            ShowUIPopupAndMove("<size=110%><sprite=4></size>", Vector3.zero,(Vector3)a,CurrencyType.PREMIUM);
+            Vector2 target=Random.insideUnitCircle*400;
+            ShowUIPopupAndMove("<size=110%><sprite=4></size>", Vector3.zero,target,CurrencyType.PREMIUM);
 
 
         }
@@ -99,15 +99,15 @@ public class UIPopupManager : MonoBehaviour
 
 	public static void RequestMoneyExspltion(int num,Cry money,  float amount = 120f)
 	{
-        Vector3 middle = (Vector3)GameController.UI.Canvas.pixelRect.center;
+        Vector3 middle = GameController.UI.Canvas.pixelRect.center;
         
         ShowUIPopup("<size=130%><color=#36b5d0></color>" + Calculator.MakeReadableCry(money,true,true,false,true), middle, CurrencyType.EVO,true);
 
 		// amount is a float, so the loop spawns its value rounded up.
 		for (int i = 0; i < amount; i++)
 		{
-			Vector2 a = Random.insideUnitCircle * 400;
-			ShowUIPopupAndMove("<size=110%><sprite=0></size>", Vector3.zero, (Vector3)a, CurrencyType.EVO);
+			Vector2 target = Random.insideUnitCircle * 400;
+			ShowUIPopupAndMove("<size=110%><sprite=0></size>", Vector3.zero, target, CurrencyType.EVO);
 		}
 	}
 
