@@ -40,9 +40,9 @@ public class UIPrestiageStats : MonoBehaviour {
         metabitsTotal.text = Calculator.instance.HowMuchPrestige().ToString("N0");
         metabitsCollected.text = AscensionBank.prestiageEarnThisRound.ToString("N0");
 		
-        ItemInfo iAscend = ItemInfo.FindItem("stat_ascend");
+        ItemInfo ascendStat = ItemInfo.FindItem("stat_ascend");
         // A missing stat item counts as zero reboots.
-        double prevAscended = (iAscend == null) ? 0 : iAscend.owned;
+        double prevAscended = (ascendStat == null) ? 0 : ascendStat.owned;
         reboots.text = prevAscended.ToString("N0");
 
 		double ascensionBoost = Calculator.instance.ascensionBoostValue;
