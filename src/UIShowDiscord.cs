@@ -14,14 +14,14 @@ public class UIShowDiscord : MonoBehaviour, IPointerClickHandler
     /// </summary>
     void IPointerClickHandler.OnPointerClick(PointerEventData eventData)
     {
-        var ___yourreviewOK = "<b><size=200%>"+LocalizationManager.GetTranslation("w_join")+" Discord</size>\n"+LocalizationManager.GetTranslation("w_discord")+"\n\n";
+        var message = "<b><size=200%>"+LocalizationManager.GetTranslation("w_join")+" Discord</size>\n"+LocalizationManager.GetTranslation("w_discord")+"\n\n";
 
-        view = UIManager.ShowDecision(___yourreviewOK, "sprites/discord", LocalizationManager.GetTranslation("w_later"), "#999999", LocalizationManager.GetTranslation("w_join_btn"), "#36b5d0");
-        view.btnConfirm.onButtonDown += GotoReviewPage;
+        view = UIManager.ShowDecision(message, "sprites/discord", LocalizationManager.GetTranslation("w_later"), "#999999", LocalizationManager.GetTranslation("w_join_btn"), "#36b5d0");
+        view.btnConfirm.onButtonDown += OpenDiscordInvite;
 
     }
 
-    void GotoReviewPage()
+    void OpenDiscordInvite()
     {
         Application.OpenURL("https://discord.gg/INVITE_CODE_PLACEHOLDER");
     }
