@@ -11,8 +11,8 @@ public class UIShowFeedbackForm : MonoBehaviour, IPointerClickHandler
     UIDecisionPanel view;
 	void IPointerClickHandler.OnPointerClick(PointerEventData eventData)
 	{
-        var ___fbOK = "<b><size=200%>"+LocalizationManager.GetTranslation("w_feedback")+"?</size>\n"+LocalizationManager.GetTranslation("w_feedback_msg")+"\n";
-        view = UIManager.ShowDecision(___fbOK, "sprites/noun_24834_cc", LocalizationManager.GetTranslation("w_later"), "#999999", LocalizationManager.GetTranslation("w_send_mail"), "#36b5d0", LocalizationManager.GetTranslation("w_review"), "#36b5d0");
+        var message = "<b><size=200%>"+LocalizationManager.GetTranslation("w_feedback")+"?</size>\n"+LocalizationManager.GetTranslation("w_feedback_msg")+"\n";
+        view = UIManager.ShowDecision(message, "sprites/noun_24834_cc", LocalizationManager.GetTranslation("w_later"), "#999999", LocalizationManager.GetTranslation("w_send_mail"), "#36b5d0", LocalizationManager.GetTranslation("w_review"), "#36b5d0");
         view.btnConfirm.onButtonDown += SendEmail;
         view.btnConfirmSecond.onButtonDown += GotoReviewPage;
     }
