@@ -38,18 +38,18 @@ public class UIFeedbackForm : MonoBehaviour, IPointerClickHandler
         try
         {
             MailMessage mail = new MailMessage();
-            SmtpClient SmtpServer = new SmtpClient(System.Environment.GetEnvironmentVariable("FEEDBACK_SMTP_HOST") ?? "smtp.gmail.com");
+            SmtpClient smtpClient = new SmtpClient(System.Environment.GetEnvironmentVariable("FEEDBACK_SMTP_HOST") ?? "smtp.gmail.com");
 
             mail.From = new MailAddress("feedback@sender.example");
             mail.To.Add("support@studio.example");
             mail.Body = input.text;
             mail.Subject = "TechTree Feedback from WebGL";
 
-            SmtpServer.Port = int.Parse(System.Environment.GetEnvironmentVariable("FEEDBACK_SMTP_PORT") ?? "587");
-            SmtpServer.Credentials = new System.Net.NetworkCredential("feedback@sender.example", "SMTP_PASSWORD_PLACEHOLDER") as ICredentialsByHost;
+            smtpClient.Port = int.Parse(System.Environment.GetEnvironmentVariable("FEEDBACK_SMTP_PORT") ?? "587");
+            smtpClient.Credentials = new System.Net.NetworkCredential("feedback@sender.example", "SMTP_PASSWORD_PLACEHOLDER") as ICredentialsByHost;
 
-            SmtpServer.EnableSsl = true;
-            SmtpServer.Send(mail);
+            smtpClient.EnableSsl = true;
+            smtpClient.Send(mail);
             textThankyou.text = "Thanks for the feedback.";
             Debug.Log("Message sent successfully");
         }
