@@ -42,9 +42,9 @@ public class DragCamera : MonoBehaviour
 
             // The screen delta is turned into viewport units (0 to 1), so drag speed does not
             // depend on screen resolution.
-            Vector3 pos = Camera.main.ScreenToViewportPoint(Input.mousePosition - dragOrigin);
+            Vector3 dragDelta = Camera.main.ScreenToViewportPoint(Input.mousePosition - dragOrigin);
 
-            Vector3 move = new Vector3(0, pos.y * dragSpeed, 0);
+            Vector3 move = new Vector3(0, dragDelta.y * dragSpeed, 0);
             if (move.y > 0)
             {
                 // Bounds are only checked before moving, so one step can overshoot the limit
