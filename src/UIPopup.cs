@@ -39,7 +39,7 @@ public class UIPopup : MonoBehaviour
         } else {
             text.text = setText;
         }
-        RectTransform parentRect = gameObject.GetComponent<RectTransform>();
+        RectTransform popupRect = gameObject.GetComponent<RectTransform>();
         var rectDest = destRect;
         Destroy(gameObject, 4.5f);
 
@@ -52,13 +52,13 @@ public class UIPopup : MonoBehaviour
         LeanTween.alphaCanvas(canvasGroup, 1f, 0.5f * speed);
 
         // X Movement
-        LeanTween.moveX(parentRect, parentRect.transform.localPosition.x + Random.Range(-30, 30), 1.5f * speed).setEaseOutQuad();
+        LeanTween.moveX(popupRect, popupRect.transform.localPosition.x + Random.Range(-30, 30), 1.5f * speed).setEaseOutQuad();
 
         // Y Movement
-        LeanTween.moveY(parentRect, parentRect.transform.localPosition.y + 160f, 1.5f * speed).setEaseOutSine().setOnComplete(() =>
+        LeanTween.moveY(popupRect, popupRect.transform.localPosition.y + 160f, 1.5f * speed).setEaseOutSine().setOnComplete(() =>
         {
             // Move To destination
-            LeanTween.move(parentRect, destPos, 0.5f * speed).setDestroyOnComplete(true);
+            LeanTween.move(popupRect, destPos, 0.5f * speed).setDestroyOnComplete(true);
             if (slow == false){
                 // When the text has no '>', IndexOf returns -1, so index becomes 0 and the text is
                 // cleared. Otherwise everything after the first '>' is cut.
@@ -75,12 +75,12 @@ public class UIPopup : MonoBehaviour
     public void textSetUpToMove(string setText, Vector3 pos)
     {
         text.text = setText;
-        RectTransform parentRect = gameObject.GetComponent<RectTransform>();
+        RectTransform popupRect = gameObject.GetComponent<RectTransform>();
         Destroy(gameObject, 4.5f);
         LeanTween.alphaCanvas(canvasGroup, 1f, 0.3f);
         // Fades in over 0.3 s, holds, then fades out from 1.6 s, before the 2 s move ends.
         LeanTween.alphaCanvas(canvasGroup, 0f, 0.3f).setDelay(1.6f);
-        LeanTween.move(parentRect, pos, 2f).setDestroyOnComplete(true);
+        LeanTween.move(popupRect, pos, 2f).setDestroyOnComplete(true);
     }
 
 }
