@@ -394,6 +394,6 @@ public class Calculator : PerfectSingleton<Calculator>
                 }
             }
         }
-        Constants.PRODUCTION_RATE = (0.5f + Constants.BOOST_PRODUCTION) * ascensionBoostValue;
+        Constants.PRODUCTION_RATE = (Constants.BASE_PRODUCTION + Constants.BOOST_PRODUCTION) * ascensionBoostValue;
     }
 }
