@@ -38,9 +38,9 @@ public static partial class GameResources
         foreach (string language in LocalizationManager.GetAllLanguages())
         {
             string lang = language;
-            Button b = Btn<Button>(p.panel.transform, "Btn" + lang);
-            b.GetComponentInChildren<TextMeshProUGUI>().text = lang;
-            b.onClick.AddListener(() => {
+            Button button = Btn<Button>(p.panel.transform, "Btn" + lang);
+            button.GetComponentInChildren<TextMeshProUGUI>().text = lang;
+            button.onClick.AddListener(() => {
                 LocalizationManager.CurrentLanguage = lang;
                 GameController.instance.ChangeLanguage();
                 GameController.instance.LanguageChange();
@@ -98,18 +98,18 @@ public static partial class GameResources
     public static UIPrestiageStats PrestigeStats(GameObject go)
     {
         Transform t = go.transform;
-        UIPrestiageStats s = go.AddComponent<UIPrestiageStats>();
-        s.resourcesTotal = StatRow(t, "w_stat_resources_total");
-        s.resourcesToNext = StatRow(t, "w_stat_resources_next");
-        s.metabitsTotal = StatRow(t, "w_stat_metabits_total");
-        s.metabitsCollected = StatRow(t, "w_stat_metabits_collected");
-        s.reboots = StatRow(t, "w_stat_reboots");
-        s.multiplierTotal = StatRow(t, "w_stat_multiplier_total");
-        s.multiplierUpgrades = StatRow(t, "w_stat_multiplier_upgrades");
-        s.offlineRateTotal = StatRow(t, "w_stat_offline_total");
-        s.offlineRatebase = StatRow(t, "w_stat_offline_base");
-        s.offlineRateUpgrades = StatRow(t, "w_stat_offline_upgrades");
-        return s;
+        UIPrestiageStats stats = go.AddComponent<UIPrestiageStats>();
+        stats.resourcesTotal = StatRow(t, "w_stat_resources_total");
+        stats.resourcesToNext = StatRow(t, "w_stat_resources_next");
+        stats.metabitsTotal = StatRow(t, "w_stat_metabits_total");
+        stats.metabitsCollected = StatRow(t, "w_stat_metabits_collected");
+        stats.reboots = StatRow(t, "w_stat_reboots");
+        stats.multiplierTotal = StatRow(t, "w_stat_multiplier_total");
+        stats.multiplierUpgrades = StatRow(t, "w_stat_multiplier_upgrades");
+        stats.offlineRateTotal = StatRow(t, "w_stat_offline_total");
+        stats.offlineRatebase = StatRow(t, "w_stat_offline_base");
+        stats.offlineRateUpgrades = StatRow(t, "w_stat_offline_upgrades");
+        return stats;
     }
 
     static TextMeshProUGUI StatRow(Transform parent, string term)
