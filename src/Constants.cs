@@ -18,7 +18,7 @@ public class Constants {
     /// <summary>
     /// Worked out once at class load; CalculateBoost later overwrites it with the boost applied.
     /// </summary>
-    public static double PRODUCTION_RATE = 0.5f + BOOST_PRODUCTION; //one unit of production is worth this much additional income
+    public static double PRODUCTION_RATE = BASE_PRODUCTION + BOOST_PRODUCTION; //one unit of production is worth this much additional income
 	public const bool AD_FALLBACK = true;
 
 	/// <summary>

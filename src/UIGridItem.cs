@@ -10,16 +10,16 @@ public class UIGridItem : MonoBehaviour {
 	public Image icon;
 	public Image frame;
 	public ItemInfo itemInfo;
-	private GridToolTip grid;
+	private GridToolTip gridToolTip;
     public GameObject expl;
 
     private string customPrefix="ac_";
     private string typePrefix=string.Empty;
 
-	public void Init(string itemId,GridToolTip setGrid)
+	public void Init(string itemId,GridToolTip setGridToolTip)
 	{
 		itemInfo = ItemInfo.FindItem(itemId);
-		grid=setGrid;
+		gridToolTip=setGridToolTip;
 		icon.sprite = itemInfo.icon;
 		RenderView();
 	}
@@ -92,7 +92,7 @@ public class UIGridItem : MonoBehaviour {
 	public void  ButtonClick(){
 		if(itemInfo.purchased)
 		{
-			grid.SetNewItem(itemInfo);
+			gridToolTip.SetNewItem(itemInfo);
 		}else{
 		}
 
@@ -104,7 +104,7 @@ public class UIGridItem : MonoBehaviour {
             Explosion();
             IntegrationDailyRewards.GiveRewardOfTime(120f,10);
             AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POSTIVE_2, 0.5f);
-            grid.CheckStatus();
+            gridToolTip.CheckStatus();
         }
 
         // Redraws after a possible state change so the new sprite and highlight show at once.
