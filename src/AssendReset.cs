@@ -23,11 +23,11 @@ public class AssendReset : MonoBehaviour, IPointerClickHandler
         view.SetCleanStyle();
         // The handler removes itself when it runs, so a second click never leaves two
         // subscriptions that would reset twice.
-        view.onConfirm += BtnDeleteSave;
+        view.onConfirm += BtnConfirmReboot;
     }
 
-    private void BtnDeleteSave(){
-        view.onConfirm -= BtnDeleteSave;
+    private void BtnConfirmReboot(){
+        view.onConfirm -= BtnConfirmReboot;
         ItemInfo singularityItem = ItemInfo.FindItem("achievement_singularity");
         // Confirming a reboot grants the singularity achievement if it is not owned yet, so it
         // survives the reset as an achievement entry.
@@ -180,7 +180,7 @@ public class AssendReset : MonoBehaviour, IPointerClickHandler
     public void OnDisable()
     {
         if (view == true) {
-            view.onConfirm -= BtnDeleteSave;
+            view.onConfirm -= BtnConfirmReboot;
         }
     }
 }

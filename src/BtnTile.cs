@@ -8,14 +8,14 @@ using UnityEngine.UI;
 /// </summary>
 public class BtnTile : MonoBehaviour
 {
-    private Vector3 srtScale;
+    private Vector3 startScale;
 
     /// <summary>
-    /// Must be called before the other methods, since they scale from srtScale.
+    /// Must be called before the other methods, since they scale from startScale.
     /// </summary>
     public void Init()
     {
-        srtScale = gameObject.transform.localScale;
+        startScale = gameObject.transform.localScale;
 
         EventTrigger evtTrigger = this.gameObject.AddComponent<EventTrigger>();
         EventTrigger.Entry entry = new EventTrigger.Entry();
@@ -25,25 +25,25 @@ public class BtnTile : MonoBehaviour
     }
     public virtual void ButtonClicked()
     {
-        gameObject.transform.localScale = srtScale;
+        gameObject.transform.localScale = startScale;
         // Pulses to 115% and back, starting from the resting scale.
-        Vector3 growBy = srtScale * 0.15f;
+        Vector3 growBy = startScale * 0.15f;
 
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale + growBy,0.15f).setLoopPingPong(1).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, startScale + growBy,0.15f).setLoopPingPong(1).setIgnoreTimeScale(true);
     }
 
     public void ButtonDown()
     {
-        Vector3 shrinkBy = srtScale * 0.1f;
+        Vector3 shrinkBy = startScale * 0.1f;
 
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale - shrinkBy, 0.1f).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, startScale - shrinkBy, 0.1f).setIgnoreTimeScale(true);
     }
 
     private void ButtonExit()
     {
         LeanTween.cancel(gameObject);
-        LeanTween.scale(gameObject, srtScale , 0.1f).setIgnoreTimeScale(true);
+        LeanTween.scale(gameObject, startScale , 0.1f).setIgnoreTimeScale(true);
     }
 }
