@@ -34,6 +34,6 @@ public class SunTile : MonoBehaviour, IPointerClickHandler {
         }
         AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POP, 1f, 1f, 0f);
         
-        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(popupValue, true, false, false, false), position, currencyType, false);
+        UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(popupValue), position, currencyType, false);
     }
 }

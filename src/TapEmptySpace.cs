@@ -69,7 +69,7 @@ public class TapEmptySpace : MonoBehaviour, IPointerClickHandler, IPointerDownHa
 				currency = CurrencyType.EVO;
 			}
 			AudioController.getSingleton().PlaySFX(SoundClipId.SFX_POP, 1f, 1f, 0f);
-			UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(tapValue, true, false, false, false), eventData.position, currency, false);
+			UIPopupManager.ShowUIPopup(Calculator.MakeReadableCry(tapValue), eventData.position, currency, false);
 		}
 	}
 }
